@@ -1,0 +1,101 @@
+using System;
+using System.Globalization;
+using Android.Hardware;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Weather.Adapter;
+using Weather.General;
+using Weather.General.HomeLayoutEditUtils;
+using WeatherPortableLibrary.Data;
+
+namespace Weather.Cards
+{
+    /// <summary>
+    /// Card showing local sunrise and sunset times, day length and its change from the previous
+    /// day.
+    /// </summary>
+    class SunviewCard : CardBase
+    {
+
+        private TextView sunriseText;
+        private TextView sunsetText;
+        private TextView daylighttext;
+        private TextView daylightdiff;
+
+        public SunviewCard(Android.App.Activity act) : base(act, Weather.General.HomeLayoutEditUtils.HomeLayoutCardOptions.SUNSETSUNRISE_CARD,Resource.Layout.cardview_sunview)
+        {
+
+        }
+
+        public override void Update(WeatherInfo currweather)
+        {
+            // Without a timezone id the card keeps its previous text.
+            if (currweather.timezone != null)
+            {
+                // Throws for an id unknown to the device; this call is outside the try block, so
+                // that exception reaches the caller.
+                TimeZoneInfo currentTimeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(currweather.timezone);
+
+                WeatherUtils.TimeUnits timeUnit = PreferenceUtils.Instance.CurrentTimeUnit();
+                string pattern = "HH:mm";
+                if (timeUnit == WeatherUtils.TimeUnits.HOUR_12)
+                    pattern = "hh:mm tt";
+
+                try
+                {
+                    // The stored UTC times are converted to the city's own zone, not the phone's,
+                    // so the times shown are local to that city.
+                    DateTime sunsetutc = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunsetutc.DateTime, currentTimeZoneInfo);
+                    DateTime sunriseutc = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunriseutc.DateTime, currentTimeZoneInfo);
+
+                    string lng = System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
+                    // Converts the digits for Arabic or Persian UI languages.
+                    sunriseText.Text = Utils.Instance.TryToArabicOrPersianNumber(lng, sunriseutc.ToString(pattern));
+                    sunsetText.Text = Utils.Instance.TryToArabicOrPersianNumber(lng, sunsetutc.ToString(pattern));
+
+                    TimeSpan ts = sunsetutc - sunriseutc;
+
+                    // Only Hours and Minutes are shown, so a span of 24 hours or more would show
+                    // as 00 hours.
+                    daylighttext.Text = ts.Hours.ToString("D2") + " " + ParentActivity.GetString(Resource.String.sunviewdaylighthours) + " " + ts.Minutes.ToString("D2") + " " + ParentActivity.GetString(Resource.String.sunviewdaylightminutes);
+
+                    // daylengthdiff is in seconds; e.g. 150 s rounds to 2 minutes (150/60 = 2.5,
+                    // and banker's rounding gives 2).
+                    int difference = (int)Math.Round((double)currweather.daylengthdiff / 60d);
+
+                    string diftxt = "";
+                    // Positive values get an explicit "+"; negatives already carry "-", and zero
+                    // shows as "0".
+                    if (difference > 0)
+                    {
+                        diftxt = "+" + difference.ToString() + " " + ParentActivity.GetString(Resource.String.sunviewdaylightminutes);
+                    }
+                    else
+                    {
+                        diftxt = (difference).ToString() + " " + ParentActivity.GetString(Resource.String.sunviewdaylightminutes);
+                    }
+
+                    daylightdiff.Text = diftxt;
+                }
+                catch (System.Exception e)
+                {
+                }
+            }
+        }
+
+        public override View Inflate(AndroidX.Fragment.App.Fragment frag, ViewGroup container)
+        {
+            View root = base.Inflate(frag, container);
+
+            sunsetText = root.FindViewById<TextView>(Resource.Id.sunset_value);
+            sunriseText = root.FindViewById<TextView>(Resource.Id.sunrise_value);
+
+            daylighttext = root.FindViewById<TextView>(Resource.Id.daylight_hour_value);
+            daylightdiff = root.FindViewById<TextView>(Resource.Id.daylight_change_value);
+
+
+            return root;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+#pragma warning disable 1591
+
+namespace Weather {
+	
+	
+	public partial class Resource {
+		public partial class Dimension {
+			
+			static Dimension() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591
