@@ -13,11 +13,9 @@ using Weather.General;
 using Xamarin.Essentials;
 using Android.OS;
 using Java.Lang;
-using Weather.Message;
 using Weather.Widgets;
 using Android.Util;
 using Weather.Helpers;
-using Weather.Notifications;
 
 namespace Weather
 {
@@ -56,7 +54,7 @@ namespace Weather
             catch (System.Exception ex)
             {
                 // Failures are reported and null is returned, so callers must handle null.
-                Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
+                global::Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
             }
             return null;
         }

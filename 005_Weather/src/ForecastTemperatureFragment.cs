@@ -109,7 +109,7 @@ namespace Weather
 
                 // The current temperature seeds min and max, so the axis range always includes it
                 // even though it is not plotted. A failed parse seeds 0 instead.
-                float.TryParse(WeatherPortableLibrary.General.WeatherUtils.Instance.GetDisplayTemperature(currWeather.temperature), NumberStyles.Float, nfi, out float dayTginCDay);
+                float.TryParse(WeatherUtils.Instance.GetDisplayTemperature(currWeather.temperature), NumberStyles.Float, nfi, out float dayTginCDay);
                 dayTginCDay = (float)System.Math.Round(dayTginCDay);
 
                 float maxtemp = dayTginCDay, mintemp = dayTginCDay;
@@ -132,11 +132,11 @@ namespace Weather
                         var forecast = currWeather.forecast.ElementAt(i);
                         // Temperatures are rounded to whole degrees before plotting, matching the
                         // integer value labels.
-                        float.TryParse(WeatherPortableLibrary.General.WeatherUtils.Instance.GetDisplayTemperature(forecast.temperature), NumberStyles.Float,nfi, out dayTginCDay);
+                        float.TryParse(WeatherUtils.Instance.GetDisplayTemperature(forecast.temperature), NumberStyles.Float,nfi, out dayTginCDay);
                         dayTginCDay = (float)System.Math.Round(dayTginCDay);
                         // "d" in partofday selects the daytime icon variant. Any other value gets
                         // the night one.
-                        int resId = WeatherPortableLibrary.General.WeatherUtils.Instance.WeatherCodeToSmallImageResourceId(forecast.weathercode, forecast.partofday.Equals("d"));
+                        int resId = WeatherUtils.Instance.WeatherCodeToSmallImageResourceId(forecast.weathercode, forecast.partofday.Equals("d"));
                         var entry = new Entry(i, dayTginCDay, ContextCompat.GetDrawable(Context, resId));
                         
                         if (maxtemp < dayTginCDay)

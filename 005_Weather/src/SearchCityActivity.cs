@@ -25,6 +25,7 @@ using Weather.Adapter;
 using Com.Wang.Avi;
 using Android.Views;
 using Weather.General;
+using Weather.Data;
 using Android.Net.Wifi;
 using Android.Graphics.Drawables;
 using Android.Graphics;

@@ -18,15 +18,12 @@ using Com.Awesomedialog.Drarelio.Awesomedialoglibrary;
 using Com.Awesomedialog.Drarelio.Awesomedialoglibrary.Interfaces;
 using Weather.Listeners;
 using Weather.Adapter;
-using Weather.Services;
 using Firebase.Messaging;
-using Weather.Billing;
 using Android.Gms.Ads;
 using Plugin.InAppBilling;
 using WeatherPortableLibrary.Data;
 using WeatherPortableLibrary.Util;
 using WeatherPortableLibrary.Database;
-using Weather.Message;
 using Com.Google.Android.Ump;
 
 namespace Weather

@@ -8,7 +8,6 @@ using WeatherPortableLibrary.Data;
 using Weather.Adapter;
 using System.Collections.Generic;
 using Android.Widget;
-using Weather.Services;
 using Android.Gms.Ads;
 using Android.Webkit;
 using Weather.General;
@@ -34,7 +33,6 @@ using Google.Android.Material.Tabs;
 using System.Net.Http;
 using Firebase;
 using Firebase.Messaging;
-using Weather.Message;
 
 namespace Weather
 {
@@ -127,7 +125,7 @@ namespace Weather
             }
             catch (System.Exception ex)
             {
-                Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
+                global::Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
             }
             // Reached only after an exception, typically when the system WebView is missing, so a
             // plain text message replaces the layout.

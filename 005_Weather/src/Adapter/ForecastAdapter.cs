@@ -5,7 +5,6 @@ using Android.App;
 using Java.Lang;
 using Java.Util.Concurrent.Atomic;
 using WeatherPortableLibrary.Data;
-using Weather.Fragments;
 using WeatherPortableLibrary.General;
 using Weather.General;
 using Weather.Interfaces;

@@ -18,7 +18,6 @@ using Bumptech.Glide;
 using Firebase.Crashlytics;
 using Java.Lang;
 using Weather.General;
-using Weather.Helper;
 using WeatherPortableLibrary.Data;
 using WeatherPortableLibrary.General;
 using WeatherPortableLibrary.Helpers;

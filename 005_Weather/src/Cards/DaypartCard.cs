@@ -10,16 +10,12 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
 using Weather.Adapter;
-using Weather.Controls;
 using Weather.General;
 using Weather.Helpers;
-using Weather.SQLite;
-using Weather.Widgets.Controls;
 using WeatherPortableLibrary.Data;
 using WeatherPortableLibrary.General;
 using static Weather.General.HomeLayoutEditUtils;
 using static Weather.General.WeatherUtils;
-using static Weather.IMainMixin;
 
 namespace Weather.Cards
 {

@@ -22,7 +22,7 @@ using Weather.Interfaces;
 using Weather.Listeners;
 using WeatherPortableLibrary.Data;
 using WeatherPortableLibrary.General;
-using Weather.General.HomeLayoutEditUtils;
+using static Weather.General.HomeLayoutEditUtils;
 using Xamarin.Essentials;
 using AndroidX.ViewPager2.Widget;
 using Java.Lang;

@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 using Weather.Adapter;
 using Weather.General;
-using Weather.General.HomeLayoutEditUtils;
+using static Weather.General.HomeLayoutEditUtils;
 using WeatherPortableLibrary.Data;
 
 namespace Weather.Cards

@@ -16,7 +16,7 @@ using Google.Android.Material.Tabs;
 using Weather.Adapter;
 using Weather.Listeners;
 using WeatherPortableLibrary.Data;
-using Weather.General.HomeLayoutEditUtils;
+using static Weather.General.HomeLayoutEditUtils;
 using Xamarin.Essentials;
 
 namespace Weather.Cards

@@ -8,7 +8,6 @@ using Bumptech.Glide.Load.Model;
 using Bumptech.Glide.Request;
 using System;
 using System.Collections.Generic;
-using Weather.Widget;
 using Xamarin.Essentials;
 using static Weather.General.PreferenceUtils;
 using static Weather.General.WeatherUtils;

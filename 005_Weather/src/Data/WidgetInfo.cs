@@ -2,7 +2,7 @@ using System;
 using Android.Content;
 using Android.Widget;
 using WeatherPortableLibrary.Data;
-using static BaseWidget;
+using static Weather.Data.BaseWidget;
 using static Weather.General.PreferenceUtils;
 using static Weather.General.WidgetUtils;
 
@@ -73,7 +73,7 @@ namespace Weather.Data
             {
                 // Any failure, such as a null favorite or city, is recorded and an empty string is
                 // returned.
-                Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ext));
+                global::Firebase.Crashlytics.FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ext));
             }
             return url;
         }

@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Gms.Ads;
 using Weather.General;
-using Weather.Settings;
 using WeatherPortableLibrary.General;
 using Xamarin.Essentials;
 

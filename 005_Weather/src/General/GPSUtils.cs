@@ -10,7 +10,6 @@ using Android.Locations;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using Firebase.Crashlytics;
-using Weather.Util;
 using WeatherPortableLibrary.Data;
 using WeatherPortableLibrary.Services;
 using System;

@@ -21,7 +21,6 @@ using WeatherPortableLibrary.General;
 using WeatherPortableLibrary.Interfaces;
 using Spotlight;
 using Spotlight.Model;
-using Weather.Fragments;
 using Weather.Interfaces;
 using Weather.Listeners;
 using System;
@@ -522,8 +521,8 @@ namespace Weather.General
             dialog.SetTitle(Resource.String.gpsDisabledTitle);
             dialog.SetMessage(Resource.String.gpsDisabledBody);
             dialog.SetCancelable(true);
-            dialog.SetNegativeButtonText(act.GetString(Resource.String.no));
-            dialog.SetPositiveButtonText(act.GetString(Resource.String.yes));
+            dialog.SetNegativeButtonText(act.GetString(Resource.String.no), false);
+            dialog.SetPositiveButtonText(act.GetString(Resource.String.yes), false);
             dialog.SetNegativeButtonbackgroundColor(Resource.Color.dialogDefaultBackground);
             dialog.SetPositiveButtonTextColor(Resource.Color.white);
             dialog.SetNegativeButtonTextColor(Resource.Color.white);

@@ -2176,6 +2176,14 @@ namespace Weather.General
         }
 
         /// <summary>
+        /// The still icon, for views that cannot play an animation (widgets).
+        /// </summary>
+        public string WeatherCodeToImageResourceId(string weathercode, bool daytime)
+        {
+            return WeatherCodeToImageResourceId(weathercode, daytime, false);
+        }
+
+        /// <summary>
         /// Picks the large-icon lookup for the selected style. All results are returned as strings
         /// so that style 5 can also hand back an animation file name. Any style not listed,
         /// including DEFAULT, uses DefaultImageStyle.
@@ -3295,6 +3303,14 @@ namespace Weather.General
                 default:
                     return newvalue.ToString("F0");
             }
+        }
+
+        /// <summary>
+        /// Whole degrees, as the forecast and high/low displays show them.
+        /// </summary>
+        public string GetDisplayTemperature(string temp)
+        {
+            return GetDisplayTemperature(temp, 0);
         }
 
         /// <summary>

@@ -1,0 +1,21 @@
+// Stand-in for MPAndroidChart (MikePhil.Charting.Interfaces.Datasets): the data-set interfaces chart data takes.
+using Android.Runtime;
+using Java.Interop;
+
+namespace MikePhil.Charting.Interfaces.Datasets
+{
+	[Register ("com/github/mikephil/charting/interfaces/datasets/IDataSet", "", "MikePhil.Charting.Interfaces.Datasets.IDataSetInvoker")]
+	public interface IDataSet : IJavaObject, IJavaPeerable
+	{
+	}
+
+	[Register ("com/github/mikephil/charting/interfaces/datasets/IBarDataSet", "", "MikePhil.Charting.Interfaces.Datasets.IBarDataSetInvoker")]
+	public interface IBarDataSet : IDataSet
+	{
+	}
+
+	[Register ("com/github/mikephil/charting/interfaces/datasets/ILineDataSet", "", "MikePhil.Charting.Interfaces.Datasets.ILineDataSetInvoker")]
+	public interface ILineDataSet : IDataSet
+	{
+	}
+}
