@@ -14,32 +14,32 @@ namespace Weather.General
 
         public string WeatherURL()
         {
-            return "https://api.forecast-host.example/weather/apiv1/weather/current/";
+            return ApiUtils.Instance.ServerUrl() + "weather/apiv1/weather/current/";
         }
 
         public string RadarURL()
         {
-            return "https://api.forecast-host.example/weather/apiv1/map/radar/";
+            return ApiUtils.Instance.ServerUrl() + "weather/apiv1/map/radar/";
         }
 
         public string RadarForecastURL()
         {
-            return "https://api.forecast-host.example/weather/apiv1/map/radarforecast/";
+            return ApiUtils.Instance.ServerUrl() + "weather/apiv1/map/radarforecast/";
         }
 
         public string MapTemperatureURL()
         {
-          return "https://api.forecast-host.example/weather/apiv1/map/weatherinfobybox/";
+          return ApiUtils.Instance.ServerUrl() + "weather/apiv1/map/weatherinfobybox/";
         }
 
         public string RadarImageUrl()
         {
-            return "https://api.forecast-host.example/weather/apiv1/map/radarlatestimage/";
+            return ApiUtils.Instance.ServerUrl() + "weather/apiv1/map/radarlatestimage/";
         }
 
         public string RegisterNotificationsUrl()
         {
-            return "https://api.forecast-host.example/weather/apiv1/weather/registernotifications/";
+            return ApiUtils.Instance.ServerUrl() + "weather/apiv1/weather/registernotifications/";
         }
     }
 }

@@ -1,10 +1,12 @@
-// Stand-in for AndroidX AppCompat (AndroidX.AppCompat.Widget): the tool bar and the AppCompat views other libraries build on.
+// Stand-in for AndroidX AppCompat (AndroidX.AppCompat.Widget): the tool bar (its title and Up button), AppCompat's search
+// view, and the AppCompat views other libraries build on.
 using System;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
+using AndroidHost;
 
 namespace AndroidX.AppCompat.Widget
 {
@@ -32,11 +34,96 @@ namespace AndroidX.AppCompat.Widget
 		protected AppCompatSeekBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
-	[Register ("androidx/appcompat/widget/Toolbar", DoNotGenerateAcw = true)]
-	public class Toolbar : ViewGroup
+	[Register ("androidx/appcompat/widget/AppCompatCheckBox", DoNotGenerateAcw = true)]
+	public class AppCompatCheckBox : CheckBox
 	{
+		public AppCompatCheckBox (Context context) : base (context) { }
+		public AppCompatCheckBox (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected AppCompatCheckBox (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	/// <summary>A tool bar: the screen shows its title; with Up enabled it holds the "Navigate up" button.</summary>
+	[Register ("androidx/appcompat/widget/Toolbar", DoNotGenerateAcw = true)]
+	public class Toolbar : ViewGroup, IScreenText
+	{
+		ImageButton up;
+
 		public Toolbar (Context context) : base (context) { }
 		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected Toolbar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public virtual string Title { get; set; }
+		public virtual string Subtitle { get; set; }
+
+		public string ScreenText => Title == null ? null : "\"" + Title + "\"" + (Subtitle != null ? " \"" + Subtitle + "\"" : "");
+
+		/// <summary>Shows the Up button (its tap runs the action), or takes it away (null).</summary>
+		internal void SetNavigationUp (Action onUp)
+		{
+			if (up != null)
+				RemoveView (up);
+			up = null;
+			if (onUp == null)
+				return;
+			up = new ImageButton (Context) { ContentDescription = "Navigate up" };
+			up.Click += (s, e) => onUp ();
+			AddView (up, 0);
+		}
+	}
+
+	/// <summary>AppCompat's search view: the query, its change and submit events.</summary>
+	[Register ("androidx/appcompat/widget/SearchView", DoNotGenerateAcw = true)]
+	public class SearchView : LinearLayoutCompat
+	{
+		public SearchView (Context context) : base (context) { }
+		public SearchView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected SearchView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
+		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
+
+		public string Query { get; private set; } = "";
+		public string QueryHint { get; set; }
+
+		/// <summary>Sets the query text (raising QueryTextChange) and submits it when asked (raising QueryTextSubmit).</summary>
+		public void SetQuery (string query, bool submit)
+		{
+			Query = query ?? "";
+			QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (false, Query));
+			if (submit)
+				QueryTextSubmit?.Invoke (this, new QueryTextSubmitEventArgs (false, Query));
+		}
+
+		public class QueryTextChangeEventArgs : EventArgs
+		{
+			public QueryTextChangeEventArgs (bool handled, string newText)
+			{
+				Handled = handled;
+				NewText = newText;
+			}
+
+			public bool Handled { get; set; }
+			public string NewText { get; }
+		}
+
+		public class QueryTextSubmitEventArgs : EventArgs
+		{
+			public QueryTextSubmitEventArgs (bool handled, string query)
+			{
+				Handled = handled;
+				Query = query;
+			}
+
+			public bool Handled { get; set; }
+			public string Query { get; }
+		}
+	}
+
+	[Register ("androidx/appcompat/widget/LinearLayoutCompat", DoNotGenerateAcw = true)]
+	public class LinearLayoutCompat : LinearLayout
+	{
+		public LinearLayoutCompat (Context context) : base (context) { }
+		public LinearLayoutCompat (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected LinearLayoutCompat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

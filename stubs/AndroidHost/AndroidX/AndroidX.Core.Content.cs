@@ -1,4 +1,5 @@
-// Stand-in for AndroidX Core (AndroidX.Core.Content): colours, drawables and permission checks by resource id.
+// Stand-in for AndroidX Core (AndroidX.Core.Content): colours and drawables by resource id, and permission checks (the
+// phone grants every permission).
 using System;
 using Android.Content;
 using Android.Content.PM;
@@ -13,8 +14,11 @@ namespace AndroidX.Core.Content
 		public ContextCompat () { }
 		protected ContextCompat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public static Permission CheckSelfPermission (Context context, string permission) => Permission.Denied;
-		public static int GetColor (Context context, int id) => 0;
-		public static Drawable GetDrawable (Context context, int id) => default;
+		public static Permission CheckSelfPermission (Context context, string permission) => Permission.Granted;
+
+		/// <summary>The colour resource as an ARGB int (values/colors.xml).</summary>
+		public static int GetColor (Context context, int id) => context.Resources.GetColor (id);
+
+		public static Drawable GetDrawable (Context context, int id) => context.Resources.GetDrawable (id);
 	}
 }

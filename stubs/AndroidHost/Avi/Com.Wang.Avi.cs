@@ -1,4 +1,5 @@
-// Stand-in for AVLoadingIndicatorView (Com.Wang.Avi): the loading indicator.
+// Stand-in for AVLoadingIndicatorView (Com.Wang.Avi): the loading indicator; Show makes it visible, Hide takes it
+// off the screen (Gone), at once.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -14,7 +15,7 @@ namespace Com.Wang.Avi
 		public AVLoadingIndicatorView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		internal AVLoadingIndicatorView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public void Hide () { }
-		public void Show () { }
+		public void Hide () => Visibility = ViewStates.Gone;
+		public void Show () => Visibility = ViewStates.Visible;
 	}
 }

@@ -10,12 +10,29 @@ namespace Xamarin.Essentials
 {
 	public static class AppInfo
 	{
-		public static string PackageName { get; set; }
+		/// <summary>The package name of the app's manifest.</summary>
+		public static string PackageName => AndroidHost.Phone.Current.PackageName;
 	}
 
+	/// <summary>The phone is on the internet.</summary>
+	public static class Connectivity
+	{
+		public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
+	}
+
+	public enum NetworkAccess
+	{
+		Unknown = 0,
+		None = 1,
+		Local = 2,
+		ConstrainedInternet = 3,
+		Internet = 4,
+	}
+
+	/// <summary>The phone's display: 1080 × 2340 pixels at density 2.75.</summary>
 	public static class DeviceDisplay
 	{
-		public static DisplayInfo MainDisplayInfo { get; set; }
+		public static DisplayInfo MainDisplayInfo => new DisplayInfo (global::Android.Content.Res.Resources.WidthPixels, global::Android.Content.Res.Resources.HeightPixels, global::Android.Content.Res.Resources.Density);
 	}
 
 	public readonly struct DisplayInfo
@@ -38,15 +55,27 @@ namespace Xamarin.Essentials
 		Miles,
 	}
 
+	/// <summary>Composing an e-mail starts the mail app: an external activity (SENDTO mailto: with the addresses, subject and body).</summary>
 	public static class Email
 	{
-		public static Task ComposeAsync (EmailMessage message) => Task.CompletedTask;
+		public static Task ComposeAsync (EmailMessage message)
+		{
+			var intent = new Intent (Intent.ActionSendto).SetData (global::Android.Net.Uri.Parse ("mailto:"))
+				.PutExtra (Intent.ExtraEmail, message.To?.ToArray () ?? Array.Empty<string> ());
+			if (message.Subject != null)
+				intent.PutExtra (Intent.ExtraSubject, message.Subject);
+			if (message.Body != null)
+				intent.PutExtra (Intent.ExtraText, message.Body);
+			Platform.AppContext.StartActivity (Intent.CreateChooser (intent, null).AddFlags (ActivityFlags.NewTask));
+			return Task.CompletedTask;
+		}
 	}
 
 	public class EmailMessage
 	{
 		public EmailMessage () { }
 		public string Subject { get; set; }
+		public string Body { get; set; }
 		public List<string> To { get; set; } = new List<string> ();
 	}
 
@@ -69,10 +98,18 @@ namespace Xamarin.Essentials
 		public FeatureNotSupportedException (string message) : base (message) { }
 	}
 
+	/// <summary>The phone's position (Android.Locations.LocationManager): the last fix, or a fix taken now; none while GPS is off.</summary>
 	public static class Geolocation
 	{
-		public static Task<Location> GetLastKnownLocationAsync () => Task.FromResult<Location> (null);
-		public static Task<Location> GetLocationAsync (GeolocationRequest request, CancellationToken cancelToken) => Task.FromResult<Location> (null);
+		public static Task<Location> GetLastKnownLocationAsync () => Task.FromResult (Of (global::Android.Locations.LocationManager.Fix ("gps", fresh: false)));
+
+		/// <summary>A fresh fix; with GPS off it fails as Essentials does (FeatureNotEnabledException).</summary>
+		public static Task<Location> GetLocationAsync (GeolocationRequest request, CancellationToken cancelToken)
+			=> global::Android.Locations.LocationManager.Fix ("gps", fresh: true) is global::Android.Locations.Location fix ? Task.FromResult (Of (fix))
+				: Task.FromException<Location> (new FeatureNotEnabledException ("Location services are not enabled on device."));
+
+		static Location Of (global::Android.Locations.Location fix)
+			=> fix == null ? null : new Location (fix.Latitude, fix.Longitude) { Timestamp = DateTimeOffset.FromUnixTimeMilliseconds (fix.Time) };
 	}
 
 	public enum GeolocationAccuracy
@@ -124,10 +161,61 @@ namespace Xamarin.Essentials
 		}
 	}
 
+	/// <summary>The phone's UI thread: work from it runs at once, work from another thread is posted to its loop.</summary>
 	public static class MainThread
 	{
-		public static void BeginInvokeOnMainThread (Action action) { }
-		public static Task<T> InvokeOnMainThreadAsync<T> (Func<Task<T>> funcTask) => Task.FromResult (default (T));
+		public static bool IsMainThread => AndroidHost.Phone.Current.IsUiThread;
+
+		public static void BeginInvokeOnMainThread (Action action)
+		{
+			if (IsMainThread)
+				action ();
+			else
+				AndroidHost.Phone.Current.Post (action);
+		}
+
+		public static Task InvokeOnMainThreadAsync (Action action) => InvokeOnMainThreadAsync (() => {
+			action ();
+			return Task.CompletedTask;
+		});
+
+		public static Task<T> InvokeOnMainThreadAsync<T> (Func<T> func) => InvokeOnMainThreadAsync (() => Task.FromResult (func ()));
+
+		public static Task InvokeOnMainThreadAsync (Func<Task> funcTask) => InvokeOnMainThreadAsync (async () => {
+			await funcTask ();
+			return true;
+		});
+
+		public static Task<T> InvokeOnMainThreadAsync<T> (Func<Task<T>> funcTask)
+		{
+			if (IsMainThread)
+				return funcTask ();
+			var done = new TaskCompletionSource<T> ();
+			AndroidHost.Phone.Current.Post (async () => {
+				try {
+					done.SetResult (await funcTask ());
+				} catch (Exception e) {
+					done.SetException (e);
+				}
+			});
+			return done.Task;
+		}
+	}
+
+	/// <summary>Opening a URI starts the app that views it: an external activity (VIEW).</summary>
+	public static class Launcher
+	{
+		public static Task OpenAsync (string uri)
+		{
+			Platform.AppContext.StartActivity (new Intent (Intent.ActionView, global::Android.Net.Uri.Parse (uri)).AddFlags (ActivityFlags.NewTask));
+			return Task.CompletedTask;
+		}
+	}
+
+	/// <summary>Opening a web page starts the browser: an external activity (VIEW).</summary>
+	public static class Browser
+	{
+		public static Task OpenAsync (string uri) => Launcher.OpenAsync (uri);
 	}
 
 	public enum PermissionStatus
@@ -141,8 +229,9 @@ namespace Xamarin.Essentials
 
 	public static class Permissions
 	{
-		public static Task<PermissionStatus> CheckStatusAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (PermissionStatus.Unknown);
-		public static Task<PermissionStatus> RequestAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (PermissionStatus.Unknown);
+		/// <summary>The phone grants the app every permission it asks for.</summary>
+		public static Task<PermissionStatus> CheckStatusAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (PermissionStatus.Granted);
+		public static Task<PermissionStatus> RequestAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (PermissionStatus.Granted);
 
 		public abstract class BasePermission
 		{
@@ -173,32 +262,60 @@ namespace Xamarin.Essentials
 		}
 	}
 
+	/// <summary>The app's context and the activity on top of the phone's stack.</summary>
 	public static class Platform
 	{
-		public static Context AppContext { get; set; }
-		public static Activity CurrentActivity { get; set; }
+		public static Context AppContext => global::Android.App.Application.Context;
+		/// <summary>The app's activity on top of its stack (also while an external activity covers it).</summary>
+		public static Activity CurrentActivity => AndroidHost.Phone.Current?.Activities.Top;
 
+		/// <summary>The phone follows the activities itself: nothing to set up.</summary>
+		public static void Init (Activity activity, global::Android.OS.Bundle bundle) { }
+		public static void Init (global::Android.App.Application application) { }
+
+		/// <summary>The phone answers permission requests at once, so Essentials waits for none.</summary>
 		public static void OnRequestPermissionsResult (int requestCode, string [] permissions, global::Android.Content.PM.Permission [] grantResults) { }
 	}
 
+	/// <summary>
+	/// Typed settings in the phone's one preference store (AndroidHost.SharedPreferences), stored as Essentials stores
+	/// them on Android: a DateTime as the long of ToBinary; a null string removes the key.
+	/// </summary>
 	public static class Preferences
 	{
-		public static bool ContainsKey (string key) => false;
+		static AndroidHost.SharedPreferences Store => AndroidHost.SharedPreferences.Default;
 
-		public static string Get (string key, string defaultValue) => defaultValue;
-		public static bool Get (string key, bool defaultValue) => defaultValue;
-		public static int Get (string key, int defaultValue) => defaultValue;
-		public static DateTime Get (string key, DateTime defaultValue) => defaultValue;
+		public static bool ContainsKey (string key) => Store.Contains (key);
+		public static void Remove (string key) => Store.Edit ().Remove (key).Apply ();
+		public static void Clear () => Store.Edit ().Clear ().Apply ();
 
-		public static void Set (string key, string value) { }
-		public static void Set (string key, bool value) { }
-		public static void Set (string key, int value) { }
-		public static void Set (string key, DateTime value) { }
+		public static string Get (string key, string defaultValue) => Store.GetString (key, defaultValue);
+		public static bool Get (string key, bool defaultValue) => Store.GetBoolean (key, defaultValue);
+		public static int Get (string key, int defaultValue) => Store.GetInt (key, defaultValue);
+		public static DateTime Get (string key, DateTime defaultValue) => DateTime.FromBinary (Store.GetLong (key, defaultValue.ToBinary ()));
+
+		public static void Set (string key, string value) => (value == null ? Store.Edit ().Remove (key) : Store.Edit ().PutString (key, value)).Apply ();
+		public static void Set (string key, bool value) => Store.Edit ().PutBoolean (key, value).Apply ();
+		public static void Set (string key, int value) => Store.Edit ().PutInt (key, value).Apply ();
+		public static void Set (string key, DateTime value) => Store.Edit ().PutLong (key, value.ToBinary ()).Apply ();
 	}
 
+	/// <summary>Sharing starts the system's share sheet: an external activity (a chooser for SEND with the file or text).</summary>
 	public static class Share
 	{
-		public static Task RequestAsync (ShareFileRequest request) => Task.CompletedTask;
+		public static Task RequestAsync (ShareFileRequest request)
+			=> Send (new Intent (Intent.ActionSend).SetType ("application/octet-stream").PutExtra (Intent.ExtraStream, request.File.FullPath), request.Title);
+
+		public static Task RequestAsync (ShareTextRequest request)
+			=> Send (new Intent (Intent.ActionSend).SetType ("text/plain").PutExtra (Intent.ExtraText, request.Text + (request.Uri != null ? " " + request.Uri : "")), request.Title);
+
+		static Task Send (Intent intent, string title)
+		{
+			if (title != null)
+				intent.PutExtra (Intent.ExtraTitle, title);
+			Platform.AppContext.StartActivity (Intent.CreateChooser (intent, title).AddFlags (ActivityFlags.NewTask));
+			return Task.CompletedTask;
+		}
 	}
 
 	public class FileBase
@@ -215,6 +332,19 @@ namespace Xamarin.Essentials
 	public class ShareRequestBase
 	{
 		public string Title { get; set; }
+	}
+
+	public class ShareTextRequest : ShareRequestBase
+	{
+		public ShareTextRequest () { }
+		public ShareTextRequest (string text, string title)
+		{
+			Text = text;
+			Title = title;
+		}
+
+		public string Text { get; set; }
+		public string Uri { get; set; }
 	}
 
 	public class ShareFileRequest : ShareRequestBase

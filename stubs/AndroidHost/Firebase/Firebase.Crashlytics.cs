@@ -1,4 +1,4 @@
-// Stand-in for Firebase Crashlytics: the exceptions the app records.
+// Stand-in for Firebase Crashlytics: what the app records goes to stderr, so faults show.
 using System;
 using Android.Runtime;
 using Java.Lang;
@@ -11,8 +11,12 @@ namespace Firebase.Crashlytics
 		public FirebaseCrashlytics () { }
 		protected FirebaseCrashlytics (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public static FirebaseCrashlytics Instance { get; set; } = new FirebaseCrashlytics ();
+		public static FirebaseCrashlytics Instance { get; } = new FirebaseCrashlytics ();
 
-		public virtual void RecordException (Throwable throwable) { }
+		/// <summary>A non-fatal exception: written to stderr with the managed exception it wraps (message and stack).</summary>
+		public virtual void RecordException (Throwable throwable)
+			=> Console.Error.WriteLine ("Crashlytics: non-fatal " + (throwable?.InnerException ?? throwable)?.ToString ());
+
+		public virtual void Log (string message) => Console.Error.WriteLine ("Crashlytics: " + message);
 	}
 }

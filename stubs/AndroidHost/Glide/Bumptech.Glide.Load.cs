@@ -9,6 +9,12 @@ namespace Bumptech.Glide.Load
 	public sealed class DataSource : Java.Lang.Enum
 	{
 		DataSource (string name, int ordinal) : base (name, ordinal) { }
+
+		/// <summary>A resource or file on the phone.</summary>
+		public static DataSource Local { get; } = new DataSource ("LOCAL", 0);
+
+		/// <summary>A URL.</summary>
+		public static DataSource Remote { get; } = new DataSource ("REMOTE", 1);
 	}
 
 	[Register ("com/bumptech/glide/load/Key", "", "Bumptech.Glide.Load.IKeyInvoker")]

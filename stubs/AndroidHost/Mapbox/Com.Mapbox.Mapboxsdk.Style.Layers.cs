@@ -1,16 +1,39 @@
-// Stand-in for the Mapbox Maps SDK (Com.Mapbox.Mapboxsdk.Style.Layers): map layers and their properties.
+// Stand-in for the Mapbox Maps SDK (Com.Mapbox.Mapboxsdk.Style.Layers): map layers and their properties. A layer
+// keeps its id, its source id and the last value of each property.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
+using AndroidHost.JavaSide;
 
 namespace Com.Mapbox.Mapboxsdk.Style.Layers
 {
 	[Register ("com/mapbox/mapboxsdk/style/layers/Layer", DoNotGenerateAcw = true)]
 	public abstract class Layer : Java.Lang.Object
 	{
-		protected Layer () { }
+		readonly Dictionary<string, PropertyValue> properties = new Dictionary<string, PropertyValue> ();
+
+		protected Layer (string layerId, string sourceId)
+		{
+			Id = layerId;
+			SourceId = sourceId;
+		}
+
 		protected Layer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public virtual void SetProperties (params PropertyValue [] properties) { }
+		public string Id { get; }
+		public string SourceId { get; }
+
+		/// <summary>The properties set so far, by name (e.g. "icon-image").</summary>
+		public IReadOnlyDictionary<string, PropertyValue> Properties => properties;
+
+		public virtual void SetProperties (params PropertyValue [] properties)
+		{
+			foreach (var p in properties)
+				this.properties [p.Name] = p;
+		}
+
+		public override string ToString ()
+			=> Id + " (" + SourceId + ")" + (properties.Count == 0 ? "" : " " + string.Join (", ", properties.Values));
 	}
 
 	[Register ("com/mapbox/mapboxsdk/style/layers/PropertyValue", DoNotGenerateAcw = true)]
@@ -26,6 +49,18 @@ namespace Com.Mapbox.Mapboxsdk.Style.Layers
 
 		public string Name { get; }
 		public Java.Lang.Object Value { get; }
+
+		/// <summary>"name=value" as the style would write it: true/false, colours as #AARRGGBB.</summary>
+		public override string ToString ()
+		{
+			var value = Value == null ? null : JavaVM.Deref (Value.Handle);
+			return Name + "=" + value switch {
+				null => "null",
+				bool b => b ? "true" : "false",
+				int c when Name.EndsWith ("-color") => "#" + c.ToString ("X8"),
+				_ => Value.ToString (),
+			};
+		}
 	}
 
 	[Register ("com/mapbox/mapboxsdk/style/layers/PropertyFactory", DoNotGenerateAcw = true)]
@@ -44,25 +79,33 @@ namespace Com.Mapbox.Mapboxsdk.Style.Layers
 	[Register ("com/mapbox/mapboxsdk/style/layers/FillLayer", DoNotGenerateAcw = true)]
 	public class FillLayer : Layer
 	{
-		public FillLayer (string layerId, string sourceId) { }
+		public FillLayer (string layerId, string sourceId) : base (layerId, sourceId) { }
 		protected FillLayer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public virtual FillLayer WithProperties (params PropertyValue [] properties) => this;
+		public virtual FillLayer WithProperties (params PropertyValue [] properties)
+		{
+			SetProperties (properties);
+			return this;
+		}
 	}
 
 	[Register ("com/mapbox/mapboxsdk/style/layers/RasterLayer", DoNotGenerateAcw = true)]
 	public class RasterLayer : Layer
 	{
-		public RasterLayer (string layerId, string sourceId) { }
+		public RasterLayer (string layerId, string sourceId) : base (layerId, sourceId) { }
 		protected RasterLayer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("com/mapbox/mapboxsdk/style/layers/SymbolLayer", DoNotGenerateAcw = true)]
 	public class SymbolLayer : Layer
 	{
-		public SymbolLayer (string layerId, string sourceId) { }
+		public SymbolLayer (string layerId, string sourceId) : base (layerId, sourceId) { }
 		protected SymbolLayer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public virtual SymbolLayer WithProperties (params PropertyValue [] properties) => this;
+		public virtual SymbolLayer WithProperties (params PropertyValue [] properties)
+		{
+			SetProperties (properties);
+			return this;
+		}
 	}
 }

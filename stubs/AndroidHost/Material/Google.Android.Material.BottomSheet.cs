@@ -1,6 +1,8 @@
-// Stand-in for Material Components (Google.Android.Material.BottomSheet): the bottom sheet dialog.
+// Stand-in for Material Components (Google.Android.Material.BottomSheet): the bottom sheet dialog and its dialog
+// fragment, shown over the screen like any dialog.
 using System;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using AndroidX.AppCompat.App;
@@ -13,6 +15,15 @@ namespace Google.Android.Material.BottomSheet
 		public BottomSheetDialog (Context context) : base (context) { }
 		protected BottomSheetDialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public virtual void SetContentView (View view) { }
+		public override void SetContentView (View view) => base.SetContentView (view);
+	}
+
+	[Register ("com/google/android/material/bottomsheet/BottomSheetDialogFragment", DoNotGenerateAcw = true)]
+	public class BottomSheetDialogFragment : AppCompatDialogFragment
+	{
+		public BottomSheetDialogFragment () { }
+		protected BottomSheetDialogFragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public override global::Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new BottomSheetDialog (RequireContext ());
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Android.Graphics.Drawables: plain types the code names.
+// Stand-in for Mono.Android's Android.Graphics.Drawables: drawables keep what they are made of; one read from the app's
+// resources remembers its resource name (the art itself is not there: it is a blank placeholder).
 using System;
 using Android.Runtime;
 
@@ -10,9 +11,30 @@ namespace Android.Graphics.Drawables
 		public Drawable () { }
 		protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		/// <summary>The name of the drawable resource it was read from (Resources.GetDrawable), or null.</summary>
+		public string ResourceName { get; internal set; }
+
 		public virtual void Draw (Canvas canvas) { }
 		public virtual void SetAlpha (int alpha) { }
 		public virtual void SetBounds (int left, int top, int right, int bottom) { }
+	}
+
+	[Register ("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]
+	public class ColorDrawable : Drawable
+	{
+		public ColorDrawable (Color color) { Color = color; }
+		protected ColorDrawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Color Color { get; set; }
+	}
+
+	[Register ("android/graphics/drawable/BitmapDrawable", DoNotGenerateAcw = true)]
+	public class BitmapDrawable : Drawable
+	{
+		public BitmapDrawable (Bitmap bitmap) { Bitmap = bitmap; }
+		protected BitmapDrawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Bitmap Bitmap { get; }
 	}
 
 	[Register ("android/graphics/drawable/GradientDrawable", DoNotGenerateAcw = true)]

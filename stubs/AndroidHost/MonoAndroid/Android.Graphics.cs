@@ -60,9 +60,13 @@ namespace Android.Graphics
 		public Bitmap () { }
 		internal Bitmap (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public static Bitmap CreateBitmap (int width, int height, Config config) => new Bitmap ();
+		public static Bitmap CreateBitmap (int width, int height, Config config) => new Bitmap { Width = width, Height = height };
 
-		public bool Compress (CompressFormat format, int quality, Stream stream) => false;
+		public int Width { get; private set; }
+		public int Height { get; private set; }
+
+		/// <summary>The pixels are blank, so nothing is written; the write succeeds.</summary>
+		public bool Compress (CompressFormat format, int quality, Stream stream) => true;
 		public void EraseColor (int c) { }
 		public void Recycle () { }
 
@@ -88,14 +92,23 @@ namespace Android.Graphics
 		public BitmapFactory () { }
 		protected BitmapFactory (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id) => default;
+		/// <summary>A drawable resource's art is a blank placeholder: a blank bitmap (the id must name a resource).</summary>
+		public static Bitmap DecodeResource (Android.Content.Res.Resources res, int id)
+		{
+			res.Find (id);
+			return Bitmap.CreateBitmap (1, 1, Bitmap.Config.Argb8888);
+		}
 	}
 
 	[Register ("android/graphics/Canvas", DoNotGenerateAcw = true)]
 	public class Canvas : Java.Lang.Object
 	{
 		public Canvas () { }
-		public Canvas (Bitmap bitmap) { }
+		public Canvas (Bitmap bitmap)
+		{
+			Width = bitmap.Width;
+			Height = bitmap.Height;
+		}
 		protected Canvas (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual DrawFilter DrawFilter { get; set; }

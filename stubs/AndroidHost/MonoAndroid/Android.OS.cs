@@ -1,5 +1,9 @@
-// Stand-in for Mono.Android's Android.OS: plain types the code names.
+// Stand-in for Mono.Android's Android.OS: the build version, bundles that keep their values, and the handler and looper
+// of the phone's one UI thread (posts go to the phone's UI loop).
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using AndroidHost;
 using Android.Runtime;
 using Java.Interop;
 
@@ -17,8 +21,10 @@ namespace Android.OS
 			public VERSION () { }
 			protected VERSION (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-			/// <summary>The API level of the stand-in phone.</summary>
+			/// <summary>The API level of the stand-in phone (a test may set another; a new phone starts at 34).</summary>
 			public static BuildVersionCodes SdkInt { get; set; } = BuildVersionCodes.UpsideDownCake;
+
+			internal static void Reset () => SdkInt = BuildVersionCodes.UpsideDownCake;
 		}
 	}
 
@@ -37,14 +43,74 @@ namespace Android.OS
 		UpsideDownCake = 34,
 	}
 
+	/// <summary>Values by key, as put (strings, numbers, booleans, arrays, bundles).</summary>
 	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
 	public sealed class Bundle : Java.Lang.Object
 	{
+		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+
 		public Bundle () { }
 		public Bundle (int capacity) { }
+		public Bundle (Bundle b)
+		{
+			if (b != null)
+				PutAll (b);
+		}
+
 		internal Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public void PutString (string key, string value) { }
+		public int Size () => values.Count;
+		public bool IsEmpty => values.Count == 0;
+		public ICollection<string> KeySet () => values.Keys.ToList ();
+		public bool ContainsKey (string key) => values.ContainsKey (key);
+		public void Remove (string key) => values.Remove (key);
+		public void Clear () => values.Clear ();
+
+		public void PutAll (Bundle bundle)
+		{
+			foreach (var (key, value) in bundle.values)
+				values [key] = value;
+		}
+
+		/// <summary>The value as it was put (a C# value or a Java object), or null.</summary>
+		public object Get (string key) => values.GetValueOrDefault (key);
+
+		internal void Put (string key, object value) => values [key] = value;
+
+		T Get<T> (string key, T defaultValue) => values.TryGetValue (key, out var v) && v is T t ? t : defaultValue;
+
+		public void PutString (string key, string value) => values [key] = value;
+		public void PutInt (string key, int value) => values [key] = value;
+		public void PutLong (string key, long value) => values [key] = value;
+		public void PutFloat (string key, float value) => values [key] = value;
+		public void PutDouble (string key, double value) => values [key] = value;
+		public void PutBoolean (string key, bool value) => values [key] = value;
+		public void PutIntArray (string key, int [] value) => values [key] = value;
+		public void PutStringArray (string key, string [] value) => values [key] = value;
+		public void PutBundle (string key, Bundle value) => values [key] = value;
+
+		public string GetString (string key) => Get<string> (key, null);
+		public string GetString (string key, string defaultValue) => Get (key, defaultValue);
+		public int GetInt (string key, int defaultValue = 0) => Get (key, defaultValue);
+		public long GetLong (string key, long defaultValue = 0) => values.TryGetValue (key, out var v) && (v is long || v is int) ? Convert.ToInt64 (v) : defaultValue;
+		public float GetFloat (string key, float defaultValue = 0) => Get (key, defaultValue);
+		public double GetDouble (string key, double defaultValue = 0) => Get (key, defaultValue);
+		public bool GetBoolean (string key, bool defaultValue = false) => Get (key, defaultValue);
+		public int [] GetIntArray (string key) => Get<int []> (key, null);
+		public string [] GetStringArray (string key) => Get<string []> (key, null);
+		public Bundle GetBundle (string key) => Get<Bundle> (key, null);
+
+		public override string ToString () => "Bundle[{" + string.Join (", ", values.Select (p => p.Key + "=" + Describe (p.Value))) + "}]";
+
+		internal static string Describe (object value) => value switch {
+			null => "null",
+			string s => s,
+			bool b => b ? "true" : "false",
+			int [] a => "[" + string.Join (", ", a) + "]",
+			string [] a => "[" + string.Join (", ", a) + "]",
+			IFormattable f => f.ToString (null, System.Globalization.CultureInfo.InvariantCulture),
+			_ => value.ToString (),
+		};
 	}
 
 	[Register ("android/os/Environment", DoNotGenerateAcw = true)]
@@ -56,16 +122,25 @@ namespace Android.OS
 		public static string DirectoryPictures => "Pictures";
 	}
 
+	/// <summary>Posts work to the phone's UI thread, at once or after a delay (the delay runs on a timer).</summary>
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
 	public class Handler : Java.Lang.Object
 	{
+		public Handler () : this (Looper.MainLooper) { }
 		public Handler (Looper looper) { Looper = looper; }
 		protected Handler (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Looper Looper { get; }
 
-		public bool PostDelayed (Action action, long delayMillis) => false;
-		public bool PostDelayed (Java.Lang.IRunnable r, long delayMillis) => false;
+		public bool Post (Action action) => PostDelayed (action, 0);
+		public bool Post (Java.Lang.IRunnable r) => PostDelayed (r.Run, 0);
+		public bool PostDelayed (Java.Lang.IRunnable r, long delayMillis) => PostDelayed (r.Run, delayMillis);
+
+		public bool PostDelayed (Action action, long delayMillis)
+		{
+			Phone.Current.PostDelayed (action, TimeSpan.FromMilliseconds (Math.Max (0, delayMillis)));
+			return true;
+		}
 	}
 
 	[Register ("android/os/IBinder", "", "Android.OS.IBinderInvoker")]
@@ -73,12 +148,16 @@ namespace Android.OS
 	{
 	}
 
+	/// <summary>The phone has one looper: the UI thread's.</summary>
 	[Register ("android/os/Looper", DoNotGenerateAcw = true)]
 	public sealed class Looper : Java.Lang.Object
 	{
-		public Looper () { }
+		Looper () { }
 		internal Looper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public static Looper MainLooper { get; set; } = new Looper ();
+		public static Looper MainLooper { get; } = new Looper ();
+
+		/// <summary>The main looper on the UI thread; null on any other thread.</summary>
+		public static Looper MyLooper () => Phone.Current?.IsUiThread == true ? MainLooper : null;
 	}
 }

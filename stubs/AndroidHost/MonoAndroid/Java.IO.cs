@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Java.IO: plain types the code names; a File is a path on the machine's file system.
+// Stand-in for Mono.Android's Java.IO: plain types the code names; a File is a path on the machine's file system, and
+// the I/O exceptions Android throws (a missing asset is a FileNotFoundException).
 using System;
 using System.IO;
 using System.Linq;
@@ -64,5 +65,19 @@ namespace Java.IO
 	{
 		public PrintWriter () { }
 		protected PrintWriter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/io/IOException", DoNotGenerateAcw = true)]
+	public class IOException : Java.Lang.Exception
+	{
+		public IOException () { }
+		public IOException (string message) : base (message) { }
+	}
+
+	[Register ("java/io/FileNotFoundException", DoNotGenerateAcw = true)]
+	public class FileNotFoundException : IOException
+	{
+		public FileNotFoundException () { }
+		public FileNotFoundException (string message) : base (message) { }
 	}
 }

@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Java.Lang: the plain types the app adds to JavaLang.cs (Enum, Runnable, UnsupportedOperationException).
+// Stand-in for Mono.Android's Java.Lang: the plain types the app adds to JavaLang.cs (Enum, Runnable, and the runtime
+// exceptions the stand-in throws where Android does).
 using System;
 using Android.Runtime;
 
@@ -46,5 +47,26 @@ namespace Java.Lang
 		public UnsupportedOperationException () { }
 		public UnsupportedOperationException (string message) : base (message) { }
 		public UnsupportedOperationException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public class IllegalStateException : RuntimeException
+	{
+		public IllegalStateException () { }
+		public IllegalStateException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public class IllegalArgumentException : RuntimeException
+	{
+		public IllegalArgumentException () { }
+		public IllegalArgumentException (string message) : base (message) { }
+	}
+
+	[Register ("java/lang/IndexOutOfBoundsException", DoNotGenerateAcw = true)]
+	public class IndexOutOfBoundsException : RuntimeException
+	{
+		public IndexOutOfBoundsException () { }
+		public IndexOutOfBoundsException (string message) : base (message) { }
 	}
 }

@@ -28,7 +28,8 @@ namespace Java.Lang
 		public virtual JniPeerMembers JniPeerMembers => _members;
 		protected virtual IntPtr ThresholdClass => JniPeerMembers.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => JniPeerMembers.ManagedPeerType;
-		public Class Class => new Class (JavaVM.ClassOf (JavaVM.Deref (handle)));
+		/// <summary>The object's Java class; an app's own class (one without its own [Register]) is its own Java class, named as the C# class.</summary>
+		public Class Class => JavaVM.Deref (handle) == this ? Class.FromType (GetType ()) : new Class (JavaVM.ClassOf (JavaVM.Deref (handle)));
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
@@ -55,7 +56,8 @@ namespace Java.Lang
 		public override string ToString ()
 		{
 			var java = handle == IntPtr.Zero ? null : JavaVM.Deref (handle);
-			return java == null || java == this ? GetType ().FullName : java is string || java.GetType ().IsPrimitive ? Convert.ToString (java, System.Globalization.CultureInfo.InvariantCulture) : java.ToString ();
+			return java == null || java == this ? GetType ().FullName : java is bool b ? (b ? "true" : "false")
+				: java is string || java.GetType ().IsPrimitive ? Convert.ToString (java, System.Globalization.CultureInfo.InvariantCulture) : java.ToString ();
 		}
 
 		public static implicit operator Object (string value) => value == null ? null : new String (value);
@@ -126,7 +128,8 @@ namespace Java.Lang
 		internal Class (string jniName) : base (JavaVM.ClassRef (jniName), JniHandleOwnership.DoNotRegister) { JniName = jniName; }
 		internal string JniName { get; }
 		public string Name => JniName.Replace ('/', '.');
-		public static Class FromType (Type type) => new Class (JavaVM.ClassOfType (type) is var n && n != "java/lang/Object" ? n : type.FullName.Replace ('.', '/'));
+		/// <summary>The Java class of a type: a binding type's registered class, or for an app's own class (as Xamarin makes a Java class for it) its C# full name, as Intent and ComponentName name it.</summary>
+		public static Class FromType (Type type) => new Class (type.GetCustomAttributes (typeof (RegisterAttribute), false).Length > 0 ? JavaVM.ClassOfType (type) : type.FullName.Replace ('.', '/'));
 	}
 
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]

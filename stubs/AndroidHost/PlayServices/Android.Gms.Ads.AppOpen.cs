@@ -1,4 +1,4 @@
-// Stand-in for Google Play services Ads (Android.Gms.Ads.AppOpen): the app-open ad.
+// Stand-in for Google Play services Ads (Android.Gms.Ads.AppOpen): the app-open ad, loaded blank.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -13,17 +13,39 @@ namespace Android.Gms.Ads.AppOpen
 		protected AppOpenAd () { }
 		protected AppOpenAd (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		public abstract string AdUnitId { get; }
 		public abstract FullScreenContentCallback FullScreenContentCallback { get; set; }
 
-		public static void Load (Context context, string adUnitId, AdRequest adRequest, int orientation, AppOpenAdLoadCallback loadCallback) { }
+		/// <summary>Loads a blank ad: the callback's OnAdLoaded gets it on the UI thread.</summary>
+		public static void Load (Context context, string adUnitId, AdRequest adRequest, int orientation, AppOpenAdLoadCallback loadCallback)
+			=> AndroidHost.Phone.Current.Post (() => loadCallback.OnAdLoaded (new BlankAd (adUnitId)));
 
 		public abstract void Show (Android.App.Activity activity);
+
+		sealed class BlankAd : AppOpenAd
+		{
+			bool shown;
+
+			public BlankAd (string adUnitId) { AdUnitId = adUnitId; }
+
+			public override string AdUnitId { get; }
+			public override FullScreenContentCallback FullScreenContentCallback { get; set; }
+
+			public override void Show (Android.App.Activity activity)
+			{
+				MobileAds.ShowFullScreen ("app open", AdUnitId, shown, FullScreenContentCallback);
+				shown = true;
+			}
+		}
 
 		[Register ("com/google/android/gms/ads/appopen/AppOpenAd$AppOpenAdLoadCallback", DoNotGenerateAcw = true)]
 		public abstract class AppOpenAdLoadCallback : Java.Lang.Object
 		{
-			protected AppOpenAdLoadCallback () { }
+			public AppOpenAdLoadCallback () { }
 			protected AppOpenAdLoadCallback (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+			public virtual void OnAdFailedToLoad (LoadAdError p0) { }
+			public virtual void OnAdLoaded (AppOpenAd appOpenAd) { }
 		}
 	}
 }

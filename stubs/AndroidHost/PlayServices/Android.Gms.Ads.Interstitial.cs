@@ -1,4 +1,4 @@
-// Stand-in for Google Play services Ads (Android.Gms.Ads.Interstitial): the interstitial ad.
+// Stand-in for Google Play services Ads (Android.Gms.Ads.Interstitial): the interstitial ad, loaded blank.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -11,17 +11,39 @@ namespace Android.Gms.Ads.Interstitial
 		protected InterstitialAd () { }
 		protected InterstitialAd (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		public abstract string AdUnitId { get; }
 		public abstract FullScreenContentCallback FullScreenContentCallback { get; set; }
 
-		public static void Load (Context context, string adUnitId, AdRequest adRequest, InterstitialAdLoadCallback loadCallback) { }
+		/// <summary>Loads a blank ad: the callback's OnAdLoaded gets it on the UI thread.</summary>
+		public static void Load (Context context, string adUnitId, AdRequest adRequest, InterstitialAdLoadCallback loadCallback)
+			=> AndroidHost.Phone.Current.Post (() => loadCallback.OnAdLoaded (new BlankAd (adUnitId)));
 
 		public abstract void Show (Android.App.Activity activity);
+
+		sealed class BlankAd : InterstitialAd
+		{
+			bool shown;
+
+			public BlankAd (string adUnitId) { AdUnitId = adUnitId; }
+
+			public override string AdUnitId { get; }
+			public override FullScreenContentCallback FullScreenContentCallback { get; set; }
+
+			public override void Show (Android.App.Activity activity)
+			{
+				MobileAds.ShowFullScreen ("interstitial", AdUnitId, shown, FullScreenContentCallback);
+				shown = true;
+			}
+		}
 	}
 
 	[Register ("com/google/android/gms/ads/interstitial/InterstitialAdLoadCallback", DoNotGenerateAcw = true)]
 	public abstract class InterstitialAdLoadCallback : Java.Lang.Object
 	{
-		protected InterstitialAdLoadCallback () { }
+		public InterstitialAdLoadCallback () { }
 		protected InterstitialAdLoadCallback (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public virtual void OnAdFailedToLoad (LoadAdError p0) { }
+		public virtual void OnAdLoaded (InterstitialAd interstitialAd) { }
 	}
 }

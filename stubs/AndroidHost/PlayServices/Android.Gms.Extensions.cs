@@ -6,7 +6,8 @@ namespace Android.Gms.Extensions
 {
 	public static class TasksExtensions
 	{
-		/// <summary>Lets `await` take an Android.Gms.Tasks.Task; the result is the task's Java result.</summary>
-		public static TaskAwaiter<Java.Lang.Object> GetAwaiter (this Android.Gms.Tasks.Task task) => Task.FromResult<Java.Lang.Object> (null).GetAwaiter ();
+		/// <summary>Lets `await` take an Android.Gms.Tasks.Task: the result is the task's Java result, a failed task throws its exception.</summary>
+		public static TaskAwaiter<Java.Lang.Object> GetAwaiter (this Android.Gms.Tasks.Task task)
+			=> (task.IsSuccessful ? Task.FromResult (task.Result) : Task.FromException<Java.Lang.Object> (task.Exception)).GetAwaiter ();
 	}
 }
