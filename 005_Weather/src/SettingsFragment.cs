@@ -22,8 +22,6 @@ using Firebase.Messaging;
 using Android.Gms.Ads;
 using Plugin.InAppBilling;
 using WeatherPortableLibrary.Data;
-using WeatherPortableLibrary.Util;
-using WeatherPortableLibrary.Database;
 using Com.Google.Android.Ump;
 
 namespace Weather

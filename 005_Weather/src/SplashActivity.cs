@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Content;
 using Weather.General;
 using Android.Content.PM;
-using WeatherPortableLibrary.Database;
 using WeatherPortableLibrary.General;
 using Android.Widget;
 using Weather.Helpers;

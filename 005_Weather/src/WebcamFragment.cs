@@ -27,7 +27,6 @@ using AndroidX.Core.Content;
 using Android.Locations;
 using Plugin.InAppBilling;
 using Android.Provider;
-using WeatherPortableLibrary.Util;
 using Java.Util.Concurrent;
 using Google.Android.Material.Tabs;
 using System.Net.Http;

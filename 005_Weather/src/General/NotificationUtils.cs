@@ -16,7 +16,6 @@ using static Android.Graphics.ImageDecoder;
 using System.Linq;
 using Java.Util;
 using static Android.Provider.ContactsContract;
-using WeatherPortableLibrary.TypeConverters;
 using AndroidX.Work;
 using Firebase.Crashlytics;
 using Java.Lang;
@@ -159,7 +158,7 @@ namespace Weather.General
                 // failure are discarded.
                 Task.Run(async () =>
                 {
-                    var res = await Utils.Instance.PostJson(Globals.Instance.RegisterNotificationsUrl(),json);
+                    await Utils.Instance.PostJson(Globals.Instance.RegisterNotificationsUrl(),json);
                 });
 
             }

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.CardView.Widget;
 using Google.Android.Material.BottomSheet;
-using WeatherPortableLibrary.Chart;
 using WeatherPortableLibrary.General;
 using Weather.Interfaces;
 using Xamarin.Essentials;

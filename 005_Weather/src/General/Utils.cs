@@ -13,12 +13,9 @@ using Firebase.Crashlytics;
 using Com.Mapbox.Mapboxsdk.Geometry;
 using Google.Android.Material.Snackbar;
 using Xamarin.Essentials;
-using WeatherPortableLibrary.Chart;
-using WeatherPortableLibrary.Constants;
 using WeatherPortableLibrary.Data;
 using Weather.Data;
 using WeatherPortableLibrary.General;
-using WeatherPortableLibrary.Interfaces;
 using Spotlight;
 using Spotlight.Model;
 using Weather.Interfaces;
@@ -35,7 +32,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Android.Net;
-using WeatherPortableLibrary.Data.OpenMeteo;
 
 using Newtonsoft.Json.Converters;
 

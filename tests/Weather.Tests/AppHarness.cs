@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using AndroidHost;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+namespace Weather.Tests
+{
+	/// <summary>
+	/// The app on the phone stand-in, as the launcher runs it: a fresh data folder, its own back-end stand-in, and the
+	/// app's server setting pointed at it. One phone runs at a time.
+	/// </summary>
+	public sealed class AppHarness : IDisposable
+	{
+		public AppHarness (string serverKey = null)
+		{
+			Data = Directory.CreateTempSubdirectory ("weather-test").FullName;
+			Server = Task.Run (() => ForecastServer.Server.StartAsync (serverKey ?? Setting ("server_api_key"))).GetAwaiter ().GetResult ();
+			Phone = new Phone (AppContext.BaseDirectory, Data, typeof (Weather.Resource).Assembly);
+			PreferenceStore.Current.Set ("server_url", Server.BaseUrl);
+			Phone.Settle ();
+		}
+
+		public Phone Phone { get; }
+		public ForecastServer.Server Server { get; }
+		public string Data { get; }
+
+		/// <summary>Runs the UI loop until the app's task is done, as the phone would while the user waits.</summary>
+		public T Await<T> (Task<T> task)
+		{
+			while (!task.IsCompleted)
+				Phone.Settle ();
+			return task.GetAwaiter ().GetResult ();
+		}
+
+		/// <summary>A setting the app ships with (its values/settings.xml).</summary>
+		public static string Setting (string name)
+			=> XDocument.Load (Path.Combine (AppContext.BaseDirectory, "Resources", "values", "settings.xml")).Root.Elements ("string")
+				.First (e => (string) e.Attribute ("name") == name).Value;
+
+		public void Dispose ()
+		{
+			Task.Run (Server.StopAsync).GetAwaiter ().GetResult ();
+			Directory.Delete (Data, true);
+		}
+	}
+}
