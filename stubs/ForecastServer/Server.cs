@@ -220,6 +220,8 @@ namespace ForecastServer
                     return Results.Bytes(Png.Encode(frame), "image/png");
                 }));
 
+            web.MapGet(Api + "map/rainviewer", () => Json(RainViewer(NowUtc)));
+
             web.MapFallback((HttpContext c) => NotFound("no such endpoint: " + c.Request.Method + " " + c.Request.Path));
         }
 
@@ -242,6 +244,35 @@ namespace ForecastServer
                     : Pictures.RadarFrames(place, now.AddMinutes(-50), 6, 10, satellite);
                 return Results.Bytes(Gif.Encode(frames, 50), "image/gif");
             });
+        }
+
+        /// <summary>
+        /// The frame list of the rain map (the app's Data/Rainviewer): the radar of the past two
+        /// hours in ten-minute steps up to the last whole ten minutes, the next half hour as
+        /// nowcast, and infrared satellite frames at the past times. A frame is its Unix time and a
+        /// path under host, to which the app adds the tile part; the tiles themselves are not
+        /// served, as the map stand-in never fetches them.
+        /// </summary>
+        RainViewerInfo RainViewer(DateTime nowUtc)
+        {
+            DateTime last = Pictures.Floor(nowUtc, 10);
+            RadarInfo Frame(string kind, DateTime utc)
+            {
+                string time = new DateTimeOffset(utc, TimeSpan.Zero).ToUnixTimeSeconds().ToString(CultureInfo.InvariantCulture);
+                return new RadarInfo { time = time, path = "/" + kind + "/" + time };
+            }
+            var past = Enumerable.Range(0, 13).Select(i => last.AddMinutes(10 * (i - 12))).ToList();
+            return new RainViewerInfo
+            {
+                lastDataReceived = last,
+                host = BaseUrl + "weather/apiv1/map/tiles",
+                radar = new RainRadarInfo
+                {
+                    past = past.Select(t => Frame("radar", t)).ToList(),
+                    nowcast = Enumerable.Range(1, 3).Select(i => Frame("radar", last.AddMinutes(10 * i))).ToList(),
+                },
+                satellite = new SatelliteInfo { infrared = past.Select(t => Frame("satellite", t)).ToList() },
+            };
         }
 
         async Task<IResult> Register(HttpContext c)

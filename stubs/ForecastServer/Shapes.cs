@@ -122,4 +122,30 @@ namespace ForecastServer.Shapes
         public string currentImageUrl { get; set; }
         public string webviewUrl { get; set; }
     }
+
+    /// <summary>One frame of the rain map (Weather.Data.Rainviewer.RadarInfo): its Unix time and its path under host.</summary>
+    public sealed class RadarInfo
+    {
+        public string time { get; set; }
+        public string path { get; set; }
+    }
+
+    public sealed class RainRadarInfo
+    {
+        public List<RadarInfo> past { get; set; }
+        public List<RadarInfo> nowcast { get; set; }
+    }
+
+    public sealed class SatelliteInfo
+    {
+        public List<RadarInfo> infrared { get; set; }
+    }
+
+    public sealed class RainViewerInfo
+    {
+        public DateTime lastDataReceived { get; set; }
+        public RainRadarInfo radar { get; set; }
+        public SatelliteInfo satellite { get; set; }
+        public string host { get; set; }
+    }
 }

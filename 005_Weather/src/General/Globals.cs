@@ -37,6 +37,15 @@ namespace Weather.General
             return ApiUtils.Instance.ServerUrl() + "weather/apiv1/map/radarlatestimage/";
         }
 
+        /// <summary>
+        /// The list of radar frames for the rain map (host, radar.past, radar.nowcast and
+        /// satellite.infrared, each frame a time and a tile path).
+        /// </summary>
+        public string RainViewerURL()
+        {
+            return ApiUtils.Instance.ServerUrl() + "weather/apiv1/map/rainviewer/";
+        }
+
         public string RegisterNotificationsUrl()
         {
             return ApiUtils.Instance.ServerUrl() + "weather/apiv1/weather/registernotifications/";

@@ -1,5 +1,5 @@
 // Stand-in for the Mapbox Maps SDK (Com.Mapbox.Mapboxsdk.Style.Sources): map sources. A GeoJSON source keeps the
-// Java-side features it was given (AndroidHost.JavaSide.MapboxGeojson), a raster source its tile URL.
+// Java-side features it was given (AndroidHost.JavaSide.MapboxGeojson), a raster source its tile URL (or its tile set's).
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -39,8 +39,26 @@ namespace Com.Mapbox.Mapboxsdk.Style.Sources
 	public class RasterSource : Source
 	{
 		public RasterSource (string id, string uri) : base (id) { Uri = uri; }
+		/// <summary>Tiles from a tile set: the source keeps the set's first tile URL as its URL.</summary>
+		public RasterSource (string id, TileSet tileSet, int tileSize) : base (id) { Uri = tileSet.Tiles.Length > 0 ? tileSet.Tiles [0] : null; }
 		protected RasterSource (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string Uri { get; }
+	}
+
+	[Register ("com/mapbox/mapboxsdk/style/sources/TileSet", DoNotGenerateAcw = true)]
+	public class TileSet : Java.Lang.Object
+	{
+		public TileSet (string tilejson, params string [] tiles)
+		{
+			Tilejson = tilejson;
+			Tiles = tiles;
+		}
+
+		protected TileSet (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public string Tilejson { get; }
+		/// <summary>The tile URL templates ({z}/{x}/{y}); nothing is fetched.</summary>
+		public string [] Tiles { get; }
 	}
 }
