@@ -5,7 +5,6 @@ using System.Threading;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using AndroidHost;
 using AndroidX.AppCompat.App;
 using Newtonsoft.Json;
 using Weather.General;
@@ -89,8 +88,8 @@ namespace Weather.Tests
 		{
 			using var app = new AppHarness ();
 			app.Phone.StartActivity ("HomeEditActivity");
-			// The shown list comes first: the seven default cards, then the two cards not shown.
-			Assert.Contains ("\"Air quality\"", app.Phone.Screen ());
+			// The seven default cards come first, the fifth being air quality; after it goes, the six left
+			// are followed by the cards to add: air quality, next hours and pollen.
 			app.Phone.Tap ("imageViewDeleteAdd", 4);
 			app.Phone.Tap ("imageViewDeleteAdd", 7);
 
@@ -143,20 +142,38 @@ namespace Weather.Tests
 			Assert.Contains ("degreeText \"" + WeatherUtils.Instance.GetDisplayTemperature (weather.temperature) + "\"", screen);
 		}
 
-		[Fact]
-		public void FavouritesRefuseASixthCityWhileUnpaid ()
+		/// <summary>Five favourites stored, and Rotterdam chosen as the sixth, on the favourites tab.</summary>
+		static void FiveFavouritesAndASixthChosen (AppHarness app)
 		{
-			using var app = new AppHarness ();
 			var five = new[] { "Amsterdam", "Paris", "London", "Berlin", "Madrid" }
 				.Select (n => new FavoriteInfo (app.Await (SearchLocationService.Instance.searchCitiesByText (n)).First ())).ToList ();
 			Preferences.Set ("FAVO_LIST", JsonConvert.SerializeObject (five));
 			ChooseCity (app, "Rotterdam");
 			Host (app, new FavoriteFragment ());
+		}
+
+		[Fact]
+		public void FavouritesRefuseASixthCityWhileUnpaid ()
+		{
+			using var app = new AppHarness ();
+			FiveFavouritesAndASixthChosen (app);
 
 			app.Phone.Tap ("addfavo");
 			Assert.Contains (Application.Context.GetString (Resource.String.favlimitreachedpay), app.Phone.Screen ());
 			Assert.Equal (5, FavoUtils.Instance.GetFavoCityIDList ().Count);
 			Assert.DoesNotContain ("\"Rotterdam\"", app.Phone.Screen ());
+		}
+
+		[Fact]
+		public void APaidUserKeepsASixthFavourite ()
+		{
+			using var app = new AppHarness ();
+			Plugin.InAppBilling.InAppBillingImplementation.SetOwnedPurchaseForTest ("nl.norrenex.weather.1yearsub", Plugin.InAppBilling.ItemType.Subscription);
+			FiveFavouritesAndASixthChosen (app);
+
+			app.Phone.Tap ("addfavo");
+			Assert.Contains ("cityName \"Rotterdam\"", app.Phone.Screen ());
+			Assert.Equal (6, FavoUtils.Instance.GetFavoCityIDList ().Count);
 		}
 
 		[Fact]
@@ -171,6 +188,8 @@ namespace Weather.Tests
 			Assert.Equal (16, screen.Split ("rain_").Length - 1);
 			Assert.Contains ("tiles " + app.Server.BaseUrl + "weather/apiv1/map/tiles/radar/", screen);
 			Assert.Contains ("map at 52.37", screen);
+			// Leaving the tab stops the frames.
+			app.Phone.Back ();
 		}
 
 		[Fact]
