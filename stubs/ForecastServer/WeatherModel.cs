@@ -375,7 +375,7 @@ namespace ForecastServer
             return day;
         }
 
-        /// <summary>The answer of weather/current: now, 48 hours, 16 days and what follows from them.</summary>
+        /// <summary>The answer of weather/current: now, 48 hours, 5 days and what follows from them.</summary>
         public static WeatherInfo Current(Place place, DateTime nowUtc)
         {
             nowUtc = DateTime.SpecifyKind(nowUtc, DateTimeKind.Utc);
@@ -386,7 +386,7 @@ namespace ForecastServer
 
             var days = new List<Forecast>();
             List<HourWeather> todayHours = null;
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < 5; i++)
             {
                 days.Add(Day(place, today.AddDays(i), true, out var dayHours));
                 if (i == 0)
