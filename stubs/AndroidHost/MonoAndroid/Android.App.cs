@@ -353,6 +353,9 @@ namespace Android.App
 		public ActivityAttribute () { }
 		public string Label { get; set; }
 		public bool MainLauncher { get; set; }
+		/// <summary>The activity's Java class name in the manifest (else Xamarin makes one); the phone finds activities by their C# name.</summary>
+		public string Name { get; set; }
+		public bool Exported { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
 		public string Theme { get; set; }
 	}

@@ -18,12 +18,14 @@ namespace Android.Appwidget
 	[Register ("android/appwidget/AppWidgetManager", DoNotGenerateAcw = true)]
 	public class AppWidgetManager : Java.Lang.Object
 	{
+		public const string ActionAppwidgetConfigure = "android.appwidget.action.APPWIDGET_CONFIGURE";
 		public const string ActionAppwidgetDeleted = "android.appwidget.action.APPWIDGET_DELETED";
 		public const string ActionAppwidgetDisabled = "android.appwidget.action.APPWIDGET_DISABLED";
 		public const string ActionAppwidgetEnabled = "android.appwidget.action.APPWIDGET_ENABLED";
 		public const string ActionAppwidgetUpdate = "android.appwidget.action.APPWIDGET_UPDATE";
 		public const string ExtraAppwidgetId = "appWidgetId";
 		public const string ExtraAppwidgetIds = "appWidgetIds";
+		public const int InvalidAppwidgetId = 0;
 
 		/// <summary>A widget on the home screen: its provider and the views the app gave it (a full update, then partial ones).</summary>
 		sealed class Placed
@@ -148,12 +150,16 @@ namespace Android.Appwidget
 			var root = XDocument.Load (file).Root;
 			if ((string) root.Attribute (android + "initialLayout") is string layout)
 				InitialLayout = res.GetIdentifier (layout.TrimStart ('@'), "layout", null);
+			if ((string) root.Attribute (android + "configure") is string configure)
+				Configure = new ComponentName (Application.Context?.PackageName, configure);
 		}
 
 		protected AppWidgetProviderInfo (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public ComponentName Provider { get; }
 		public int InitialLayout { get; }
+		/// <summary>The activity the host opens to set up a new widget (android:configure), or null.</summary>
+		public ComponentName Configure { get; }
 	}
 
 	/// <summary>A broadcast receiver for the widget host's broadcasts, dispatching them as Android's AppWidgetProvider.onReceive does.</summary>

@@ -476,6 +476,8 @@ namespace Android.Views
 			};
 			if (view is Android.Widget.TextView text && Attr ("text") is string t)
 				text.Text = t.StartsWith ("@string/") ? resources.GetString (resources.GetIdentifier (t.Substring (8), "string", null)) : t;
+			if (view is Android.Widget.ProgressBar bar && Attr ("max") is string max)
+				bar.Max = int.Parse (max, System.Globalization.CultureInfo.InvariantCulture);
 			if (view is Android.Widget.LinearLayout linear && Attr ("orientation") == "vertical")
 				linear.Orientation = Android.Widget.Orientation.Vertical;
 

@@ -56,7 +56,9 @@ namespace AndroidHost
 
 		/// <summary>
 		/// The user places a widget of that provider (full or simple class name): it gets a new id, and the provider
-		/// hears APPWIDGET_ENABLED (for its first widget) and APPWIDGET_UPDATE with the id. Returns the id.
+		/// hears APPWIDGET_ENABLED (for its first widget) and APPWIDGET_UPDATE with the id. A provider whose info names
+		/// a configure activity gets no update: the host opens that activity with the id instead, and removes the
+		/// widget again when it does not finish with RESULT_OK. Returns the id.
 		/// </summary>
 		public int PlaceWidget (string providerClassName)
 		{
@@ -69,10 +71,27 @@ namespace AndroidHost
 				id = AppWidgetManager.Place (provider);
 				if (AppWidgetManager.Count (provider) == 1)
 					Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetEnabled).SetClass (context, provider));
-				Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetUpdate).SetClass (context, provider).PutExtra (AppWidgetManager.ExtraAppwidgetIds, new [] { id }));
+				var placed = id;
+				if (new AppWidgetProviderInfo (provider).Configure is ComponentName configure)
+					Activities.Start (new Intent (AppWidgetManager.ActionAppwidgetConfigure).SetClass (context, ConfigureActivity (configure.ClassName))
+						.PutExtra (AppWidgetManager.ExtraAppwidgetId, placed).AddFlags (ActivityFlags.NewTask), context, 0, (result, data) => {
+							if (result != Result.Ok && AppWidgetManager.Remove (placed) is Type removed) {
+								Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetDeleted).SetClass (context, removed).PutExtra (AppWidgetManager.ExtraAppwidgetId, placed));
+								if (AppWidgetManager.Count (removed) == 0)
+									Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetDisabled).SetClass (context, removed));
+							}
+						});
+				else
+					Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetUpdate).SetClass (context, provider).PutExtra (AppWidgetManager.ExtraAppwidgetIds, new [] { id }));
 			});
 			return id;
 		}
+
+		/// <summary>The app's activity that android:configure names: by its [Activity] Name, or by its class name.</summary>
+		Type ConfigureActivity (string name)
+			=> AppComponents (typeof (Activity)).FirstOrDefault (t => t.GetCustomAttribute<ActivityAttribute> () is ActivityAttribute a
+					&& (string.Equals (a.Name, name, StringComparison.Ordinal) || string.Equals (t.FullName, name, StringComparison.Ordinal)))
+				?? throw new InvalidOperationException ("configure activity " + name + " not found");
 
 		/// <summary>What the home screen shows for the widget, as Screen prints a screen: a title line, then its views.</summary>
 		public string WidgetScreen (int appWidgetId)

@@ -1,0 +1,43 @@
+using Android.App;
+using Android.Appwidget;
+using Android.Content;
+using Firebase.Crashlytics;
+using System;
+
+namespace Weather.Widgets
+{
+    /// <summary>
+    /// The 2x2 widget with the latest rain radar image of the city (style Widget_2x2_Rain). Its
+    /// refresh button sends ForeceUpdateAndCheckServer to this class.
+    /// </summary>
+    [BroadcastReceiver(Label = "@string/widgetrain", Exported = true)]
+
+    [IntentFilter(new[] { AppWidgetManager.ActionAppwidgetUpdate, Intent.ActionBootCompleted, Intent.ActionLockedBootCompleted, "android.intent.action.QUICKBOOT_POWERON", AppWidgetManager.ActionAppwidgetEnabled, AppWidgetManager.ActionAppwidgetDeleted, "nl.norrenex.weather.UpdateAndCheckServer", "nl.norrenex.weather.ForeceUpdateAndCheckServer" })]
+
+    [MetaData("android.appwidget.provider", Resource = "@xml/widget2x2rainprovider")]
+    public class AppWidget2x2Rain : BaseWidgetProvider
+    {
+        int requestCode = 10011;
+
+        public override void OnUpdate(Context context, AppWidgetManager appWidgetManager, int[] appWidgetIds)
+        {
+            base.OnUpdate(context, appWidgetManager, appWidgetIds);
+        }
+
+        private PendingIntent createClockTickIntent(Context context)
+        {
+            try
+            {
+                Intent intent = new Intent("nl.norrenex.weather.UpdateWidget", null,
+                    context, typeof(AppWidget2x2Rain));
+
+                return PendingIntent.GetBroadcast(context, requestCode, intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+            }
+            catch (Exception Ex)
+            {
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(Ex));
+            }
+            return null;
+        }
+    }
+}

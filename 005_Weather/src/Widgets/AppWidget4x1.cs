@@ -1,0 +1,42 @@
+using Android.App;
+using Android.Appwidget;
+using Android.Content;
+using Firebase.Crashlytics;
+using System;
+
+namespace Weather.Widgets
+{
+    /// <summary>
+    /// The 4x1 widget with a large clock and the current weather (style Widget_4x1_SimpleTime).
+    /// </summary>
+    [BroadcastReceiver(Label = "@string/widgetsimple", Exported = true)]
+
+    [IntentFilter(new[] { AppWidgetManager.ActionAppwidgetUpdate, Intent.ActionBootCompleted, Intent.ActionLockedBootCompleted, "android.intent.action.QUICKBOOT_POWERON", AppWidgetManager.ActionAppwidgetEnabled, AppWidgetManager.ActionAppwidgetDeleted, "nl.norrenex.weather.UpdateAndCheckServer", "nl.norrenex.weather.ForeceUpdateAndCheckServer" })]
+
+    [MetaData("android.appwidget.provider", Resource = "@xml/widget4_1simpleprovider")]
+    public class AppWidget4x1 : BaseWidgetProvider
+    {
+        int requestCode = 10002;
+
+        public override void OnUpdate(Context context, AppWidgetManager appWidgetManager, int[] appWidgetIds)
+        {
+            base.OnUpdate(context, appWidgetManager, appWidgetIds);
+        }
+
+        private PendingIntent createClockTickIntent(Context context)
+        {
+            try
+            {
+                Intent intent = new Intent("nl.norrenex.weather.UpdateWidget", null,
+                    context, typeof(AppWidget4x1));
+
+                return PendingIntent.GetBroadcast(context, requestCode, intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+            }
+            catch (Exception Ex)
+            {
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(Ex));
+            }
+            return null;
+        }
+    }
+}

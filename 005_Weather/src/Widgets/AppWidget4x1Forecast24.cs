@@ -1,0 +1,43 @@
+using Android.App;
+using Android.Appwidget;
+using Android.Content;
+using Firebase.Crashlytics;
+using System;
+
+namespace Weather.Widgets
+{
+    /// <summary>
+    /// The 4x1 widget with the current weather and the next four day parts (style
+    /// Widget_4x1_ForecastDaytime).
+    /// </summary>
+    [BroadcastReceiver(Label = "@string/widgetdaytime", Exported = true)]
+
+    [IntentFilter(new[] { AppWidgetManager.ActionAppwidgetUpdate, Intent.ActionBootCompleted, Intent.ActionLockedBootCompleted, "android.intent.action.QUICKBOOT_POWERON", AppWidgetManager.ActionAppwidgetEnabled, AppWidgetManager.ActionAppwidgetDeleted, "nl.norrenex.weather.UpdateAndCheckServer", "nl.norrenex.weather.ForeceUpdateAndCheckServer" })]
+
+    [MetaData("android.appwidget.provider", Resource = "@xml/widget4_1forecastdaytime")]
+    public class AppWidget4x1Forecast24 : BaseWidgetProvider
+    {
+        int requestCode = 10008;
+
+        public override void OnUpdate(Context context, AppWidgetManager appWidgetManager, int[] appWidgetIds)
+        {
+            base.OnUpdate(context, appWidgetManager, appWidgetIds);
+        }
+
+        private PendingIntent createClockTickIntent(Context context)
+        {
+            try
+            {
+                Intent intent = new Intent("nl.norrenex.weather.UpdateWidget", null,
+                    context, typeof(AppWidget4x1Forecast24));
+
+                return PendingIntent.GetBroadcast(context, requestCode, intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+            }
+            catch (Exception Ex)
+            {
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(Ex));
+            }
+            return null;
+        }
+    }
+}
