@@ -372,7 +372,20 @@ namespace Weather.General
         {
             try
             {
-
+                // The token and the new city go to the back-end with the notification settings, so
+                // its alerts are for that city; the weather of the old city is dropped.
+                if (!string.IsNullOrEmpty(token))
+                    PreferenceUtils.Instance.SetFireBaseId(token);
+                var info = NotificationUtils.Instance.GetCurrentNotificationInfo();
+                if (info == null)
+                {
+                    NotificationUtils.Instance.SaveNotificationInfo(null, false);
+                    info = NotificationUtils.Instance.GetCurrentNotificationInfo();
+                }
+                if (info.city == null || info.city.Id != newCity.Id)
+                    info.currentweather = null;
+                info.city = newCity;
+                NotificationUtils.Instance.SaveNotificationInfo(info, true);
             }
             catch (Exception)
             {

@@ -85,9 +85,11 @@ namespace Weather.Widgets
             long delayMillis = cal.TimeInMillis + iCountDownTime*1000;
 
             // Every broadcast this receiver gets, whatever its action, reschedules the next tick
-            // before the base handling runs. The chain of ticks therefore keeps going as long as
-            // broadcasts keep arriving.
-            registerOneTimeAlarm(context, createClockTickIntent(context), delayMillis);
+            // before the base handling runs, while a big clock is placed. The chain of ticks
+            // therefore keeps going as long as broadcasts keep arriving, and the DISABLED broadcast
+            // after the last clock does not start it again.
+            if (WidgetUtils.Instance.isWidgetAvailable(context, Class))
+                registerOneTimeAlarm(context, createClockTickIntent(context), delayMillis);
             base.OnReceive(context, intent);
         }
     }
