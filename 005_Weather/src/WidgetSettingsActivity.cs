@@ -478,11 +478,7 @@ namespace Weather
             WidgetUtils.Instance.UpdateWidget(widget);
 
             // The widget is drawn at once, as the host expects from the settings of a new widget.
-            AppWidgetProviderInfo info = AppWidgetManager.GetInstance(this).GetAppWidgetInfo(widgetId);
-            Intent update = new Intent(AppWidgetManager.ActionAppwidgetUpdate);
-            update.SetComponent(info.Provider);
-            update.PutExtra(AppWidgetManager.ExtraAppwidgetIds, new int[] { widgetId });
-            SendBroadcast(update);
+            UpdateWorker.RebuildWidgets(this, new List<int> { widgetId });
 
             Intent result = new Intent();
             result.PutExtra(AppWidgetManager.ExtraAppwidgetId, widgetId);

@@ -123,7 +123,7 @@ namespace Weather.General
         /// the stored settings again. UpdateAndCheckServer is not used here: it would queue this
         /// work once more.
         /// </summary>
-        void RebuildWidgets(Context context, List<int> ids)
+        internal static void RebuildWidgets(Context context, List<int> ids)
         {
             AppWidgetManager manager = AppWidgetManager.GetInstance(context);
             foreach (int id in ids)

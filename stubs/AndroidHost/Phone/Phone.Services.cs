@@ -75,11 +75,8 @@ namespace AndroidHost
 				if (new AppWidgetProviderInfo (provider).Configure is ComponentName configure)
 					Activities.Start (new Intent (AppWidgetManager.ActionAppwidgetConfigure).SetClass (context, ConfigureActivity (configure.ClassName))
 						.PutExtra (AppWidgetManager.ExtraAppwidgetId, placed).AddFlags (ActivityFlags.NewTask), context, 0, (result, data) => {
-							if (result != Result.Ok && AppWidgetManager.Remove (placed) is Type removed) {
-								Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetDeleted).SetClass (context, removed).PutExtra (AppWidgetManager.ExtraAppwidgetId, placed));
-								if (AppWidgetManager.Count (removed) == 0)
-									Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetDisabled).SetClass (context, removed));
-							}
+							if (result != Result.Ok && AppWidgetManager.Remove (placed) is Type removed)
+								Removed (context, removed, placed);
 						});
 				else
 					Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetUpdate).SetClass (context, provider).PutExtra (AppWidgetManager.ExtraAppwidgetIds, new [] { id }));
@@ -130,10 +127,16 @@ namespace AndroidHost
 		public void DeleteWidget (int appWidgetId) => Command (() => {
 			var context = EnsureApplication ();
 			var provider = AppWidgetManager.Remove (appWidgetId) ?? throw new InvalidOperationException ("no widget with id " + appWidgetId);
+			Removed (context, provider, appWidgetId);
+		});
+
+		/// <summary>A removed widget: its provider hears APPWIDGET_DELETED with the id, and APPWIDGET_DISABLED when it was its last.</summary>
+		static void Removed (Context context, Type provider, int appWidgetId)
+		{
 			Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetDeleted).SetClass (context, provider).PutExtra (AppWidgetManager.ExtraAppwidgetId, appWidgetId));
 			if (AppWidgetManager.Count (provider) == 0)
 				Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetDisabled).SetClass (context, provider));
-		});
+		}
 
 		// Push messages.
 
