@@ -26,8 +26,8 @@ namespace Weather
         public MapBackgroundStylePrefDialog(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
         {
             DialogLayoutResource = Resource.Layout.preference_dialog_checked_with_radiogroup;
-            // The summary is read once at construction, so it does not update after a new style is
-            // saved.
+            // The summary is read once at construction; SettingsFragment sets it again when a new
+            // style is saved.
             Summary = context.GetString(SingletonBase<PreferenceUtils>.Instance.CurrentMapBackgroundStylePrefResource());
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using Android.App;
 using Android.OS;
 using Android.Content.PM;
@@ -49,6 +50,33 @@ namespace Weather
         View root;
 
         /// <summary>
+        /// Loads the settings from Resources/xml/prefs.xml and attaches the handlers of the
+        /// language, location and click entries. The language list is filled from LanguageUtils,
+        /// so the languages have one source.
+        /// </summary>
+        public override void OnCreatePreferences(Bundle savedInstanceState, string rootKey)
+        {
+            SetPreferencesFromResource(Resource.Xml.prefs, rootKey);
+
+            var languagepref = (ListPreference)FindPreference("language_key");
+            var languages = LanguageUtils.Instance.getAvailableLanguages();
+            languagepref.SetEntries(languages.Select(obj => obj.displayName).ToArray());
+            languagepref.SetEntryValues(languages.Select(obj => obj.code).ToArray());
+            languagepref.PreferenceChange += languagepref_PreferenceChange;
+            FindPreference("location_key").PreferenceChange += locationpref_PreferenceChange;
+            FindPreference("terms_key").PreferenceClick += Terms_PreferenceClick;
+            FindPreference("privacy_key").PreferenceClick += Privacy_PreferenceClick;
+            FindPreference("suggestions_key").PreferenceClick += Suggestions_PreferenceClick;
+            FindPreference("about_key").PreferenceClick += About_PreferenceClick;
+            FindPreference("opensource_key").PreferenceClick += Opensource_PreferenceClick;
+            FindPreference("buyapp_key").PreferenceClick += Buyapp_PreferenceClick;
+
+            // The lists show their stored values from the start, as they do after a change.
+            foreach (var key in new[] { "rain_key", "temperature_key", "wind_key", "pressure_key", "time_key", "distance_key", "dateformat_key", "language_key" })
+                OnSharedPreferenceChanged(PreferenceManager.SharedPreferences, key);
+        }
+
+        /// <summary>
         /// Applies the chosen language code right away, before the new value is persisted by the
         /// preference.
         /// </summary>
@@ -91,6 +119,19 @@ namespace Weather
                         RequestPermissions(permission, 123);
                     });
                 }
+            }
+        }
+
+        /// <summary>
+        /// A refused location permission puts the location list back to the value it had before
+        /// "-1" was picked.
+        /// </summary>
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+            base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+            if (requestCode == 123 && grantResults.Contains(Permission.Denied))
+            {
+                (FindPreference("location_key") as ListPreference).Value = oldvalue;
             }
         }
 

@@ -45,7 +45,7 @@ namespace Weather.General
         /// <summary>
         /// The store's product ids of the app, as Data/PurchaseInfo.cs names them.
         /// </summary>
-        static readonly string[] ProductIds =
+        internal static readonly string[] ProductIds =
         {
             "nl.norrenex.weather.12monthssub",
             "nl.norrenex.weather.1monthssub",

@@ -89,9 +89,9 @@ namespace AndroidX.Fragment.App
 			TargetRequestCode = requestCode;
 		}
 
-		/// <summary>The phone grants every permission; the answer comes on the UI loop.</summary>
+		/// <summary>The phone grants every permission the user has not refused (Phone.SetPermission); the answer comes on the UI loop.</summary>
 		public void RequestPermissions (string [] permissions, int requestCode)
-			=> Phone.Current.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (p => Permission.Granted).ToArray ()));
+			=> Phone.Current.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (Phone.Current.PermissionState).ToArray ()));
 
 		public virtual void StartActivity (Intent intent) => RequireActivity ().StartActivity (intent);
 

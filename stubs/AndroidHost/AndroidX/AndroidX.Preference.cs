@@ -387,6 +387,9 @@ namespace AndroidX.Preference
 		public string [] Entries { get; set; }
 		public string [] EntryValues { get; set; }
 
+		public void SetEntries (string [] entries) => Entries = entries;
+		public void SetEntryValues (string [] entryValues) => EntryValues = entryValues;
+
 		/// <summary>The stored value; setting it stores it.</summary>
 		public string Value {
 			get => value;

@@ -102,11 +102,11 @@ namespace Android.App
 					OnActivityResult (requestCode, resultCode, data);
 			});
 
-		/// <summary>The phone grants every permission; the answer comes on the UI loop, as the system dialog's would.</summary>
+		/// <summary>The phone grants every permission the user has not refused (Phone.SetPermission); the answer comes on the UI loop, as the system dialog's would.</summary>
 		public void RequestPermissions (string [] permissions, int requestCode)
-			=> Phone.Current.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (p => Permission.Granted).ToArray ()));
+			=> Phone.Current.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (Phone.Current.PermissionState).ToArray ()));
 
-		public Permission CheckSelfPermission (string permission) => Permission.Granted;
+		public Permission CheckSelfPermission (string permission) => Phone.Current.PermissionState (permission);
 		public virtual bool ShouldShowRequestPermissionRationale (string permission) => false;
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }

@@ -1,6 +1,7 @@
 // The phone's system side for the app's background parts: the widget host (placing, drawing, tapping and removing
 // widgets), push messages (Firebase data messages to the app's messaging service), due background work and alarms, the
-// notification shade, the phone's position and GPS switch, and the records of analytics events and full-screen ads.
+// notification shade, the phone's position, GPS switch and permissions, and the records of analytics events and
+// full-screen ads.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -185,6 +186,20 @@ namespace AndroidHost
 			LocationManager.MoveTo (latitude, longitude);
 			FusedLocationProviderClient.Moved ();
 		});
+
+		/// <summary>The user refuses a permission (granted false) or allows it again: checks of a refused one answer Denied, and a request for it is refused.</summary>
+		public void SetPermission (string permission, bool granted) => Command (() => {
+			if (granted)
+				refusedPermissions.Remove (permission);
+			else
+				refusedPermissions.Add (permission);
+		});
+
+		readonly HashSet<string> refusedPermissions = new HashSet<string> ();
+
+		/// <summary>The answer to a permission check: granted, unless the user refused it.</summary>
+		internal Android.Content.PM.Permission PermissionState (string permission)
+			=> refusedPermissions.Contains (permission) ? Android.Content.PM.Permission.Denied : Android.Content.PM.Permission.Granted;
 
 		/// <summary>Turns the phone's GPS (location) switch on or off.</summary>
 		public void SetGps (bool on) => Command (() => {
