@@ -336,7 +336,7 @@ namespace Weather
             }
         }
 
-        public void searchCityByGPS(bool force)
+        public async void searchCityByGPS(bool force)
         {
             try
             {
@@ -345,7 +345,7 @@ namespace Weather
                     progress.Visibility = ViewStates.Visible;
                     progress.Show();
                 });
-                MainThread.BeginInvokeOnMainThread(async () =>
+                await MainThread.InvokeOnMainThreadAsync(async () =>
                  {
                      // UpdateGPSCityInfoAsync is called with a new empty City and the force flag
                      // passed through. Its latitude and longitude then drive the reverse search.

@@ -206,6 +206,11 @@ namespace Weather.General
                     locationAvailability = null;
                     newLoc = await GetGPSLocationUsingLocationUsingEssentials(iswidget, forceRefresh);
                 }
+                catch (FeatureNotEnabledException)
+                {
+                    // Location turned off reaches the caller, which offers the location settings.
+                    throw;
+                }
                 catch (Exception)
                 {
                 }

@@ -154,9 +154,22 @@ namespace AndroidHost
 
 		void Touch () => Interlocked.Exchange (ref lastWork, clock.Elapsed.Ticks);
 
+		/// <summary>Work the app waits on off the UI thread (an HTTP request in flight): Settle counts it as pending until it ends.</summary>
+		internal async Task<T> WaitedOn<T> (Task<T> work)
+		{
+			Interlocked.Increment (ref pending);
+			try {
+				return await work.ConfigureAwait (false);
+			} finally {
+				Interlocked.Decrement (ref pending);
+				Touch ();
+				posted.Set ();
+			}
+		}
+
 		/// <summary>
 		/// Runs the queued work on the UI thread until nothing has been queued for 200 ms and nothing is pending (an async
-		/// void method the UI thread started, a delayed post); something pending is waited for until 2 s of quiet. The whole
+		/// void method the UI thread started, a delayed post, an HTTP request in flight); something pending is waited for until 2 s of quiet. The whole
 		/// settle stops after 15 s. An exception thrown by the app's work comes out of here.
 		/// </summary>
 		public void Settle ()
@@ -284,9 +297,11 @@ namespace AndroidHost
 			}
 		});
 
-		/// <summary>A tap on the map view (an IMapSurface) at a point.</summary>
+		/// <summary>A tap on the map view (an IMapSurface) at a point; with no name, on the map the screen shows.</summary>
 		public void TapMap (string name, double latitude, double longitude, bool longPress = false) => Command (() => {
-			var map = Touchable (name, 0) as IMapSurface ?? throw new InvalidOperationException (name + " is not a map");
+			var map = name == null
+				? Windows ().Reverse ().Where (w => w.view != null).SelectMany (w => All (w.view)).OfType<IMapSurface> ().FirstOrDefault () ?? throw new InvalidOperationException ("no map on the screen")
+				: Touchable (name, 0) as IMapSurface ?? throw new InvalidOperationException (name + " is not a map");
 			map.Tap (latitude, longitude, longPress);
 		});
 
