@@ -44,7 +44,7 @@ namespace Weather.Tests
 		{
 			using var app = WithCity (Amsterdam);
 			app.Phone.Tap ("main_search");
-			app.Phone.Type ("searchView", "Paris");
+			app.Phone.Type ("searchView", "Pari");
 			app.Phone.Tap ("Paris");
 			Assert.IsType<MainActivity> (app.Phone.TopActivity);
 			Assert.Equal ("Paris", PreferenceUtilsCity ());

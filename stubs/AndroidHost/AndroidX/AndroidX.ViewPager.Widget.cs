@@ -63,12 +63,20 @@ namespace AndroidX.ViewPager.Widget
 				adapter = value;
 				current = 0;
 				made.Clear ();
-				RemoveAllViews ();
+				RemovePages ();
 				if (adapter != null)
 					adapter.DataChanged += DataSetChanged;
 				AdapterChanged?.Invoke ();
 				ScheduleLayout ();
 			}
+		}
+
+		/// <summary>Removes the pages; decor views (a tab strip placed inside the pager in XML) stay, as on Android.</summary>
+		void RemovePages ()
+		{
+			for (int i = ChildCount - 1; i >= 0; i--)
+				if (!(GetChildAt (i) is Google.Android.Material.Tabs.TabLayout))
+					RemoveViewAt (i);
 		}
 
 		/// <summary>Raised when the adapter is replaced (a tab strip set up with this pager follows it).</summary>
@@ -166,7 +174,7 @@ namespace AndroidX.ViewPager.Widget
 				return;
 			int count = adapter.Count;
 			if (count == 0) {
-				RemoveAllViews ();
+				RemovePages ();
 				return;
 			}
 			current = System.Math.Clamp (current, 0, count - 1);
@@ -182,7 +190,7 @@ namespace AndroidX.ViewPager.Widget
 			adapter.SetPrimaryItem (this, current);
 			adapter.FinishUpdate (this);
 			// Hosting a fragment may have put its view here too: only the current page is shown.
-			RemoveAllViews ();
+			RemovePages ();
 			var shown = adapter.PageView (this, current);
 			if (shown != null) {
 				(shown.Parent as ViewGroup)?.RemoveView (shown);
