@@ -382,7 +382,7 @@ namespace Weather
                 if(mapclick)
                 {
                     City city = new City();
-                    city.name = this.GetString(Resource.String.newlocation);
+                    city.name = this.GetString(Resource.String.txt_selected_citiy_info);
                     // Coordinates are passed through Truncate with 3 as the digit count before
                     // being stored on the new entry.
                     city.latitude = Utils.Instance.Truncate(latitude,3);
