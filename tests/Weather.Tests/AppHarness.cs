@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using AndroidHost;
+using WeatherPortableLibrary.General;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -18,6 +20,7 @@ namespace Weather.Tests
 	{
 		public AppHarness (string serverKey = null)
 		{
+			RenewSingletons ();
 			Data = Directory.CreateTempSubdirectory ("weather-test").FullName;
 			Server = Task.Run (() => ForecastServer.Server.StartAsync (serverKey ?? Setting ("server_api_key"))).GetAwaiter ().GetResult ();
 			Phone = new Phone (AppContext.BaseDirectory, Data, typeof (Weather.Resource).Assembly);
@@ -41,6 +44,18 @@ namespace Weather.Tests
 		public static string Setting (string name)
 			=> XDocument.Load (Path.Combine (AppContext.BaseDirectory, "Resources", "values", "settings.xml")).Root.Elements ("string")
 				.First (e => (string) e.Attribute ("name") == name).Value;
+
+		/// <summary>Each test is a new app process: every SingletonBase instance is made anew on first use.</summary>
+		static void RenewSingletons ()
+		{
+			var renew = typeof (AppHarness).GetMethod (nameof (Renew), BindingFlags.NonPublic | BindingFlags.Static);
+			foreach (var type in typeof (Weather.Resource).Assembly.GetTypes ().Where (t => t.BaseType is { IsGenericType: true } b && b.GetGenericTypeDefinition () == typeof (SingletonBase<>)))
+				renew.MakeGenericMethod (type).Invoke (null, null);
+		}
+
+		static void Renew<T> () where T : class
+			=> typeof (SingletonBase<T>).GetField ("instance", BindingFlags.NonPublic | BindingFlags.Static)
+				.SetValue (null, new Lazy<T> (() => (T) Activator.CreateInstance (typeof (T), nonPublic: true)));
 
 		public void Dispose ()
 		{

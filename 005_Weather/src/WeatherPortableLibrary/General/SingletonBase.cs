@@ -8,7 +8,7 @@ namespace WeatherPortableLibrary.General
     /// </summary>
     public abstract class SingletonBase<T> where T : class
     {
-        static readonly Lazy<T> instance = new Lazy<T>(() => (T)Activator.CreateInstance(typeof(T), nonPublic: true));
+        static Lazy<T> instance = new Lazy<T>(() => (T)Activator.CreateInstance(typeof(T), nonPublic: true));
 
         public static T Instance => instance.Value;
     }
