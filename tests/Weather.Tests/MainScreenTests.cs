@@ -60,5 +60,16 @@ namespace Weather.Tests
 			app.Phone.Tap ("more5days");
 			Assert.Contains ("\"Forecast\" (selected)", app.Phone.Screen ());
 		}
+
+		[Fact]
+		public void TheForecastTabsTurnItsPages ()
+		{
+			using var app = WithCity (Amsterdam);
+			app.Phone.Tap ("navigation_forecast");
+			app.Phone.Tap ("Daily");
+			var screen = app.Phone.Screen ();
+			Assert.Contains ("TabView \"Daily\" (selected)", screen);
+			Assert.Contains ("forecast_5days", screen);
+		}
 	}
 }

@@ -153,6 +153,9 @@ namespace AndroidX.ViewPager.Widget
 			Post (() => {
 				layoutPending = false;
 				laidOut = true;
+				// As on Android, a tab strip placed in the pager links itself to it once it is on the screen.
+				for (int i = 0; i < ChildCount; i++)
+					(GetChildAt (i) as Google.Android.Material.Tabs.TabLayout)?.AttachedToPager (this);
 				Populate ();
 			});
 		}

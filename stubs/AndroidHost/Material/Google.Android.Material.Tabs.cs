@@ -108,6 +108,13 @@ namespace Google.Android.Material.Tabs
 			SetPagerAdapter (viewPager.Adapter);
 		}
 
+		/// <summary>Placed in a pager (a decor view), the strip sets itself up with it unless it already has one.</summary>
+		internal void AttachedToPager (ViewPager pager)
+		{
+			if (viewPager == null)
+				SetupWithViewPager (pager);
+		}
+
 		void TurnPage (object sender, TabSelectedEventArgs e) => viewPager.CurrentItem = e.Tab.Position;
 
 		void PagerAdapterChanged () => SetPagerAdapter (viewPager.Adapter);
