@@ -95,7 +95,7 @@ namespace AndroidX.AppCompat.App
 		public override Android.App.Dialog OnCreateDialog (Android.OS.Bundle savedInstanceState) => new AppCompatDialog (RequireContext ());
 	}
 
-	/// <summary>AppCompat's alert dialog: title, message, items, a view of the app's and up to three buttons (see Android.App.AlertDialog).</summary>
+	/// <summary>AppCompat's alert dialog: title, message, items, a view of the app's and two buttons (see AlertParams).</summary>
 	[Register ("androidx/appcompat/app/AlertDialog", DoNotGenerateAcw = true)]
 	public class AlertDialog : AppCompatDialog
 	{
@@ -105,9 +105,6 @@ namespace AndroidX.AppCompat.App
 		protected AlertDialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		protected override void OnCreate (Android.OS.Bundle savedInstanceState) => P.Build (this);
-
-		public Android.Widget.Button GetButton (int whichButton) => P.Buttons.GetValueOrDefault (whichButton);
-		public void SetMessage (string message) => P.Message = message;
 
 		[Register ("androidx/appcompat/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
 		public class Builder : Java.Lang.Object
@@ -119,23 +116,25 @@ namespace AndroidX.AppCompat.App
 
 			public Context Context => p.Context;
 
-			public virtual AlertDialog Create () => p.Create (q => new AlertDialog (q));
-			public virtual AlertDialog Show () => p.Show (Create ());
+			public virtual AlertDialog Create () => new AlertDialog (p);
+
+			public virtual AlertDialog Show ()
+			{
+				var dialog = Create ();
+				dialog.Show ();
+				return dialog;
+			}
+
 			public virtual Builder SetTitle (string title) { p.Title = title; return this; }
 			public virtual Builder SetTitle (int titleId) { p.Title = Context.GetString (titleId); return this; }
 			public virtual Builder SetMessage (string message) { p.Message = message; return this; }
 			public virtual Builder SetMessage (int messageId) { p.Message = Context.GetString (messageId); return this; }
 			public virtual Builder SetView (View view) { p.View = view; return this; }
-			public virtual Builder SetView (int layoutResId) { p.View = LayoutInflater.From (Context).Inflate (layoutResId, null); return this; }
-			public virtual Builder SetCancelable (bool cancelable) { p.Cancelable = cancelable; return this; }
 			public virtual Builder SetItems (string [] items, EventHandler<DialogClickEventArgs> handler) { p.SetItems (items, -1, false, handler); return this; }
 			public virtual Builder SetSingleChoiceItems (string [] items, int checkedItem, EventHandler<DialogClickEventArgs> handler) { p.SetItems (items, checkedItem, true, handler); return this; }
 			public virtual Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton (DialogButtonType.Positive, text, handler); return this; }
 			public virtual Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (Context.GetString (textId), handler);
 			public virtual Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton (DialogButtonType.Negative, text, handler); return this; }
-			public virtual Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton (Context.GetString (textId), handler);
-			public virtual Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton (DialogButtonType.Neutral, text, handler); return this; }
-			public virtual Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton (Context.GetString (textId), handler);
 		}
 	}
 }

@@ -501,54 +501,10 @@ namespace Android.App
 		}
 	}
 
-	/// <summary>An alert dialog: title, message, a list of items, a view of the app's, and up to three buttons.</summary>
-	[Register ("android/app/AlertDialog", DoNotGenerateAcw = true)]
-	public class AlertDialog : Dialog
-	{
-		internal AlertParams P { get; }
-
-		internal AlertDialog (AlertParams p) : base (p.Context) => P = p;
-		protected AlertDialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		protected override void OnCreate (Bundle savedInstanceState) => P.Build (this);
-
-		public Button GetButton (int whichButton) => P.Buttons.GetValueOrDefault (whichButton);
-		public void SetMessage (string message) => P.Message = message;
-
-		[Register ("android/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
-		public class Builder : Java.Lang.Object
-		{
-			readonly AlertParams p;
-
-			public Builder (Context context) { p = new AlertParams (context); }
-			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-			public Context Context => p.Context;
-
-			public virtual AlertDialog Create () => p.Create (q => new AlertDialog (q));
-			public virtual AlertDialog Show () => p.Show (Create ());
-			public virtual Builder SetTitle (string title) { p.Title = title; return this; }
-			public virtual Builder SetTitle (int titleId) { p.Title = Context.GetString (titleId); return this; }
-			public virtual Builder SetMessage (string message) { p.Message = message; return this; }
-			public virtual Builder SetMessage (int messageId) { p.Message = Context.GetString (messageId); return this; }
-			public virtual Builder SetView (View view) { p.View = view; return this; }
-			public virtual Builder SetView (int layoutResId) { p.View = LayoutInflater.From (Context).Inflate (layoutResId, null); return this; }
-			public virtual Builder SetCancelable (bool cancelable) { p.Cancelable = cancelable; return this; }
-			public virtual Builder SetItems (string [] items, EventHandler<DialogClickEventArgs> handler) { p.SetItems (items, -1, false, handler); return this; }
-			public virtual Builder SetSingleChoiceItems (string [] items, int checkedItem, EventHandler<DialogClickEventArgs> handler) { p.SetItems (items, checkedItem, true, handler); return this; }
-			public virtual Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton (DialogButtonType.Positive, text, handler); return this; }
-			public virtual Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (Context.GetString (textId), handler);
-			public virtual Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton (DialogButtonType.Negative, text, handler); return this; }
-			public virtual Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton (Context.GetString (textId), handler);
-			public virtual Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton (DialogButtonType.Neutral, text, handler); return this; }
-			public virtual Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetNeutralButton (Context.GetString (textId), handler);
-		}
-	}
-
 	/// <summary>
-	/// What an alert dialog builder was given (for Android.App's and AppCompat's alert dialogs alike), and the views the
-	/// dialog shows for it: the title, the message, the items (radio buttons for a single choice), the app's view, then
-	/// the neutral, negative and positive buttons. A button runs its handler and dismisses the dialog; an item runs the
+	/// What an alert dialog builder was given (AppCompat's alert dialog), and the views the dialog shows for it: the
+	/// title, the message, the items (radio buttons for a single choice), the app's view, then the negative and positive
+	/// buttons. A button runs its handler and dismisses the dialog; an item runs the
 	/// items handler and dismisses a plain list.
 	/// </summary>
 	internal sealed class AlertParams
@@ -565,8 +521,6 @@ namespace Android.App
 		public string Title;
 		public string Message;
 		public View View;
-		public bool Cancelable = true;
-		public Dictionary<int, Button> Buttons { get; } = new Dictionary<int, Button> ();
 
 		public void SetItems (string [] items, int checkedItem, bool singleChoice, EventHandler<DialogClickEventArgs> handler)
 		{
@@ -580,19 +534,6 @@ namespace Android.App
 		{
 			buttons.RemoveAll (b => b.which == which);
 			buttons.Add ((which, text, handler));
-		}
-
-		public T Create<T> (Func<AlertParams, T> make) where T : Dialog
-		{
-			var dialog = make (this);
-			dialog.SetCancelable (Cancelable);
-			return dialog;
-		}
-
-		public T Show<T> (T dialog) where T : Dialog
-		{
-			dialog.Show ();
-			return dialog;
 		}
 
 		public void Build (Dialog dialog)
@@ -621,14 +562,13 @@ namespace Android.App
 				(View.Parent as ViewGroup)?.RemoveView (View);
 				layout.AddView (View);
 			}
-			foreach (var which in new [] { DialogButtonType.Neutral, DialogButtonType.Negative, DialogButtonType.Positive })
+			foreach (var which in new [] { DialogButtonType.Negative, DialogButtonType.Positive })
 				foreach (var (_, text, handler) in buttons.Where (b => b.which == which)) {
 					var button = new Button (Context) { Text = text };
 					button.Click += (s, e) => {
 						handler?.Invoke (dialog, new DialogClickEventArgs ((int) which));
 						dialog.Dismiss ();
 					};
-					Buttons [(int) which] = button;
 					layout.AddView (button);
 				}
 			dialog.SetContentView (layout);

@@ -162,7 +162,6 @@ namespace AndroidHost
 		static string Label (View view) => view switch {
 			TextView text when text.Text.Length > 0 => text.Text,
 			Android.Widget.SearchView search => search.Query,
-			AndroidX.AppCompat.Widget.SearchView search => search.Query,
 			_ => view.ContentDescription,
 		};
 

@@ -286,9 +286,6 @@ namespace AndroidHost
 			case Android.Widget.SearchView search:
 				search.SetQuery (text, submit);
 				break;
-			case AndroidX.AppCompat.Widget.SearchView search:
-				search.SetQuery (text, submit);
-				break;
 			case SeekBar seek:
 				seek.Drag (int.Parse (text));
 				break;
