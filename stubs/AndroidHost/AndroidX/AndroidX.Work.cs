@@ -1,5 +1,5 @@
 // Stand-in for AndroidX WorkManager: background work requests, the manager that keeps them with their due time (unique
-// names with their Keep/Replace/Append policies, tags, periodic work), and the Worker the phone runs when work is due.
+// names with their Keep/Append policies, periodic work), and the Worker the phone runs when work is due.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,8 +50,6 @@ namespace AndroidX.Work
 
 		public bool GetBoolean (string key, bool defaultValue) => values.TryGetValue (key, out var v) && v is bool b ? b : defaultValue;
 		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
-		public long GetLong (string key, long defaultValue) => values.TryGetValue (key, out var v) && v is long l ? l : defaultValue;
-		public string GetString (string key) => values.TryGetValue (key, out var v) ? v as string : null;
 
 		public override string ToString () => "{" + string.Join (", ", values.Select (kv => kv.Key + "=" + kv.Value)) + "}";
 
@@ -73,8 +71,6 @@ namespace AndroidX.Work
 
 			public Builder PutBoolean (string key, bool value) => Put (key, value);
 			public Builder PutInt (string key, int value) => Put (key, value);
-			public Builder PutLong (string key, long value) => Put (key, value);
-			public Builder PutString (string key, string value) => Put (key, value);
 		}
 	}
 
@@ -82,7 +78,6 @@ namespace AndroidX.Work
 	public sealed class ExistingPeriodicWorkPolicy : Java.Lang.Enum
 	{
 		ExistingPeriodicWorkPolicy (string name, int ordinal) : base (name, ordinal) { }
-		public static ExistingPeriodicWorkPolicy Replace { get; } = new ExistingPeriodicWorkPolicy ("REPLACE", 0);
 		public static ExistingPeriodicWorkPolicy Keep { get; } = new ExistingPeriodicWorkPolicy ("KEEP", 1);
 	}
 
@@ -90,10 +85,8 @@ namespace AndroidX.Work
 	public sealed class ExistingWorkPolicy : Java.Lang.Enum
 	{
 		ExistingWorkPolicy (string name, int ordinal) : base (name, ordinal) { }
-		public static ExistingWorkPolicy Replace { get; } = new ExistingWorkPolicy ("REPLACE", 0);
 		public static ExistingWorkPolicy Keep { get; } = new ExistingWorkPolicy ("KEEP", 1);
 		public static ExistingWorkPolicy Append { get; } = new ExistingWorkPolicy ("APPEND", 2);
-		public static ExistingWorkPolicy AppendOrReplace { get; } = new ExistingWorkPolicy ("APPEND_OR_REPLACE", 3);
 	}
 
 	[Register ("androidx/work/NetworkType", DoNotGenerateAcw = true)]
@@ -114,7 +107,7 @@ namespace AndroidX.Work
 	{
 	}
 
-	/// <summary>A request to run a worker class: its input, constraints, tags and initial delay (and, for periodic work, its interval).</summary>
+	/// <summary>A request to run a worker class: its input, constraints and initial delay (and, for periodic work, its interval).</summary>
 	[Register ("androidx/work/WorkRequest", DoNotGenerateAcw = true)]
 	public abstract class WorkRequest : Java.Lang.Object
 	{
@@ -125,7 +118,6 @@ namespace AndroidX.Work
 		internal Data InputData = Data.Empty;
 		internal Constraints Constraints = new Constraints ();
 		internal TimeSpan InitialDelay;
-		internal HashSet<string> Tags = new HashSet<string> ();
 		internal TimeSpan? Interval;
 
 		[Register ("androidx/work/WorkRequest$Builder", DoNotGenerateAcw = true)]
@@ -158,7 +150,7 @@ namespace AndroidX.Work
 
 			public OneTimeWorkRequest Build () => new OneTimeWorkRequest {
 				WorkerType = request.WorkerType, InputData = request.InputData, Constraints = request.Constraints,
-				InitialDelay = request.InitialDelay, Tags = new HashSet<string> (request.Tags),
+				InitialDelay = request.InitialDelay,
 			};
 
 			Builder With (Action set)
@@ -167,7 +159,6 @@ namespace AndroidX.Work
 				return this;
 			}
 
-			public Builder AddTag (string tag) => With (() => request.Tags.Add (tag));
 			public Builder SetConstraints (Constraints constraints) => With (() => request.Constraints = constraints);
 			public Builder SetInitialDelay (TimeSpan duration) => With (() => request.InitialDelay = duration);
 			public Builder SetInputData (Data inputData) => With (() => request.InputData = inputData);
@@ -199,20 +190,14 @@ namespace AndroidX.Work
 			public static Builder From<TWorker> (TimeSpan repeatInterval) where TWorker : ListenableWorker => new Builder (typeof (TWorker), repeatInterval);
 
 			public PeriodicWorkRequest Build () => new PeriodicWorkRequest {
-				WorkerType = request.WorkerType, InputData = request.InputData, Constraints = request.Constraints,
-				InitialDelay = request.InitialDelay, Tags = new HashSet<string> (request.Tags), Interval = request.Interval,
+				WorkerType = request.WorkerType, Constraints = request.Constraints, Interval = request.Interval,
 			};
 
-			Builder With (Action set)
+			public Builder SetConstraints (Constraints constraints)
 			{
-				set ();
+				request.Constraints = constraints;
 				return this;
 			}
-
-			public Builder AddTag (string tag) => With (() => request.Tags.Add (tag));
-			public Builder SetConstraints (Constraints constraints) => With (() => request.Constraints = constraints);
-			public Builder SetInitialDelay (TimeSpan duration) => With (() => request.InitialDelay = duration);
-			public Builder SetInputData (Data inputData) => With (() => request.InputData = inputData);
 		}
 	}
 
@@ -224,22 +209,18 @@ namespace AndroidX.Work
 
 		public static WorkManager GetInstance (Context context) => new WorkQueue ();
 
-		public abstract IOperation Enqueue (WorkRequest request);
 		public abstract IOperation EnqueueUniquePeriodicWork (string uniqueWorkName, ExistingPeriodicWorkPolicy existingPeriodicWorkPolicy, PeriodicWorkRequest periodicWork);
 		public abstract IOperation EnqueueUniqueWork (string uniqueWorkName, ExistingWorkPolicy existingWorkPolicy, OneTimeWorkRequest work);
-		public abstract IOperation CancelAllWork ();
-		public abstract IOperation CancelAllWorkByTag (string tag);
-		public abstract IOperation CancelUniqueWork (string uniqueWorkName);
 	}
 
 	/// <summary>
 	/// The phone's WorkManager: the enqueued work, each with its due time. Keep leaves unfinished work of the same
-	/// unique name alone, Replace cancels it, Append queues the new work behind it. The phone runs due work on a
+	/// unique name alone, Append queues the new work behind it. The phone runs due work on a
 	/// background thread, one worker after the other; periodic work is due again an interval after it started.
 	/// </summary>
 	sealed class WorkQueue : WorkManager
 	{
-		enum State { Enqueued, Blocked, Running, Succeeded, Failed, Cancelled }
+		enum State { Enqueued, Blocked, Running, Succeeded, Failed }
 
 		sealed class Work
 		{
@@ -248,9 +229,8 @@ namespace AndroidX.Work
 			public DateTimeOffset Due;
 			public Work After;
 			public State State;
-			public int RunAttempts;
 
-			public bool Finished => State == State.Succeeded || State == State.Failed || State == State.Cancelled;
+			public bool Finished => State == State.Succeeded || State == State.Failed;
 		}
 
 		static readonly object gate = new object ();
@@ -263,22 +243,13 @@ namespace AndroidX.Work
 				works.Clear ();
 		}
 
-		public override IOperation Enqueue (WorkRequest request)
-		{
-			lock (gate)
-				Add (request, null, null);
-			return new Operation ();
-		}
-
 		public override IOperation EnqueueUniqueWork (string uniqueWorkName, ExistingWorkPolicy existingWorkPolicy, OneTimeWorkRequest work)
 		{
 			lock (gate) {
 				var existing = works.Where (w => w.UniqueName == uniqueWorkName && !w.Finished).ToList ();
 				if (existing.Count == 0)
 					Add (work, uniqueWorkName, null);
-				else if (existingWorkPolicy == ExistingWorkPolicy.Replace)
-					Replace (existing, work, uniqueWorkName);
-				else if (existingWorkPolicy == ExistingWorkPolicy.Append || existingWorkPolicy == ExistingWorkPolicy.AppendOrReplace)
+				else if (existingWorkPolicy == ExistingWorkPolicy.Append)
 					Add (work, uniqueWorkName, existing.Last ());
 			}
 			return new Operation ();
@@ -287,32 +258,10 @@ namespace AndroidX.Work
 		public override IOperation EnqueueUniquePeriodicWork (string uniqueWorkName, ExistingPeriodicWorkPolicy existingPeriodicWorkPolicy, PeriodicWorkRequest periodicWork)
 		{
 			lock (gate) {
-				var existing = works.Where (w => w.UniqueName == uniqueWorkName && !w.Finished).ToList ();
-				if (existing.Count == 0)
+				if (!works.Any (w => w.UniqueName == uniqueWorkName && !w.Finished))
 					Add (periodicWork, uniqueWorkName, null);
-				else if (existingPeriodicWorkPolicy == ExistingPeriodicWorkPolicy.Replace)
-					Replace (existing, periodicWork, uniqueWorkName);
 			}
 			return new Operation ();
-		}
-
-		public override IOperation CancelAllWork () => Cancel (w => true);
-		public override IOperation CancelAllWorkByTag (string tag) => Cancel (w => w.Request.Tags.Contains (tag));
-		public override IOperation CancelUniqueWork (string uniqueWorkName) => Cancel (w => w.UniqueName == uniqueWorkName);
-
-		IOperation Cancel (Func<Work, bool> which)
-		{
-			lock (gate)
-				foreach (var w in works.Where (w => !w.Finished && which (w)).ToList ())
-					Finish (w, State.Cancelled);
-			return new Operation ();
-		}
-
-		static void Replace (List<Work> existing, WorkRequest request, string uniqueName)
-		{
-			foreach (var w in existing)
-				Finish (w, State.Cancelled);
-			Add (request, uniqueName, null);
 		}
 
 		static void Add (WorkRequest request, string uniqueName, Work after)
@@ -352,20 +301,13 @@ namespace AndroidX.Work
 					if (work == null)
 						return ran;
 					work.State = State.Running;
-					work.RunAttempts++;
 				}
 				var started = DateTimeOffset.Now;
 				var result = Run (work, context);
 				ran++;
 				lock (gate) {
-					if (work.State != State.Running)
-						continue; // cancelled while it ran
-					if (result is ListenableWorker.Result.Retry) {
+					if (work.Request.Interval is TimeSpan interval) {
 						work.State = State.Enqueued;
-						work.Due = DateTimeOffset.Now + TimeSpan.FromSeconds (Math.Min (30 * Math.Pow (2, work.RunAttempts - 1), 5 * 3600));
-					} else if (work.Request.Interval is TimeSpan interval) {
-						work.State = State.Enqueued;
-						work.RunAttempts = 0;
 						work.Due = started + interval;
 						if (work.Due <= by)
 							work.Due = by.AddTicks (1); // periodic work runs once in one go
@@ -377,7 +319,7 @@ namespace AndroidX.Work
 
 		static ListenableWorker.Result Run (Work work, Context context)
 		{
-			var parameters = new WorkerParameters (work.Request.InputData, work.Request.Tags, work.RunAttempts - 1);
+			var parameters = new WorkerParameters (work.Request.InputData);
 			var task = Task.Run (() => {
 				var worker = (Worker) Activator.CreateInstance (work.Request.WorkerType, context, parameters);
 				return worker.DoWork ();
@@ -398,28 +340,21 @@ namespace AndroidX.Work
 				return works.Where (w => !w.Finished).OrderBy (w => w.Due)
 					.Select (w => $"work {(w.State == State.Blocked ? "after the work before it," : "due " + w.Due.ToLocalTime ().ToString ("yyyy-MM-dd HH:mm:ss"))}"
 						+ $" {w.Request.WorkerType.Name}{(w.UniqueName != null ? " \"" + w.UniqueName + "\"" : "")}"
-						+ $"{(w.Request.Interval is TimeSpan i ? " every " + i : "")}{(w.Request.Tags.Count > 0 ? " tags " + string.Join (",", w.Request.Tags) : "")}"
+						+ $"{(w.Request.Interval is TimeSpan i ? " every " + i : "")}"
 						+ $"{(w.Request.Constraints.RequiredNetworkType == NetworkType.Connected ? " network" : "")} input {w.Request.InputData}")
 					.ToList ();
 		}
 	}
 
-	/// <summary>What a worker is made with: its input, tags and how often it ran before.</summary>
+	/// <summary>What a worker is made with: its input.</summary>
 	[Register ("androidx/work/WorkerParameters", DoNotGenerateAcw = true)]
 	public sealed class WorkerParameters : Java.Lang.Object
 	{
-		internal WorkerParameters (Data inputData, ICollection<string> tags, int runAttemptCount)
-		{
-			InputData = inputData;
-			Tags = tags;
-			RunAttemptCount = runAttemptCount;
-		}
+		internal WorkerParameters (Data inputData) { InputData = inputData; }
 
 		internal WorkerParameters (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Data InputData { get; }
-		public ICollection<string> Tags { get; }
-		public int RunAttemptCount { get; }
 	}
 
 	[Register ("androidx/work/ListenableWorker", DoNotGenerateAcw = true)]
@@ -437,10 +372,8 @@ namespace AndroidX.Work
 
 		public Context ApplicationContext { get; }
 		public Data InputData => Parameters.InputData;
-		public ICollection<string> Tags => Parameters.Tags;
-		public int RunAttemptCount => Parameters.RunAttemptCount;
 
-		/// <summary>A worker's outcome. As Xamarin binds it, the factories are InvokeSuccess/InvokeFailure/InvokeRetry (Success, Failure and Retry are the result classes).</summary>
+		/// <summary>A worker's outcome. As Xamarin binds it, the factories are InvokeSuccess/InvokeFailure (Success and Failure are the result classes).</summary>
 		[Register ("androidx/work/ListenableWorker$Result", DoNotGenerateAcw = true)]
 		public abstract class Result : Java.Lang.Object
 		{
@@ -449,7 +382,6 @@ namespace AndroidX.Work
 
 			public static Result InvokeSuccess () => new Success ();
 			public static Result InvokeFailure () => new Failure ();
-			public static Result InvokeRetry () => new Retry ();
 
 			[Register ("androidx/work/ListenableWorker$Result$Success", DoNotGenerateAcw = true)]
 			public sealed class Success : Result
@@ -461,12 +393,6 @@ namespace AndroidX.Work
 			public sealed class Failure : Result
 			{
 				public Failure () { }
-			}
-
-			[Register ("androidx/work/ListenableWorker$Result$Retry", DoNotGenerateAcw = true)]
-			public sealed class Retry : Result
-			{
-				public Retry () { }
 			}
 		}
 	}
