@@ -1,8 +1,6 @@
 using Android.App;
 using Android.Appwidget;
 using Android.Content;
-using Firebase.Crashlytics;
-using System;
 
 namespace Weather.Widgets
 {
@@ -16,27 +14,5 @@ namespace Weather.Widgets
     [MetaData("android.appwidget.provider", Resource = "@xml/widget4_1simpleprovider")]
     public class AppWidget4x1 : BaseWidgetProvider
     {
-        int requestCode = 10002;
-
-        public override void OnUpdate(Context context, AppWidgetManager appWidgetManager, int[] appWidgetIds)
-        {
-            base.OnUpdate(context, appWidgetManager, appWidgetIds);
-        }
-
-        private PendingIntent createClockTickIntent(Context context)
-        {
-            try
-            {
-                Intent intent = new Intent("nl.norrenex.weather.UpdateWidget", null,
-                    context, typeof(AppWidget4x1));
-
-                return PendingIntent.GetBroadcast(context, requestCode, intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-            }
-            catch (Exception Ex)
-            {
-                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(Ex));
-            }
-            return null;
-        }
     }
 }
