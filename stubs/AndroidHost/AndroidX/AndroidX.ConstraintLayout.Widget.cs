@@ -30,7 +30,6 @@ namespace AndroidX.ConstraintLayout.Widget
 		public int GuideEnd { get; private set; } = -1;
 
 		public void SetGuidelinePercent (float ratio) => (GuidePercent, GuideBegin, GuideEnd) = (ratio, -1, -1);
-		public void SetGuidelineBegin (int margin) => (GuidePercent, GuideBegin, GuideEnd) = (-1, margin, -1);
 		public void SetGuidelineEnd (int margin) => (GuidePercent, GuideBegin, GuideEnd) = (-1, -1, margin);
 	}
 

@@ -12,7 +12,6 @@ namespace AndroidX.Core.App
 	[Register ("androidx/core/app/NotificationCompat", DoNotGenerateAcw = true)]
 	public class NotificationCompat : Java.Lang.Object
 	{
-		public const int PriorityDefault = 0;
 		public const int PriorityHigh = 1;
 
 		public NotificationCompat () { }
@@ -38,8 +37,6 @@ namespace AndroidX.Core.App
 
 			public virtual Builder SetAutoCancel (bool autoCancel) => With (() => n.AutoCancel = autoCancel);
 			public virtual Builder SetContentIntent (PendingIntent intent) => With (() => n.ContentIntent = intent);
-			public virtual Builder SetContentText (string text) => With (() => n.Text = text);
-			public virtual Builder SetContentTitle (string title) => With (() => n.Title = title);
 			public virtual Builder SetCustomContentView (RemoteViews contentView) => With (() => n.ContentView = contentView);
 			public virtual Builder SetOngoing (bool ongoing) => With (() => n.Ongoing = ongoing);
 			public virtual Builder SetPriority (int pri) => With (() => n.Priority = pri);

@@ -1,5 +1,5 @@
-// Stand-in for AndroidX Fragment: fragments and their lifecycle, the fragment manager (transactions run at once, with a
-// back stack), dialog fragments shown over the screen, the fragment activity, and the fragment pager adapter.
+// Stand-in for AndroidX Fragment: fragments and their lifecycle, the fragment manager (transactions run at once),
+// dialog fragments shown over the screen, the fragment activity, and the fragment pager adapter.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,19 +38,14 @@ namespace AndroidX.Fragment.App
 		public Bundle Arguments { get; set; }
 		/// <summary>The manager the fragment is added to (its parent's child manager, or the activity's).</summary>
 		public FragmentManager FragmentManager { get; internal set; }
-		public FragmentManager ParentFragmentManager => FragmentManager ?? throw new Java.Lang.IllegalStateException ("Fragment " + this + " not associated with a fragment manager.");
 		public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager (null, this);
-		public Fragment ParentFragment => FragmentManager?.Parent;
 		public View View { get; private set; }
 		public string Tag { get; internal set; }
 		public int Id => ContainerId;
 		public bool IsAdded => FragmentManager != null && !Removing;
 		public bool IsHidden { get; internal set; }
-		public bool IsVisible => IsAdded && !IsHidden && View != null && View.Visibility == ViewStates.Visible;
 		public bool IsResumed => State == Resumed;
-		public bool IsRemoving => Removing;
 		public bool MenuVisible { get; private set; } = true;
-		public bool RetainInstance { get; set; }
 		public Fragment TargetFragment { get; private set; }
 		public int TargetRequestCode { get; private set; }
 		public LayoutInflater LayoutInflater => LayoutInflater.From (RequireContext ());
@@ -61,8 +56,6 @@ namespace AndroidX.Fragment.App
 
 		public FragmentActivity RequireActivity () => Activity ?? throw new Java.Lang.IllegalStateException ("Fragment " + this + " not attached to an activity.");
 		public Context RequireContext () => Context ?? throw new Java.Lang.IllegalStateException ("Fragment " + this + " not attached to a context.");
-		public View RequireView () => View ?? throw new Java.Lang.IllegalStateException ("Fragment " + this + " did not return a View from onCreateView() or this was called before onCreateView().");
-		public Bundle RequireArguments () => Arguments ?? throw new Java.Lang.IllegalStateException ("Fragment " + this + " does not have any arguments.");
 
 		public virtual void OnAttach (Context context) { }
 		public virtual void OnCreate (Bundle savedInstanceState) { }
@@ -191,8 +184,6 @@ namespace AndroidX.Fragment.App
 			manager.BeginTransaction ().Add (this, tag).Commit ();
 		}
 
-		public void ShowNow (FragmentManager manager, string tag) => Show (manager, tag);
-
 		public virtual void Dismiss ()
 		{
 			if (dismissed)
@@ -202,8 +193,6 @@ namespace AndroidX.Fragment.App
 			if (IsAdded)
 				FragmentManager.BeginTransaction ().Remove (this).Commit ();
 		}
-
-		public void DismissAllowingStateLoss () => Dismiss ();
 
 		public virtual Android.App.Dialog OnCreateDialog (Bundle savedInstanceState) => new Android.App.Dialog (RequireContext ());
 
@@ -243,7 +232,7 @@ namespace AndroidX.Fragment.App
 		}
 	}
 
-	/// <summary>An activity that hosts fragments: its fragment manager follows the activity's lifecycle, and Back pops the fragment back stack first.</summary>
+	/// <summary>An activity that hosts fragments: its fragment manager follows the activity's lifecycle.</summary>
 	[Register ("androidx/fragment/app/FragmentActivity", DoNotGenerateAcw = true)]
 	public class FragmentActivity : AndroidX.Activity.ComponentActivity
 	{
@@ -253,12 +242,6 @@ namespace AndroidX.Fragment.App
 		protected FragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual FragmentManager SupportFragmentManager => fragments ??= new FragmentManager (this, null);
-
-		public override void OnBackPressed ()
-		{
-			if (!SupportFragmentManager.PopBackStackImmediate ())
-				base.OnBackPressed ();
-		}
 
 		internal override void DispatchFragments (State state)
 			=> SupportFragmentManager.DispatchState (state switch {
@@ -270,15 +253,13 @@ namespace AndroidX.Fragment.App
 	}
 
 	/// <summary>
-	/// The fragments of an activity (or of a parent fragment): each is kept at its host's state. Transactions run at once;
-	/// one added to the back stack is undone by PopBackStack (and by Back).
+	/// The fragments of an activity (or of a parent fragment): each is kept at its host's state. Transactions run at once.
 	/// </summary>
 	[Register ("androidx/fragment/app/FragmentManager", DoNotGenerateAcw = true)]
 	public class FragmentManager : Java.Lang.Object
 	{
 		readonly FragmentActivity activity;
 		readonly List<Fragment> added = new List<Fragment> ();
-		readonly List<List<Action>> backStack = new List<List<Action>> ();
 		int state;
 
 		internal FragmentManager (FragmentActivity activity, Fragment parent)
@@ -294,30 +275,10 @@ namespace AndroidX.Fragment.App
 		internal Fragment Parent { get; }
 
 		public IList<Fragment> Fragments => added.ToList ();
-		public int BackStackEntryCount => backStack.Count;
 
 		public virtual FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 
-		public Fragment FindFragmentById (int id) => added.LastOrDefault (f => f.ContainerId == id);
 		public Fragment FindFragmentByTag (string tag) => added.LastOrDefault (f => f.Tag == tag);
-
-		/// <summary>Transactions run when committed, so nothing is pending.</summary>
-		public bool ExecutePendingTransactions () => false;
-
-		public void PopBackStack () => Phone.Current.Post (() => PopBackStackImmediate ());
-
-		public bool PopBackStackImmediate ()
-		{
-			if (backStack.Count == 0)
-				return false;
-			var undo = backStack [backStack.Count - 1];
-			backStack.RemoveAt (backStack.Count - 1);
-			for (var i = undo.Count - 1; i >= 0; i--)
-				undo [i] ();
-			return true;
-		}
-
-		internal void PushBackStack (List<Action> undo) => backStack.Add (undo);
 
 		/// <summary>The host moved: every fragment follows.</summary>
 		internal void DispatchState (int newState)
@@ -377,13 +338,13 @@ namespace AndroidX.Fragment.App
 	public class FragmentTransaction : Java.Lang.Object
 	{
 		readonly FragmentManager manager;
-		readonly List<Func<Action>> steps = new List<Func<Action>> ();
-		bool addToBackStack, committed;
+		readonly List<Action> steps = new List<Action> ();
+		bool committed;
 
 		internal FragmentTransaction (FragmentManager manager) { this.manager = manager; }
 		protected FragmentTransaction (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		FragmentTransaction Step (Func<Action> step)
+		FragmentTransaction Step (Action step)
 		{
 			steps.Add (step);
 			return this;
@@ -392,16 +353,10 @@ namespace AndroidX.Fragment.App
 		public virtual FragmentTransaction Add (int containerViewId, Fragment fragment) => Add (containerViewId, fragment, null);
 		public virtual FragmentTransaction Add (Fragment fragment, string tag) => Add (0, fragment, tag);
 
-		public virtual FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) => Step (() => {
-			manager.Add (fragment, containerViewId, null, tag);
-			return () => manager.Remove (fragment);
-		});
+		public virtual FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) => Step (() => manager.Add (fragment, containerViewId, null, tag));
 
 		/// <summary>Adds a fragment into a container the caller holds (a pager hosting its page fragments).</summary>
-		internal FragmentTransaction Add (ViewGroup container, Fragment fragment, string tag) => Step (() => {
-			manager.Add (fragment, container.Id, container, tag);
-			return () => manager.Remove (fragment);
-		});
+		internal FragmentTransaction Add (ViewGroup container, Fragment fragment, string tag) => Step (() => manager.Add (fragment, container.Id, container, tag));
 
 		public virtual FragmentTransaction Replace (int containerViewId, Fragment fragment) => Replace (containerViewId, fragment, null);
 
@@ -412,51 +367,25 @@ namespace AndroidX.Fragment.App
 				manager.Remove (f);
 			if (!manager.Fragments.Contains (fragment))
 				manager.Add (fragment, containerViewId, null, tag);
-			return () => {
-				manager.Remove (fragment);
-				foreach (var f in removed)
-					manager.Add (f, containerViewId, null, f.Tag);
-			};
 		});
 
-		public virtual FragmentTransaction Remove (Fragment fragment) => Step (() => {
-			var (containerId, tag) = (fragment.ContainerId, fragment.Tag);
-			manager.Remove (fragment);
-			return () => manager.Add (fragment, containerId, null, tag);
-		});
-
-		public virtual FragmentTransaction Hide (Fragment fragment) => Step (() => {
-			manager.SetHidden (fragment, true);
-			return () => manager.SetHidden (fragment, false);
-		});
-
-		public virtual FragmentTransaction Show (Fragment fragment) => Step (() => {
-			manager.SetHidden (fragment, false);
-			return () => manager.SetHidden (fragment, true);
-		});
-
-		public virtual FragmentTransaction AddToBackStack (string name)
-		{
-			addToBackStack = true;
-			return this;
-		}
+		public virtual FragmentTransaction Remove (Fragment fragment) => Step (() => manager.Remove (fragment));
+		public virtual FragmentTransaction Hide (Fragment fragment) => Step (() => manager.SetHidden (fragment, true));
+		public virtual FragmentTransaction Show (Fragment fragment) => Step (() => manager.SetHidden (fragment, false));
 
 		public virtual FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
 		public virtual FragmentTransaction SetCustomAnimations (int enter, int exit, int popEnter, int popExit) => this;
-		public virtual FragmentTransaction SetReorderingAllowed (bool reorderingAllowed) => this;
 
 		public virtual int Commit ()
 		{
 			if (committed)
 				throw new Java.Lang.IllegalStateException ("commit already called");
 			committed = true;
-			var undo = steps.Select (step => step ()).ToList ();
-			if (addToBackStack)
-				manager.PushBackStack (undo);
-			return addToBackStack ? manager.BackStackEntryCount - 1 : -1;
+			foreach (var step in steps)
+				step ();
+			return -1;
 		}
 
-		public virtual int CommitAllowingStateLoss () => Commit ();
 		public virtual void CommitNow () => Commit ();
 		public virtual void CommitNowAllowingStateLoss () => Commit ();
 	}

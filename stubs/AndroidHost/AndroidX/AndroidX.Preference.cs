@@ -410,8 +410,6 @@ namespace AndroidX.Preference
 
 		public int FindIndexOfValue (string value) => value == null || EntryValues == null ? -1 : Array.LastIndexOf (EntryValues, value);
 
-		public void SetValueIndex (int index) => Value = EntryValues [index];
-
 		internal override string ShownSummary () => simpleSummary ? Entry ?? "Not set" : base.ShownSummary ();
 
 		internal override void SetInitialValue (string defaultValue) => Value = PersistedString (defaultValue);

@@ -116,13 +116,6 @@ namespace AndroidX.RecyclerView.Widget
 
 			// Any change binds every item again.
 			public void NotifyDataSetChanged () => DataChanged?.Invoke ();
-			public void NotifyItemChanged (int position) => DataChanged?.Invoke ();
-			public void NotifyItemInserted (int position) => DataChanged?.Invoke ();
-			public void NotifyItemRemoved (int position) => DataChanged?.Invoke ();
-			public void NotifyItemMoved (int fromPosition, int toPosition) => DataChanged?.Invoke ();
-			public void NotifyItemRangeChanged (int positionStart, int itemCount) => DataChanged?.Invoke ();
-			public void NotifyItemRangeInserted (int positionStart, int itemCount) => DataChanged?.Invoke ();
-			public void NotifyItemRangeRemoved (int positionStart, int itemCount) => DataChanged?.Invoke ();
 		}
 
 		[Register ("androidx/recyclerview/widget/RecyclerView$ItemDecoration", DoNotGenerateAcw = true)]
@@ -158,7 +151,6 @@ namespace AndroidX.RecyclerView.Widget
 			// Every item is bound at once, so its adapter and layout positions are the same; NoPosition once recycled.
 			public int AdapterPosition { get; private set; } = NoPosition;
 			public int BindingAdapterPosition => AdapterPosition;
-			public int LayoutPosition => AdapterPosition;
 			public int Position => AdapterPosition;
 
 			internal void SetPosition (int position) => AdapterPosition = position;

@@ -99,7 +99,6 @@ namespace AndroidX.ViewPager.Widget
 
 		public virtual void AddOnPageChangeListener (IOnPageChangeListener listener) => listeners.Add (listener);
 		public virtual void RemoveOnPageChangeListener (IOnPageChangeListener listener) => listeners.Remove (listener);
-		public virtual void ClearOnPageChangeListeners () => listeners.Clear ();
 
 		/// <summary>The one listener of the old API, called after the added ones.</summary>
 		public virtual void SetOnPageChangeListener (IOnPageChangeListener listener) => this.listener = listener;

@@ -64,9 +64,6 @@ namespace AndroidX.ViewPager2.Widget
 			}
 		}
 
-		/// <summary>Whether the user may swipe; pages still change from code.</summary>
-		public bool UserInputEnabled { get; set; } = true;
-
 		public void RegisterOnPageChangeCallback (OnPageChangeCallback callback) => callbacks.Add (callback);
 
 		public void SetCurrentItem (int item, bool smoothScroll)

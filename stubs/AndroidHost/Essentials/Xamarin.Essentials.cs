@@ -14,21 +14,6 @@ namespace Xamarin.Essentials
 		public static string PackageName => AndroidHost.Phone.Current.PackageName;
 	}
 
-	/// <summary>The phone is on the internet.</summary>
-	public static class Connectivity
-	{
-		public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
-	}
-
-	public enum NetworkAccess
-	{
-		Unknown = 0,
-		None = 1,
-		Local = 2,
-		ConstrainedInternet = 3,
-		Internet = 4,
-	}
-
 	/// <summary>The phone's display: 1080 × 2340 pixels at density 2.75.</summary>
 	public static class DeviceDisplay
 	{
@@ -200,22 +185,6 @@ namespace Xamarin.Essentials
 			});
 			return done.Task;
 		}
-	}
-
-	/// <summary>Opening a URI starts the app that views it: an external activity (VIEW).</summary>
-	public static class Launcher
-	{
-		public static Task OpenAsync (string uri)
-		{
-			Platform.AppContext.StartActivity (new Intent (Intent.ActionView, global::Android.Net.Uri.Parse (uri)).AddFlags (ActivityFlags.NewTask));
-			return Task.CompletedTask;
-		}
-	}
-
-	/// <summary>Opening a web page starts the browser: an external activity (VIEW).</summary>
-	public static class Browser
-	{
-		public static Task OpenAsync (string uri) => Launcher.OpenAsync (uri);
 	}
 
 	public enum PermissionStatus

@@ -38,11 +38,5 @@ namespace Firebase.Analytics
 			lock (events)
 				events.Add (name + values);
 		}
-
-		public void SetUserProperty (string name, string value)
-		{
-			lock (events)
-				events.Add ("user property " + name + "=" + value);
-		}
 	}
 }

@@ -18,9 +18,6 @@ namespace Firebase.Messaging
 
 		public static FirebaseMessaging Instance => new FirebaseMessaging ();
 
-		/// <summary>The phone's registration token, as a completed task.</summary>
-		public virtual Android.Gms.Tasks.Task GetToken () => Android.Gms.Tasks.Tasks.ForResult (new Java.Lang.String (Token (out _)));
-
 		/// <summary>The token kept in the data folder; made (isNew) when there is none yet.</summary>
 		internal static string Token (out bool isNew)
 		{

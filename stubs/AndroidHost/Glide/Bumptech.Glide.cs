@@ -111,12 +111,6 @@ namespace Bumptech.Glide
 			return this;
 		}
 
-		public virtual RequestBuilder Placeholder (int resourceId)
-		{
-			Set ("placeholder", resourceId);
-			return this;
-		}
-
 		/// <summary>Shows the model in the view at once; the listener hears first and may keep the view as it is.</summary>
 		public virtual ViewTarget Into (ImageView view)
 		{

@@ -74,7 +74,6 @@ namespace Plugin.InAppBilling
 		public IList<string> ProductIds { get; set; }
 		public DateTime TransactionDateUtc { get; set; }
 		public string PurchaseToken { get; set; }
-		public bool AutoRenewing { get; set; }
 		public bool IsAcknowledged { get; set; }
 		public PurchaseState State { get; set; }
 	}
@@ -91,7 +90,6 @@ namespace Plugin.InAppBilling
 
 	public static class CrossInAppBilling
 	{
-		public static bool IsSupported => true;
 		public static IInAppBilling Current { get; } = new InAppBillingImplementation ();
 	}
 

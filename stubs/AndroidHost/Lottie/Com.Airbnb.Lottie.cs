@@ -24,7 +24,6 @@ namespace Com.Airbnb.Lottie
 		public bool IsAnimating { get; private set; }
 		public int RepeatCount { get; set; }
 
-		public void CancelAnimation () => IsAnimating = false;
 		public void PlayAnimation () => IsAnimating = AnimationName != null;
 
 		/// <summary>Lottie's default failure listener throws when the composition cannot be read.</summary>

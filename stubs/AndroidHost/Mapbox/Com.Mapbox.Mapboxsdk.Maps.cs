@@ -221,14 +221,6 @@ namespace Com.Mapbox.Mapboxsdk.Maps
 				(float) (map.View.ScreenHeight / 2.0 - (location.Latitude - camera.Target.Latitude) / d));
 		}
 
-		public virtual LatLng FromScreenLocation (PointF point)
-		{
-			var camera = map.CameraPosition;
-			var d = DegreesPerPixel (camera.Zoom);
-			return new LatLng (camera.Target.Latitude - (point.Y - map.View.ScreenHeight / 2.0) * d,
-				camera.Target.Longitude + (point.X - map.View.ScreenWidth / 2.0) * d);
-		}
-
 		/// <summary>How far apart, in screen pixels, a screen point and a GeoJSON point are drawn.</summary>
 		internal double PixelsBetween (PointF screen, AndroidHost.JavaSide.MapboxGeojson.Point point)
 		{
@@ -266,9 +258,6 @@ namespace Com.Mapbox.Mapboxsdk.Maps
 
 		/// <summary>The layers bottom to top.</summary>
 		public IReadOnlyList<Layer> Layers => layers;
-
-		/// <summary>The images by name.</summary>
-		public IReadOnlyDictionary<string, Bitmap> Images => images;
 
 		public virtual void AddImage (string name, Bitmap image) => images [name] = image;
 

@@ -22,8 +22,6 @@ namespace Com.Mapbox.Mapboxsdk
 		/// <summary>The instance of the running phone, or null before GetInstance.</summary>
 		static Mapbox Running => instance != null && instance.phone == Phone.Current ? instance : null;
 
-		/// <summary>The token GetInstance was given; null before.</summary>
-		public static string AccessToken => Running?.token;
 		string token;
 
 		/// <summary>There once GetInstance has run, as in the SDK.</summary>

@@ -26,8 +26,6 @@ namespace Google.Android.Material.Snackbar
 	[Register ("com/google/android/material/snackbar/Snackbar", DoNotGenerateAcw = true)]
 	public class Snackbar : BaseTransientBottomBar
 	{
-		public const int LengthIndefinite = -2;
-		public const int LengthShort = -1;
 		public const int LengthLong = 0;
 
 		readonly TextView text;

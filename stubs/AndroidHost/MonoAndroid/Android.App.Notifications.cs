@@ -234,7 +234,6 @@ namespace Android.App
 
 		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => Get (Kind.Activity, context, requestCode, intent, flags);
 		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => Get (Kind.Broadcast, context, requestCode, intent, flags);
-		public static PendingIntent GetService (Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags) => Get (Kind.Service, context, requestCode, intent, flags);
 
 		static PendingIntent Get (Kind kind, Context context, int requestCode, Intent intent, PendingIntentFlags flags)
 		{
@@ -340,7 +339,6 @@ namespace Android.App
 		public void Set ([GeneratedEnum] AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule (type, triggerAtMillis, 0, operation);
 		public void SetExact ([GeneratedEnum] AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule (type, triggerAtMillis, 0, operation);
 		public void SetAndAllowWhileIdle ([GeneratedEnum] AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule (type, triggerAtMillis, 0, operation);
-		public void SetRepeating ([GeneratedEnum] AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) => Schedule (type, triggerAtMillis, intervalMillis, operation);
 
 		/// <summary>Removes the alarms whose PendingIntent is this one (an equal one is the same token).</summary>
 		public void Cancel (PendingIntent operation)

@@ -107,7 +107,6 @@ namespace Android.App
 			=> Phone.Current.Post (() => OnRequestPermissionsResult (requestCode, permissions, permissions.Select (Phone.Current.PermissionState).ToArray ()));
 
 		public Permission CheckSelfPermission (string permission) => Phone.Current.PermissionState (permission);
-		public virtual bool ShouldShowRequestPermissionRationale (string permission) => false;
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
@@ -367,8 +366,6 @@ namespace Android.App
 		public ApplicationAttribute () { }
 		public string Label { get; set; }
 		public string Theme { get; set; }
-		public bool AllowBackup { get; set; }
-		public bool Debuggable { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
@@ -405,7 +402,6 @@ namespace Android.App
 		public virtual void OnCreate () { }
 
 		public virtual void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => callbacks.Add (callback);
-		public virtual void UnregisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => callbacks.Remove (callback);
 
 		internal void Notify (Action<IActivityLifecycleCallbacks> call)
 		{
@@ -463,7 +459,6 @@ namespace Android.App
 
 		public virtual void SetTitle (string title) => Title = title;
 		public virtual void SetCancelable (bool flag) => Cancelable = flag;
-		public virtual void SetCanceledOnTouchOutside (bool cancel) { }
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }

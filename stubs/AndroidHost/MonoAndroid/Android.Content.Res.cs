@@ -54,7 +54,6 @@ namespace Android.Content.Res
 		protected TypedArray (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int Length () => values.Length;
-		public bool HasValue (int index) => Value (index) != null;
 
 		string Value (int index) => index >= 0 && index < values.Length ? values [index] : null;
 
@@ -189,7 +188,6 @@ namespace Android.Content.Res
 
 		/// <summary>A dimension in pixels (dp and sp times the display density).</summary>
 		public float GetDimension (int id) => ParseDimension ("@dimen/" + Find (id).name);
-		public int GetDimensionPixelSize (int id) => (int) Math.Round (GetDimension (id));
 
 		/// <summary>A drawable resource: the art is not there, so a blank drawable that remembers its resource name (a colour gives a colour drawable).</summary>
 		public Drawable GetDrawable (int id)

@@ -54,9 +54,7 @@ namespace Android.Content
 		public virtual AssetManager Assets => new AssetManager (Path.Combine (AndroidHost.Phone.Current.AppFolder, "Assets"));
 		public virtual string PackageName => AndroidHost.Phone.Current.PackageName;
 
-		/// <summary>The app's private folders: files/ and cache/ in the phone's data folder; external files under external/.</summary>
-		public virtual Java.IO.File FilesDir => Folder ("files");
-		public virtual Java.IO.File CacheDir => Folder ("cache");
+		/// <summary>The app's external files: under external/ in the phone's data folder.</summary>
 		public virtual Java.IO.File GetExternalFilesDir (string type) => Folder (type == null ? Path.Combine ("external", "files") : Path.Combine ("external", "files", type));
 
 		static Java.IO.File Folder (string relative)
@@ -264,24 +262,12 @@ namespace Android.Content
 		public virtual Intent PutExtra (string name, string [] value) => Put (name, value);
 		public virtual Intent PutExtra (string name, Android.OS.Bundle value) => Put (name, value);
 
-		public virtual Intent PutExtras (Android.OS.Bundle extras)
-		{
-			(Extras ??= new Android.OS.Bundle ()).PutAll (extras);
-			return this;
-		}
-
 		public virtual bool HasExtra (string name) => Extras?.ContainsKey (name) == true;
-		public virtual void RemoveExtra (string name) => Extras?.Remove (name);
 
 		public virtual string GetStringExtra (string name) => Extras?.GetString (name);
 		public virtual int GetIntExtra (string name, int defaultValue) => Extras?.GetInt (name, defaultValue) ?? defaultValue;
-		public virtual long GetLongExtra (string name, long defaultValue) => Extras?.GetLong (name, defaultValue) ?? defaultValue;
 		public virtual bool GetBooleanExtra (string name, bool defaultValue) => Extras?.GetBoolean (name, defaultValue) ?? defaultValue;
-		public virtual double GetDoubleExtra (string name, double defaultValue) => Extras?.GetDouble (name, defaultValue) ?? defaultValue;
-		public virtual float GetFloatExtra (string name, float defaultValue) => Extras?.GetFloat (name, defaultValue) ?? defaultValue;
 		public virtual int [] GetIntArrayExtra (string name) => Extras?.GetIntArray (name);
-		public virtual string [] GetStringArrayExtra (string name) => Extras?.GetStringArray (name);
-		public virtual Android.OS.Bundle GetBundleExtra (string name) => Extras?.GetBundle (name);
 
 		/// <summary>The system's app chooser for an intent (share, send).</summary>
 		public static Intent CreateChooser (Intent target, string title) => new Intent (ActionChooser).Put (ExtraIntent, target).Put (ExtraTitle, title);

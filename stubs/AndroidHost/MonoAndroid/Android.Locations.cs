@@ -35,9 +35,6 @@ namespace Android.Locations
 	[Register ("android/location/LocationManager", DoNotGenerateAcw = true)]
 	public class LocationManager : Java.Lang.Object
 	{
-		public const string GpsProvider = "gps";
-		public const string NetworkProvider = "network";
-
 		static readonly object gate = new object ();
 		static double latitude, longitude;
 		static bool gps;
@@ -58,13 +55,6 @@ namespace Android.Locations
 
 		public LocationManager () { }
 		protected LocationManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public bool IsLocationEnabled => GpsOn;
-
-		public bool IsProviderEnabled (string provider) => (provider == GpsProvider || provider == NetworkProvider) && GpsOn;
-
-		/// <summary>The last fix of that provider, or null when it is off.</summary>
-		public Location GetLastKnownLocation (string provider) => IsProviderEnabled (provider) ? Fix (provider, fresh: false) : null;
 
 		internal static bool GpsOn {
 			get { lock (gate) return gps; }

@@ -60,7 +60,6 @@ namespace Android.OS
 		internal Bundle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int Size () => values.Count;
-		public bool IsEmpty => values.Count == 0;
 		public ICollection<string> KeySet () => values.Keys.ToList ();
 		public bool ContainsKey (string key) => values.ContainsKey (key);
 		public void Remove (string key) => values.Remove (key);
@@ -83,22 +82,16 @@ namespace Android.OS
 		public void PutInt (string key, int value) => values [key] = value;
 		public void PutLong (string key, long value) => values [key] = value;
 		public void PutFloat (string key, float value) => values [key] = value;
-		public void PutDouble (string key, double value) => values [key] = value;
 		public void PutBoolean (string key, bool value) => values [key] = value;
-		public void PutIntArray (string key, int [] value) => values [key] = value;
-		public void PutStringArray (string key, string [] value) => values [key] = value;
-		public void PutBundle (string key, Bundle value) => values [key] = value;
 
 		public string GetString (string key) => Get<string> (key, null);
 		public string GetString (string key, string defaultValue) => Get (key, defaultValue);
 		public int GetInt (string key, int defaultValue = 0) => Get (key, defaultValue);
 		public long GetLong (string key, long defaultValue = 0) => values.TryGetValue (key, out var v) && (v is long || v is int) ? Convert.ToInt64 (v) : defaultValue;
 		public float GetFloat (string key, float defaultValue = 0) => Get (key, defaultValue);
-		public double GetDouble (string key, double defaultValue = 0) => Get (key, defaultValue);
 		public bool GetBoolean (string key, bool defaultValue = false) => Get (key, defaultValue);
 		public int [] GetIntArray (string key) => Get<int []> (key, null);
 		public string [] GetStringArray (string key) => Get<string []> (key, null);
-		public Bundle GetBundle (string key) => Get<Bundle> (key, null);
 
 		public override string ToString () => "Bundle[{" + string.Join (", ", values.Select (p => p.Key + "=" + Describe (p.Value))) + "}]";
 
@@ -156,8 +149,5 @@ namespace Android.OS
 		internal Looper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public static Looper MainLooper { get; } = new Looper ();
-
-		/// <summary>The main looper on the UI thread; null on any other thread.</summary>
-		public static Looper MyLooper () => Phone.Current?.IsUiThread == true ? MainLooper : null;
 	}
 }

@@ -85,9 +85,6 @@ namespace Android.Views
 		internal Window (View decorView) { DecorView = decorView; }
 
 		public View DecorView { get; }
-		public int StatusBarColor { get; set; }
-
-		public void SetStatusBarColor (Color color) => StatusBarColor = color;
 	}
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
@@ -98,7 +95,6 @@ namespace Android.Views
 		static int nextGeneratedId;
 
 		IOnClickListener clickListener;
-		IOnLongClickListener longClickListener;
 
 		public View () { }
 		public View (Context context) { Context = context; }
@@ -112,8 +108,6 @@ namespace Android.Views
 		public virtual Java.Lang.Object Tag { get; set; }
 		public virtual Drawable Background { get; set; }
 		public virtual float Elevation { get; set; }
-		public virtual float Alpha { get; set; } = 1;
-		public virtual float Rotation { get; set; }
 		public virtual bool Enabled { get; set; } = true;
 		public virtual bool Clickable { get; set; }
 		public virtual bool LongClickable { get; set; }
@@ -151,15 +145,9 @@ namespace Android.Views
 			Clickable |= l != null;
 		}
 
-		public virtual void SetOnLongClickListener (IOnLongClickListener l)
-		{
-			longClickListener = l;
-			LongClickable |= l != null;
-		}
-
 		/// <summary>Whether a tap on this view does something (its click event or listener is set).</summary>
 		public bool HasOnClickListeners => Click != null || clickListener != null;
-		internal bool HasOnLongClickListeners => LongClick != null || longClickListener != null;
+		internal bool HasOnLongClickListeners => LongClick != null;
 
 		/// <summary>Runs the click event and listener; true when there was one.</summary>
 		public virtual bool PerformClick ()
@@ -180,8 +168,6 @@ namespace Android.Views
 				LongClick (this, args);
 				handled = args.Handled;
 			}
-			if (longClickListener != null)
-				handled |= longClickListener.OnLongClick (this);
 			return handled;
 		}
 
@@ -202,7 +188,6 @@ namespace Android.Views
 		public virtual void ClearFocus () { }
 		public bool RequestFocus () => Visibility == ViewStates.Visible && Enabled;
 		public virtual void Invalidate () { }
-		public virtual void RequestLayout () { }
 
 		// Measuring, laying out and drawing (the app draws some views into bitmaps); nothing is rendered.
 		public virtual void Draw (Canvas canvas) => OnDraw (canvas);
@@ -241,12 +226,6 @@ namespace Android.Views
 			void OnClick (View v);
 		}
 
-		[Register ("android/view/View$OnLongClickListener", "", "Android.Views.View/IOnLongClickListenerInvoker")]
-		public interface IOnLongClickListener : IJavaObject, IJavaPeerable
-		{
-			bool OnLongClick (View v);
-		}
-
 		public class LongClickEventArgs : EventArgs
 		{
 			public LongClickEventArgs (bool handled) { Handled = handled; }
@@ -272,7 +251,6 @@ namespace Android.Views
 
 			public static int MakeMeasureSpec (int size, [GeneratedEnum] MeasureSpecMode mode) => (size & 0x3FFFFFFF) | (int) mode;
 			public static int GetSize (int measureSpec) => measureSpec & 0x3FFFFFFF;
-			public static MeasureSpecMode GetMode (int measureSpec) => (MeasureSpecMode) (measureSpec & unchecked ((int) 0xC0000000));
 		}
 	}
 
@@ -290,7 +268,6 @@ namespace Android.Views
 
 		/// <summary>The child at the index, or null (as Android gives).</summary>
 		public virtual View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
-		public int IndexOfChild (View child) => children.IndexOf (child);
 
 		public virtual void AddView (View child) => AddView (child, -1);
 		public virtual void AddView (View child, ViewGroup.LayoutParams @params) => AddView (child, -1, @params);
@@ -372,19 +349,6 @@ namespace Android.Views
 		{
 			public MarginLayoutParams (int width, int height) : base (width, height) { }
 			protected MarginLayoutParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-			public int LeftMargin { get; set; }
-			public int TopMargin { get; set; }
-			public int RightMargin { get; set; }
-			public int BottomMargin { get; set; }
-
-			public void SetMargins (int left, int top, int right, int bottom)
-			{
-				LeftMargin = left;
-				TopMargin = top;
-				RightMargin = right;
-				BottomMargin = bottom;
-			}
 		}
 	}
 

@@ -68,10 +68,8 @@ namespace Android.Widget
 			=> Add (viewId, (view, context) => view.SetOnClickListener (pendingIntent == null ? null : new SendOnClick (pendingIntent)));
 
 		// Calls of a view method by its Java name, as RemoteViews makes them through reflection.
-		public virtual void SetBoolean (int viewId, string methodName, bool value) => Add (viewId, (view, context) => Call (view, methodName, value));
 		public virtual void SetCharSequence (int viewId, string methodName, ICharSequence value) => Add (viewId, (view, context) => Call (view, methodName, value));
 		public virtual void SetCharSequence (int viewId, string methodName, string value) => Add (viewId, (view, context) => Call (view, methodName, value == null ? null : new Java.Lang.String (value)));
-		public virtual void SetFloat (int viewId, string methodName, float value) => Add (viewId, (view, context) => Call (view, methodName, value));
 		public virtual void SetInt (int viewId, string methodName, int value) => Add (viewId, (view, context) => Call (view, methodName, value));
 		public virtual void SetString (int viewId, string methodName, string value) => Add (viewId, (view, context) => Call (view, methodName, value));
 

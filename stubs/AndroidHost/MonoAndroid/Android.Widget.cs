@@ -149,8 +149,6 @@ namespace Android.Widget
 			Build ();
 		}
 
-		public bool IsGroupExpanded (int groupPosition) => expanded.Contains (groupPosition);
-
 		public bool ExpandGroup (int groupPosition)
 		{
 			var changed = expanded.Add (groupPosition);
@@ -228,7 +226,6 @@ namespace Android.Widget
 
 		public virtual void SetAdjustViewBounds (bool adjustViewBounds) => AdjustViewBounds = adjustViewBounds;
 		public virtual void SetColorFilter (Color color, PorterDuff.Mode mode) => ColorFilter = color;
-		public void ClearColorFilter () => ColorFilter = null;
 		public virtual void SetScaleType (ScaleType scaleType) => ImageScaleType = scaleType;
 
 		[Register ("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
@@ -257,7 +254,6 @@ namespace Android.Widget
 		protected ProgressBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual int Max { get; set; } = 100;
-		public virtual bool Indeterminate { get; set; }
 
 		public virtual int Progress {
 			get => progress;
@@ -533,7 +529,6 @@ namespace Android.Widget
 		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 
 		public string Query { get; private set; } = "";
-		public string QueryHint { get; set; }
 
 		/// <summary>Sets the query text (raising QueryTextChange) and submits it when asked (raising QueryTextSubmit).</summary>
 		public void SetQuery (string query, bool submit)

@@ -40,7 +40,6 @@ namespace Java.Interop
 	{
 		public JniObjectReference (IntPtr handle) { Handle = handle; }
 		public IntPtr Handle { get; }
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 
 	public sealed class JniType
@@ -82,19 +81,13 @@ namespace Java.Interop
 
 			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> JavaVM.CallObject (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
-			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-				=> JavaVM.CallObject (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
 			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> JavaVM.CallObject (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
 			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> (int) JavaVM.Call (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
 			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> Convert.ToDouble (JavaVM.Call (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters));
-			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-				=> (bool) JavaVM.Call (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
 			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-				=> JavaVM.Call (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
-			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 				=> JavaVM.Call (HandleOf (self), members.JniPeerTypeName, encodedMember, parameters);
 		}
 

@@ -70,8 +70,6 @@ namespace Java.Util
 
 		internal static void Reset () => Default = new Zone (TimeZoneInfo.Local);
 
-		public static TimeZone GetTimeZone (string id) => new Zone (TimeZoneInfo.TryFindSystemTimeZoneById (id, out var info) ? info : TimeZoneInfo.Utc);
-
 		public string ID => Info.Id;
 		internal abstract TimeZoneInfo Info { get; }
 

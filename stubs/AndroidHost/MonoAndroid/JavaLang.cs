@@ -86,7 +86,6 @@ namespace Java.Lang
 	public sealed class Integer : JavaValue
 	{
 		public Integer (int value) : base (value) { }
-		public int IntValue () => (int) JavaVM.Deref (Handle);
 	}
 
 	[Register ("java/lang/Long", DoNotGenerateAcw = true)]
@@ -107,7 +106,6 @@ namespace Java.Lang
 	{
 		public Double (double value) : base (value) { }
 		internal Double (IntPtr handle, JniHandleOwnership transfer) : base (JavaVM.Deref (handle)) { }
-		public double DoubleValue () => Convert.ToDouble (JavaVM.Deref (Handle));
 	}
 
 	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]

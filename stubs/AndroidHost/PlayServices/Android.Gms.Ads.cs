@@ -85,11 +85,9 @@ namespace Android.Gms.Ads
 		protected AdListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual void OnAdClicked () { }
-		public virtual void OnAdClosed () { }
 		public virtual void OnAdFailedToLoad (LoadAdError p0) { }
 		public virtual void OnAdImpression () { }
 		public virtual void OnAdLoaded () { }
-		public virtual void OnAdOpened () { }
 	}
 
 	/// <summary>A banner: LoadAd loads a blank ad, then its listener hears OnAdLoaded and OnAdImpression. The screen shows "[ad: banner …]".</summary>

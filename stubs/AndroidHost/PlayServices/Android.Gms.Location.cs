@@ -179,7 +179,6 @@ namespace Android.Gms.Location
 	[Register ("com/google/android/gms/location/Priority", DoNotGenerateAcw = true)]
 	public sealed class Priority : Java.Lang.Object
 	{
-		public const int PriorityHighAccuracy = 100;
 		public const int PriorityBalancedPowerAccuracy = 102;
 		public const int PriorityLowPower = 104;
 

@@ -31,7 +31,6 @@ namespace Android.Gms.Tasks
 		Tasks () { }
 
 		public static Task ForResult (Java.Lang.Object result) => new DoneTask (result, null);
-		public static Task ForException (Java.Lang.Exception e) => new DoneTask (null, e);
 
 		sealed class DoneTask : Task
 		{
