@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -137,7 +138,11 @@ namespace Weather
 
             string cityId = intent.GetStringExtra("NOTIFICATIONACTION_ID") ?? intent.GetStringExtra("SEVEREWEATHERACTION_ID");
             if (cityId != null)
-                return SelectCity(FavoUtils.Instance.GetFavoCityIDList().Find(f => f.city.Id == cityId)?.city, false);
+            {
+                // A notification may be for a city chosen before: a favourite or one searched last.
+                var cities = FavoUtils.Instance.GetFavoCityIDList().Select(f => f.city).Concat(PreferenceUtils.Instance.GetLastUsedCities());
+                return SelectCity(cities.FirstOrDefault(c => c.Id == cityId), false);
+            }
 
             return false;
         }

@@ -84,22 +84,6 @@ namespace Weather.Tests
 		}
 
 		[Fact]
-		public void EditHomeRemovesAndAddsCards ()
-		{
-			using var app = new AppHarness ();
-			app.Phone.StartActivity ("HomeEditActivity");
-			// The seven default cards come first, the fifth being air quality; after it goes, the six left
-			// are followed by the cards to add: air quality, next hours and pollen.
-			app.Phone.Tap ("imageViewDeleteAdd", 4);
-			app.Phone.Tap ("imageViewDeleteAdd", 7);
-
-			var stored = HomeLayoutEditUtils.Instance.GetHomeLayoutOptions ();
-			Assert.DoesNotContain (HomeLayoutEditUtils.HomeLayoutCardOptions.AQI_CARD, stored);
-			Assert.Equal (HomeLayoutEditUtils.HomeLayoutCardOptions.NEXTHOURS_CARD, stored.Last ());
-			Assert.Equal (7, stored.Count);
-		}
-
-		[Fact]
 		public void AlertsShowTheCurrentWeathersAlerts ()
 		{
 			using var app = new AppHarness ();

@@ -51,6 +51,25 @@ namespace Weather.Tests
 			Assert.Equal ("Europe/Paris", JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).timezone);
 		}
 
+		[Fact]
+		public void ANotificationsTapOpensItsCity ()
+		{
+			// Rain is announced for Paris; by the time the user taps it, Amsterdam is shown.
+			using var app = WithCity (Amsterdam);
+			foreach (var (typed, city) in new [] { ("Pari", "Paris"), ("Amster", "Amsterdam") }) {
+				app.Phone.Tap ("main_search");
+				app.Phone.Type ("searchView", typed);
+				app.Phone.Tap (city);
+				app.Phone.RunDueWork (System.TimeSpan.FromSeconds (31));
+				if (city == "Paris")
+					app.Phone.Push (new System.Collections.Generic.Dictionary<string, string> { ["alarmtype"] = "2", ["value"] = "2", ["icon"] = "500", ["timestamp"] = "1" });
+			}
+
+			app.Phone.TapNotification (11124);
+			Assert.Equal ("Paris", ((TextView) app.Phone.Find ("main_city")).Text);
+			Assert.Equal ("Europe/Paris", JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).timezone);
+		}
+
 		static string PreferenceUtilsCity () => Weather.General.PreferenceUtils.Instance.GetCurrentCity ().name;
 
 		[Fact]
@@ -61,15 +80,83 @@ namespace Weather.Tests
 			Assert.Contains ("\"Forecast\" (selected)", app.Phone.Screen ());
 		}
 
+		static int Count (string screen, string text) => screen.Split (text).Length - 1;
+
 		[Fact]
-		public void TheForecastTabsTurnItsPages ()
+		public void TheForecastShowsTheHoursTheDaysToOpenAnd16Days ()
+		{
+			using var app = WithCity (Amsterdam);
+			app.Phone.Tap ("navigation_forecast");
+			var hours = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).forecast.Count;
+			Assert.Equal (hours, Count (app.Phone.Screen (), "houritem \""));
+
+			app.Phone.Tap ("Daily");
+			var days = app.Phone.Screen ();
+			Assert.Contains ("TabView \"Daily\" (selected)", days);
+			Assert.DoesNotMatch ("hour \"\\d\\d:\\d\\d\"", days);
+			// A day opens on its three-hour slots.
+			app.Phone.Tap ("hour");
+			Assert.Matches ("hour \"\\d\\d:\\d\\d\"", app.Phone.Screen ());
+
+			app.Phone.Tap ("16 days", 1);
+			Assert.Equal (16, Count (app.Phone.Screen (), "houritem \""));
+		}
+
+		[Fact]
+		public void TheDaysForecastIsKeptForAnHour ()
 		{
 			using var app = WithCity (Amsterdam);
 			app.Phone.Tap ("navigation_forecast");
 			app.Phone.Tap ("Daily");
-			var screen = app.Phone.Screen ();
-			Assert.Contains ("TabView \"Daily\" (selected)", screen);
-			Assert.Contains ("forecast_5days", screen);
+			string FirstDay () => ((TextView) app.Phone.Find ("hour")).Text;
+			var today = FirstDay ();
+
+			// Three days on, the server has other days; the forecast shown stays until it is an hour old.
+			var later = System.DateTimeOffset.UtcNow.AddDays (3);
+			app.Server.Clock = () => later;
+			app.Phone.Tap ("Hourly (unlock)");
+			app.Phone.Tap ("Daily");
+			Assert.Equal (today, FirstDay ());
+
+			Preferences.Set ("FORECAST_16DAYSTIME", System.DateTime.Now.AddMinutes (-61));
+			app.Phone.Tap ("Hourly (unlock)");
+			app.Phone.Tap ("Daily");
+			Assert.NotEqual (today, FirstDay ());
+		}
+
+		[Fact]
+		public void EditHomeRemovesAndAddsCardsOnHome ()
+		{
+			using var app = WithCity (Amsterdam);
+			// The default cards, in their order: next 24 hours, charts, rain radar, days, air quality, sun and earthquakes.
+			Assert.Matches ("weathercards(.|\n)*pager_weatherstats(.|\n)*pager_rainradar(.|\n)*weathercardsday(.|\n)*airqualityprogress(.|\n)*sunrise_value(.|\n)*recyclerearthquakes", app.Phone.Screen ());
+
+			app.Phone.Tap ("EditButton1");
+			// The fifth, air quality, goes; the six left are followed by the cards to add: air quality, next hours and pollen.
+			app.Phone.Tap ("imageViewDeleteAdd", 4);
+			app.Phone.Tap ("imageViewDeleteAdd", 7);
+			app.Phone.Back ();
+
+			var home = app.Phone.Screen ();
+			Assert.DoesNotContain ("airqualityprogress", home);
+			Assert.Matches ("recyclerearthquakes(.|\n)*weathercards", home);
+		}
+
+		[Fact]
+		public void AUnitChangedInSettingsIsShownOnHome ()
+		{
+			using var app = WithCity (Amsterdam);
+			var celsius = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).temperature;
+			app.Phone.Tap ("main_settings");
+			Assert.Contains ("\"Celsius (°C)\"", app.Phone.Screen ());
+			app.Phone.Tap ("temperature_key");
+			app.Phone.Tap ("Fahrenheit (°F)");
+			Assert.Contains ("\"Fahrenheit (°F)\"", app.Phone.Screen ());
+			app.Phone.Back ();
+
+			var fahrenheit = float.Parse (celsius, System.Globalization.CultureInfo.InvariantCulture) * 9 / 5 + 32;
+			Assert.Equal (fahrenheit.ToString ("F1", System.Globalization.CultureInfo.InvariantCulture), ((TextView) app.Phone.Find ("tempText")).Text);
+			Assert.Equal ("°F", ((TextView) app.Phone.Find ("tempunit")).Text);
 		}
 	}
 }

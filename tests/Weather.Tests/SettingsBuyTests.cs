@@ -9,22 +9,6 @@ namespace Weather.Tests
 	public class SettingsBuyTests
 	{
 		[Fact]
-		public void AUnitChangedInSettingsChangesItsSummaryAndTheAppsUnit ()
-		{
-			using var app = new AppHarness ();
-			app.Phone.StartActivity ("SettingsActivity");
-			Assert.Contains ("\"Celsius (°C)\"", app.Phone.Screen ());
-
-			app.Phone.Tap ("temperature_key");
-			app.Phone.Tap ("Fahrenheit (°F)");
-
-			Assert.Equal ("2", app.Phone.Preference ("temperature_key"));
-			Assert.Equal (WeatherUtils.TempUnits.FAHRENHEIT, PreferenceUtils.Instance.CurrentTempUnit ());
-			Assert.Contains ("\"Fahrenheit (°F)\"", app.Phone.Screen ());
-			Assert.DoesNotContain ("\"Celsius (°C)\"", app.Phone.Screen ());
-		}
-
-		[Fact]
 		public void TheThemeDialogStoresThePickedThemeAndRefusesAPaidOne ()
 		{
 			using var app = new AppHarness ();
