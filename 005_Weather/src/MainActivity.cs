@@ -7,6 +7,7 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
 using Firebase.Crashlytics;
@@ -42,6 +43,7 @@ namespace Weather
 
         BottomNavigationView navigation;
         TextView cityName;
+        ImageView shareButton;
 
         City currentCity;
         WeatherInfo currentWeather;
@@ -53,6 +55,8 @@ namespace Weather
 
             cityName = FindViewById<TextView>(Resource.Id.main_city);
             FindViewById<ImageView>(Resource.Id.main_search).Click += (s, e) => StartActivityForResult(new Intent(this, typeof(SearchCityActivty)), REQUEST_SEARCH);
+            shareButton = FindViewById<ImageView>(Resource.Id.main_share);
+            shareButton.Click += ShareForecast;
             FindViewById<ImageView>(Resource.Id.main_settings).Click += (s, e) => StartActivityForResult(new Intent(this, typeof(SettingsActivity)), REQUEST_SETTINGS);
 
             homeFragment = new HomeFragment(this);
@@ -186,7 +190,10 @@ namespace Weather
             }
             else if (requestCode == REQUEST_SETTINGS)
             {
-                // Units, theme or icons may have changed: show the weather again.
+                // Units, theme or icons may have changed: show the weather again. A purchase made
+                // there removes the home banners already shown.
+                if (PreferenceUtils.Instance.IsPayedVersion())
+                    homeFragment.HideInlideAd();
                 ShowWeather();
             }
         }
@@ -222,6 +229,7 @@ namespace Weather
             transaction.Commit();
             shownFragment = fragment;
             homeFragment.SetInlineAdActive(fragment == homeFragment);
+            shareButton.Visibility = fragment == forecastFragment ? ViewStates.Visible : ViewStates.Gone;
 
             if (fragment == forecastFragment)
                 forecastFragment.UpdateForecast();
@@ -283,6 +291,29 @@ namespace Weather
                 favoriteFragment.UpdateFavorites();
             if (shownFragment == forecastFragment)
                 forecastFragment.UpdateForecast();
+        }
+
+        /// <summary>
+        /// Shares the forecast page shown as an image; the 5 days page has none to share.
+        /// </summary>
+        async void ShareForecast(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!await Utils.Instance.RequestWritePermissions())
+                    return;
+                string filename = forecastFragment.GenerateForecastImage();
+                if (filename.Length > 0)
+                {
+                    ExperimentalFeatures.Enable(ExperimentalFeatures.ShareFileRequest);
+                    await Share.RequestAsync(new ShareFileRequest(currentCity.name, new ShareFile(filename)));
+                }
+                else Utils.Instance.ShowSnackbarText(FindViewById(Resource.Id.main_content), GetString(Resource.String.share_error));
+            }
+            catch (Exception ex)
+            {
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
+            }
         }
 
         /// <summary>

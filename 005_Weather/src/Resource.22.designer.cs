@@ -22,6 +22,9 @@ namespace Weather {
 			// aapt resource value: 0x7f0a0504
 			public const int main_settings = 2131363076;
 			
+			// aapt resource value: 0x7f0a050a
+			public const int main_share = 2131363082;
+			
 			// aapt resource value: 0x7f0a0505
 			public const int navigation_favorite = 2131363077;
 			

@@ -103,6 +103,37 @@ namespace Weather.Tests
 		}
 
 		[Fact]
+		public void TheForecastsPageIsSharedAsAnImage ()
+		{
+			using var app = WithCity (Amsterdam);
+			Assert.False (app.Phone.Find ("main_share").IsShown);
+			app.Phone.Tap ("navigation_forecast");
+			app.Phone.Tap ("main_share");
+			var chooser = app.Phone.ExternalActivity.ToString ();
+			Assert.Matches ("STREAM=" + System.Text.RegularExpressions.Regex.Escape (app.Data) + "\\S*\\.jpg, android.intent.extra.TITLE=Amsterdam", chooser);
+
+			// The five days page has no image to share.
+			app.Phone.Back ();
+			app.Phone.Tap ("Daily");
+			app.Phone.Tap ("main_share");
+			Assert.Contains ("snackbar_text \"Sharing failed\"", app.Phone.Screen ());
+		}
+
+		[Fact]
+		public void APurchaseFromTheSettingsHidesTheHomeBanners ()
+		{
+			using var app = WithCity (Amsterdam);
+			app.Phone.Tap ("main_settings");
+			app.Phone.Back ();
+			Assert.Equal (2, Count (app.Phone.Screen (), "AdView [ad: banner, not loaded]\n"));
+
+			app.Phone.Tap ("main_settings");
+			Plugin.InAppBilling.InAppBillingImplementation.SetOwnedPurchaseForTest ("nl.norrenex.weather.1yearsub", Plugin.InAppBilling.ItemType.Subscription);
+			app.Phone.Back ();
+			Assert.Equal (2, Count (app.Phone.Screen (), "AdView [ad: banner, not loaded] (gone)"));
+		}
+
+		[Fact]
 		public void TheDaysForecastIsKeptForAnHour ()
 		{
 			using var app = WithCity (Amsterdam);
