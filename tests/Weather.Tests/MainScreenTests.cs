@@ -177,13 +177,19 @@ namespace Weather.Tests
 		public void AUnitChangedInSettingsIsShownOnHome ()
 		{
 			using var app = WithCity (Amsterdam);
-			var celsius = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).temperature;
+			var weather = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", ""));
+			var celsius = weather.temperature;
 			app.Phone.Tap ("main_settings");
 			Assert.Contains ("\"Celsius (°C)\"", app.Phone.Screen ());
 			app.Phone.Tap ("temperature_key");
 			app.Phone.Tap ("Fahrenheit (°F)");
 			Assert.Contains ("\"Fahrenheit (°F)\"", app.Phone.Screen ());
+			app.Phone.Tap ("distance_key");
+			app.Phone.Tap ("Miles (mi)");
 			app.Phone.Back ();
+
+			var miles = System.Math.Round (weather.earthquakes [0].distance / 1.609344);
+			Assert.Equal (miles + " mi", ((TextView) app.Phone.Find ("earthquake_distance")).Text);
 
 			var fahrenheit = float.Parse (celsius, System.Globalization.CultureInfo.InvariantCulture) * 9 / 5 + 32;
 			Assert.Equal (fahrenheit.ToString ("F1", System.Globalization.CultureInfo.InvariantCulture), ((TextView) app.Phone.Find ("tempText")).Text);

@@ -47,9 +47,9 @@ namespace Weather.Adapter
 
             string distancestring = WeatherUtils.Instance.GetDistanceUnitString(theContext);
             mholder.magnitude.Text = earthquake.magnitude.ToString("F1", CultureInfo.InvariantCulture);
-            // Rounds the distance to a whole number before adding the unit. Math.Round uses
-            // banker's rounding by default, so 12.5 gives 12 and 13.5 gives 14.
-            mholder.distance.Text = ((int)System.Math.Round(earthquake.distance, 0)).ToString() + " " + distancestring;
+            // Rounds the distance in the user's unit to a whole number before adding the unit.
+            // Math.Round uses banker's rounding by default, so 12.5 gives 12 and 13.5 gives 14.
+            mholder.distance.Text = WeatherUtils.Instance.GetDisplayDistance(earthquake.distance, 0) + " " + distancestring;
             WeatherUtils.TimeUnits unit = PreferenceUtils.Instance.CurrentTimeUnit();
             string timeformat = "HH:mm";
             if (unit == WeatherUtils.TimeUnits.HOUR_12)
