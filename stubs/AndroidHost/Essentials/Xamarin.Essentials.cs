@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Essentials (written here: the served package throws on net10.0): the types the app names.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -198,9 +199,13 @@ namespace Xamarin.Essentials
 
 	public static class Permissions
 	{
-		/// <summary>The phone grants the app every permission it asks for.</summary>
-		public static Task<PermissionStatus> CheckStatusAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (PermissionStatus.Granted);
-		public static Task<PermissionStatus> RequestAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (PermissionStatus.Granted);
+		/// <summary>Granted when the phone grants each Android permission it stands for, else Denied (the user refuses the request).</summary>
+		public static Task<PermissionStatus> CheckStatusAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (Status (new TPermission ()));
+		public static Task<PermissionStatus> RequestAsync<TPermission> () where TPermission : BasePermission, new () => Task.FromResult (Status (new TPermission ()));
+
+		static PermissionStatus Status (BasePermission permission)
+			=> (permission as BasePlatformPermission)?.RequiredPermissions.Any (p => AndroidHost.Phone.Current.PermissionState (p.androidPermission) != global::Android.Content.PM.Permission.Granted) == true
+				? PermissionStatus.Denied : PermissionStatus.Granted;
 
 		public abstract class BasePermission
 		{

@@ -183,6 +183,16 @@ namespace Android.Views
 		IOnScrollChangeListener scrollChangeListener;
 		public virtual void SetOnScrollChangeListener (IOnScrollChangeListener l) => scrollChangeListener = l;
 
+		int scrollX, scrollY;
+		/// <summary>Scrolls the content by the pixels and tells the scroll listener.</summary>
+		public virtual void ScrollBy (int x, int y)
+		{
+			int oldX = scrollX, oldY = scrollY;
+			scrollX += x;
+			scrollY += y;
+			scrollChangeListener?.OnScrollChange (this, scrollX, scrollY, oldX, oldY);
+		}
+
 		public virtual bool CanScrollHorizontally (int direction) => false;
 		public virtual bool OnTouchEvent (MotionEvent e) => false;
 		public virtual void ClearFocus () { }

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Android.App;
 using Android.Graphics.Drawables;
@@ -33,7 +34,7 @@ namespace AndroidHost
 
 		/// <summary>
 		/// The view named on the screen (dialogs first): by its id name (Resource.Id), or, when no view has that id,
-		/// by the text it shows (case-insensitive); nth picks among several.
+		/// by the text it shows (case-insensitive), else as the screen prints it; nth picks among several.
 		/// </summary>
 		public View Find (string name, int nth = 0)
 		{
@@ -43,6 +44,9 @@ namespace AndroidHost
 			var found = views.Where (v => id != 0 && v.Id == id).ToList ();
 			if (found.Count == 0)
 				found = views.Where (v => string.Equals (Label (v), name, StringComparison.OrdinalIgnoreCase)).ToList ();
+			// A view with neither: as the screen prints it, by its class name, what it shows, or both.
+			if (found.Count == 0)
+				found = views.Where (v => new [] { v.GetType ().Name, Shows (v), v.GetType ().Name + " " + Shows (v) }.Contains (name, StringComparer.OrdinalIgnoreCase)).ToList ();
 			return nth < found.Count ? found [nth]
 				: throw new InvalidOperationException ("no view '" + name + "'" + (nth > 0 ? " #" + nth : "") + " on the screen (" + found.Count + " found)");
 		}
@@ -154,8 +158,26 @@ namespace AndroidHost
 			case SeekBar seek:
 				return seek.Progress + "/" + seek.Max;
 			default:
-				return null;
+				return Drawn (view);
 			}
+		}
+
+		/// <summary>The texts a view that draws itself (the app's own OnDraw) draws, in quotes.</summary>
+		static string Drawn (View view)
+		{
+			if (view.GetType ().GetMethod ("OnDraw", BindingFlags.Instance | BindingFlags.NonPublic).DeclaringType.Assembly == typeof (View).Assembly)
+				return null;
+			var canvas = new TextCanvas ();
+			view.Draw (canvas);
+			return canvas.Texts.Count == 0 ? null : string.Join (" ", canvas.Texts.Select (Quote));
+		}
+
+		/// <summary>A canvas that keeps the texts drawn on it.</summary>
+		sealed class TextCanvas : Android.Graphics.Canvas
+		{
+			public List<string> Texts { get; } = new List<string> ();
+
+			public override void DrawText (string text, float x, float y, Android.Graphics.Paint paint) => Texts.Add (text);
 		}
 
 		/// <summary>The text a finger aims at: a text view's text, a search view's query, a view's content description.</summary>

@@ -189,6 +189,13 @@ namespace AndroidHost
 			}
 		}
 
+		/// <summary>Settles with the quiet counted from now, as after a command (the launcher's `screen`).</summary>
+		public void SettleNow ()
+		{
+			Touch ();
+			Settle ();
+		}
+
 		void CheckUiThread ()
 		{
 			if (!IsUiThread)
@@ -201,6 +208,7 @@ namespace AndroidHost
 			CheckUiThread ();
 			lock (Transient)
 				Transient.Clear ();
+			Touch ();
 			command ();
 			Settle ();
 		}
@@ -251,35 +259,38 @@ namespace AndroidHost
 		// The user.
 
 		/// <summary>A tap: the view, or the nearest view around it that takes taps (as a finger's touch reaches it), is clicked.</summary>
-		public void Tap (string name, int nth = 0) => Command (() => {
-			var view = Touchable (name, nth);
-			for (var v = view; v != null; v = v.Parent as View)
-				if (v.HasOnClickListeners || v.Clickable || v is CompoundButton) {
-					v.PerformClick ();
-					return;
-				}
-			throw new InvalidOperationException ("nothing on the screen takes a tap on " + name);
-		});
+		public void Tap (string name, int nth = 0)
+			=> Command (() => Nearest (name, nth, v => v.HasOnClickListeners || v.Clickable || v is CompoundButton, "a tap").PerformClick ());
 
 		/// <summary>A long press: the view, or the nearest view around it that takes long presses, is long-clicked.</summary>
-		public void LongPress (string name, int nth = 0) => Command (() => {
-			var view = Touchable (name, nth);
-			for (var v = view; v != null; v = v.Parent as View)
-				if (v.HasOnLongClickListeners || v.LongClickable) {
-					v.PerformLongClick ();
-					return;
-				}
-			throw new InvalidOperationException ("nothing on the screen takes a long press on " + name);
-		});
+		public void LongPress (string name, int nth = 0)
+			=> Command (() => Nearest (name, nth, v => v.HasOnLongClickListeners || v.LongClickable, "a long press").PerformLongClick ());
+
+		/// <summary>A pull down from the view: the nearest swipe-refresh layout around it refreshes.</summary>
+		public void Pull (string name, int nth = 0)
+			=> Command (() => ((AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout) Nearest (name, nth, v => v is AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout, "a pull")).PerformRefresh ());
+
+		/// <summary>A swipe on the view: the nearest scroll view around it scrolls by the pixels (down when positive) and tells its scroll listener.</summary>
+		public void Scroll (string name, int pixels, int nth = 0)
+			=> Command (() => Nearest (name, nth, v => v is ScrollView || v is AndroidX.Core.Widget.NestedScrollView, "a scroll").ScrollBy (0, pixels));
+
+		/// <summary>The view named, or the nearest view around it that takes the gesture.</summary>
+		View Nearest (string name, int nth, Func<View, bool> takes, string gesture)
+		{
+			for (var v = Touchable (name, nth); v != null; v = v.Parent as View)
+				if (takes (v))
+					return v;
+			throw new InvalidOperationException ("nothing on the screen takes " + gesture + " on " + name);
+		}
 
 		/// <summary>
 		/// Typing: an edit text gets the text (raising its text-changed event), a search view the query (raising its
 		/// query-change event; a text ending in a new line is submitted), a seek bar is dragged to the number.
 		/// </summary>
-		public void Type (string name, string text) => Command (() => {
+		public void Type (string name, string text, int nth = 0) => Command (() => {
 			var submit = text.EndsWith ("\n");
 			text = text.TrimEnd ('\n');
-			switch (Touchable (name, 0)) {
+			switch (Touchable (name, nth)) {
 			case EditText edit:
 				edit.Text = text;
 				break;
