@@ -69,6 +69,12 @@ namespace Weather
             pager.SetCurrentItem(2, false);
         }
 
+        public void SwitchToHours()
+        {
+            adapter.OnForecastVisible(FragmentsType.HOURS);
+            pager.SetCurrentItem(0, false);
+        }
+
         public void SetTheme()
         {
             // Does nothing before OnCreateView has stored the view, so it is safe to call on theme

@@ -177,8 +177,9 @@ namespace Weather
         public override void OnActivityResult(int requestCode, int resultCode, Intent data)
         {
             // Rebuilds the cards after the edit screen returns, since their order may have
-            // changed.
+            // changed; the new cards show the weather loaded.
             SetupHomescreen();
+            UpdateWeather(PreferenceUtils.Instance.GetCurrentWeather(), PreferenceUtils.Instance.GetCurrentCity());
         }
         /// <summary>
         /// Resumes or pauses both inline ads; the null checks cover calls before the view is

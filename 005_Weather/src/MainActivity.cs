@@ -16,6 +16,7 @@ using Newtonsoft.Json;
 using Spotlight.Utils;
 using Weather.Data;
 using Weather.General;
+using Weather.Interfaces;
 using WeatherPortableLibrary.Data;
 using WeatherPortableLibrary.General;
 using Xamarin.Essentials;
@@ -28,7 +29,7 @@ namespace Weather
     /// and favourites). With no city chosen yet, the first-run wizard runs first.
     /// </summary>
     [Activity(Label = "@string/app_name", ScreenOrientation = ScreenOrientation.Portrait)]
-    public class MainActivity : AppCompatActivity
+    public class MainActivity : AppCompatActivity, DialogActionListener
     {
         const int REQUEST_WIZARD = 30;
         const int REQUEST_SEARCH = 31;
@@ -163,6 +164,8 @@ namespace Weather
             bool first = currentCity == null;
             currentCity = city;
             Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(city));
+            // The daily forecasts kept are of the city before.
+            Preferences.Set("WEATHER_FORECAST", "");
             // The server sends this city's alerts to this phone from now on.
             Utils.Instance.RegisterFirebaseID(PreferenceUtils.Instance.GetFirebaseId(), city);
             NotificationUtils.Instance.SendNotifcationUpdateEvent(this, 1, true);
@@ -251,18 +254,38 @@ namespace Weather
             try
             {
                 if (currentCity.tracklocation)
-                    currentCity = await GPSUtils.Instance.UpdateGPSCityInfoAsync(this, currentCity, false, true);
+                {
+                    // The permission is asked as the search does; a place never located gets no weather.
+                    if (await GPSUtils.Instance.CheckPermission(this))
+                        currentCity = await GPSUtils.Instance.UpdateGPSCityInfoAsync(this, currentCity, false, true);
+                    if (currentCity.latitude == 0 && currentCity.longitude == 0)
+                        return;
+                    // The tabs read the located place.
+                    Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(currentCity));
+                }
 
                 string place = string.Format(CultureInfo.InvariantCulture, "{0}/{1}?id={2}", currentCity.latitude, currentCity.longitude, currentCity.Id);
                 string json = await Utils.Instance.StringFromStreamCallAsync(Globals.Instance.WeatherURL() + place, CancellationToken.None);
                 currentWeather = JsonConvert.DeserializeObject<WeatherInfo>(json);
                 Preferences.Set("CURRENT_WEATHER", json);
 
+                // The notifications read this weather too: a change of city emptied theirs.
+                var notificationInfo = NotificationUtils.Instance.GetCurrentNotificationInfo();
+                if (notificationInfo != null)
+                {
+                    notificationInfo.currentweather = currentWeather;
+                    NotificationUtils.Instance.SaveNotificationInfo(notificationInfo, false);
+                }
                 FavoUtils.Instance.UpdateWeather(currentCity, currentWeather);
                 WidgetUtils.Instance.UpdateWidgets(currentCity, currentWeather);
                 WidgetUtils.Instance.SendUpdatesToWidgets(this);
                 NotificationUtils.Instance.ShowWeatherNotification(this);
                 ShowWeather();
+            }
+            catch (FeatureNotEnabledException)
+            {
+                // Location is off: the location settings are offered, as the search does.
+                Utils.Instance.ShowGPSDisabledWarning(this, 10);
             }
             catch (ApiException ex)
             {
@@ -328,6 +351,15 @@ namespace Weather
         public void MoveToForecastHours()
         {
             ShowTab(Resource.Id.navigation_forecast);
+            forecastFragment.SwitchToHours();
+        }
+
+        /// <summary>
+        /// The yes of the GPS dialog: the phone's location settings open.
+        /// </summary>
+        public void FireAction(int action)
+        {
+            StartActivity(new Intent(Android.Provider.Settings.ActionLocationSourceSettings));
         }
 
         public void MoveToForecastDays()

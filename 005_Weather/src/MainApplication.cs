@@ -31,6 +31,9 @@ namespace Weather
                     Preferences.Set("LAST_SHOWN_AD", DateTime.Now);
                 }
                 GPSUtils.Instance.Init();
+                // The language chosen in the settings holds from the start.
+                if (PreferenceUtils.Instance.SavedLanguage().Length > 0)
+                    WeatherPortableLibrary.General.LanguageUtils.Instance.SetAppLanguage(PreferenceUtils.Instance.SavedLanguage());
                 InterstitialUtils.Instance.init();
             }
             catch (Exception ex)

@@ -129,6 +129,9 @@ namespace Weather
             {
                 string json = await Utils.Instance.StringFromStreamCallAsync(Globals.Instance.RainViewerURL(), CancellationToken.None);
                 RainViewerInfo info = JsonConvert.DeserializeObject<RainViewerInfo>(json);
+                // A style replaced while its frames loaded keeps them: only the style on the map animates.
+                if (style != mapboxMap.Style)
+                    return;
 
                 List<RadarInfo> frames = new List<RadarInfo>(info.radar.past);
                 if (info.radar.nowcast != null)

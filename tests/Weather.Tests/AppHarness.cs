@@ -28,9 +28,17 @@ namespace Weather.Tests
 			Phone.Settle ();
 		}
 
-		public Phone Phone { get; }
+		public Phone Phone { get; private set; }
 		public ForecastServer.Server Server { get; }
 		public string Data { get; }
+
+		/// <summary>The app's process ends and a new one starts on the same data, as after the user quits; the app is not started yet.</summary>
+		public void Restart ()
+		{
+			RenewSingletons ();
+			Phone = new Phone (AppContext.BaseDirectory, Data, typeof (Weather.Resource).Assembly);
+			Phone.Settle ();
+		}
 
 		/// <summary>Runs the UI loop until the app's task is done, as the phone would while the user waits.</summary>
 		public T Await<T> (Task<T> task)

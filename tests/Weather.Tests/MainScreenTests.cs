@@ -52,6 +52,50 @@ namespace Weather.Tests
 		}
 
 		[Fact]
+		public void MyLocationIsTheLocatedPlaceOnEveryTab ()
+		{
+			using var app = WithCity (Amsterdam);
+			app.Phone.SetLocation (40.75, -73.9);
+			app.Phone.Tap ("main_search");
+			app.Phone.Tap ("My location");
+			Assert.Equal ("New York", ((TextView) app.Phone.Find ("main_city")).Text);
+			app.Phone.Tap ("navigation_webcam");
+			Assert.Contains ("text_webcam_name \"New York\"", app.Phone.Screen ());
+		}
+
+		[Fact]
+		public void MyLocationNeverLocatedGetsNoWeather ()
+		{
+			const string myLocation = "{\"Id\":\"-1\",\"name\":\"My location\",\"tracklocation\":true}";
+			// The permission refused: the app asks for it, and shows no weather of 0,0.
+			using (var app = new AppHarness ()) {
+				app.Phone.SetPermission (Android.Manifest.Permission.AccessFineLocation, false);
+				app.Phone.SetPermission (Android.Manifest.Permission.AccessCoarseLocation, false);
+				Preferences.Set ("CURRENT_CITY", myLocation);
+				app.Phone.Start ();
+				Assert.Equal ("", ((TextView) app.Phone.Find ("tempText")).Text);
+				Assert.DoesNotContain ("snackbar", app.Phone.Screen ());
+			}
+			// GPS off: the location settings are offered.
+			using (var app = new AppHarness ()) {
+				app.Phone.SetGps (false);
+				Preferences.Set ("CURRENT_CITY", myLocation);
+				app.Phone.Start ();
+				Assert.DoesNotContain ("snackbar", app.Phone.Screen ());
+				app.Phone.Tap ("Yes");
+				Assert.Equal (Android.Provider.Settings.ActionLocationSourceSettings, app.Phone.ExternalActivity.Action);
+			}
+		}
+
+		[Fact]
+		public void TheAirQualityCardShowsItsIndexAndBand ()
+		{
+			using var app = WithCity (Amsterdam);
+			var aqi = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).aqi.aqi;
+			Assert.Matches ("airqualityprogress \"" + aqi + "\" \"\\w+\" \"Air quality\"", app.Phone.Screen ());
+		}
+
+		[Fact]
 		public void ANotificationsTapOpensItsCity ()
 		{
 			// Rain is announced for Paris; by the time the user taps it, Amsterdam is shown.
@@ -100,6 +144,40 @@ namespace Weather.Tests
 
 			app.Phone.Tap ("16 days", 1);
 			Assert.Equal (16, Count (app.Phone.Screen (), "houritem \""));
+
+			// Home's "Hourly" opens the hours again.
+			app.Phone.Tap ("navigation_home");
+			app.Phone.Tap ("more24hours");
+			Assert.Equal (hours, Count (app.Phone.Screen (), "houritem \""));
+		}
+
+		[Fact]
+		public void TheDailyForecastIsOfTheCityChosen ()
+		{
+			using var app = WithCity (Amsterdam);
+			app.Phone.Tap ("navigation_forecast");
+			app.Phone.Tap ("Daily");
+			string Days () => app.Phone.Screen ().Split ("forecast_5days") [1];
+			var amsterdam = Days ();
+
+			app.Phone.Tap ("main_search");
+			app.Phone.Type ("searchView", "Lond");
+			app.Phone.Tap ("London");
+			app.Phone.Tap ("navigation_forecast");
+			Assert.NotEqual (amsterdam, Days ());
+		}
+
+		[Fact]
+		public void TheRainMapAnimatesItsFrames ()
+		{
+			using var app = WithCity (Amsterdam);
+			app.Phone.Tap ("navigation_map");
+			string Shown () => System.Text.RegularExpressions.Regex.Match (app.Phone.Screen (), "(rain_\\d+)[^;]*raster-opacity=1").Groups [1].Value;
+			var first = Shown ();
+			Assert.NotEmpty (first);
+			System.Threading.Thread.Sleep (700);
+			app.Phone.SettleNow ();
+			Assert.NotEqual (first, Shown ());
 		}
 
 		[Fact]
@@ -171,6 +249,8 @@ namespace Weather.Tests
 			var home = app.Phone.Screen ();
 			Assert.DoesNotContain ("airqualityprogress", home);
 			Assert.Matches ("recyclerearthquakes(.|\n)*weathercards", home);
+			// The new cards show the weather.
+			Assert.Matches ("sunrise_value \"\\d", home);
 		}
 
 		[Fact]

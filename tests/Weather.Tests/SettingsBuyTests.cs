@@ -30,6 +30,20 @@ namespace Weather.Tests
 		}
 
 		[Fact]
+		public void TheLanguageChosenHoldsAfterARestart ()
+		{
+			using var app = new AppHarness ();
+			app.Phone.StartActivity ("SettingsActivity");
+			app.Phone.Tap ("language_key");
+			app.Phone.Tap ("Nederlands");
+
+			app.Restart ();
+			Xamarin.Essentials.Preferences.Set ("CURRENT_CITY", "{\"Id\":\"2759794\",\"name\":\"Amsterdam\",\"latitude\":52.37403,\"longitude\":4.88969}");
+			app.Phone.Start ();
+			Assert.Matches ("houritem \"(ma|di|wo|do|vr|za|zo)\"", app.Phone.Screen ());
+		}
+
+		[Fact]
 		public void BuyingLeavesTheAppUnpaid ()
 		{
 			using var app = new AppHarness ();

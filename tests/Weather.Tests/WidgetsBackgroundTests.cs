@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using Android.App;
+using Newtonsoft.Json;
 using AndroidX.Core.App;
 using Weather.Data;
 using Weather.General;
@@ -130,6 +131,21 @@ namespace Weather.Tests
 		}
 
 		[Fact]
+		public void ARainPushRightAfterACityChangeIsShown ()
+		{
+			using var app = NewApp ();
+			Preferences.Set ("CURRENT_CITY", JsonConvert.SerializeObject (Amsterdam));
+			app.Phone.Start ();
+			app.Phone.Tap ("main_search");
+			app.Phone.Type ("searchView", "Pari");
+			app.Phone.Tap ("Paris");
+
+			var at = Noon.AddMinutes (20).ToUnixTimeSeconds ().ToString (CultureInfo.InvariantCulture);
+			app.Phone.Push (new System.Collections.Generic.Dictionary<string, string> { ["alarmtype"] = ((int) Alarm.AlarmType.RAIN_ALARM).ToString (), ["value"] = "20", ["icon"] = "501", ["timestamp"] = at });
+			Assert.Contains ("city \"Paris\"", app.Phone.Notifications ());
+		}
+
+		[Fact]
 		public void ASeverePushShowsTheAlertAfterTheWorkRuns ()
 		{
 			using var app = NewApp ();
@@ -169,6 +185,12 @@ namespace Weather.Tests
 		public void ANewPositionMovesMyLocation ()
 		{
 			using var app = NewApp ();
+			// A widget of the same kind fixed on Amsterdam comes first: its refresh also stamps the one following the phone, still in Amsterdam.
+			PreferenceUtils.Instance.AddLastCity (Amsterdam);
+			app.Phone.PlaceWidget ("AppWidget4x2Clock");
+			app.Phone.Tap ("Location");
+			app.Phone.Tap ("Amsterdam");
+			app.Phone.Back ();
 			var id = PlaceWidget (app, "AppWidget4x2Clock");
 			Assert.Contains ("\"Amsterdam\"", app.Phone.WidgetScreen (id));
 

@@ -60,8 +60,8 @@ namespace Weather.General
         }
 
         /// <summary>
-        /// Fetches the weather of every widget whose weather is older than its updateMinutes; a
-        /// widget that follows the location first gets the city where the phone is now. The weather
+        /// Fetches the weather of every widget whose weather is older than its updateMinutes, and of
+        /// every widget that follows the location, once it has the city where the phone is now. The weather
         /// goes in through WidgetUtils.UpdateWidgets, which also fills the other widgets of that
         /// city, so each widget is read again before it is checked. Changed widgets are drawn again.
         /// </summary>
@@ -80,9 +80,11 @@ namespace Weather.General
                     }
 
                     DateTime now = DateTime.Now;
-                    if ((now - widget.updateTime).TotalMinutes >= (int)widget.updateMinutes)
+                    City city = widget.favorite.city;
+                    // A widget that follows the location is located on each run: a widget of the
+                    // same city may have stamped it fresh.
+                    if (city.tracklocation || (now - widget.updateTime).TotalMinutes >= (int)widget.updateMinutes)
                     {
-                        City city = widget.favorite.city;
                         if (city.tracklocation)
                         {
                             city = await GPSUtils.Instance.UpdateGPSCityInfoAsync(context, city, true, false);

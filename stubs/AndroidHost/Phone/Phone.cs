@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +21,7 @@ namespace AndroidHost
 {
 	public partial class Phone
 	{
+		static readonly CultureInfo SystemCulture = CultureInfo.CurrentCulture;
 		static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds (200);
 		static readonly TimeSpan PendingQuiet = TimeSpan.FromSeconds (2);
 		static readonly TimeSpan SettleLimit = TimeSpan.FromSeconds (15);
@@ -52,6 +54,9 @@ namespace AndroidHost
 			Android.App.Application.Reset ();
 			Android.OS.Build.VERSION.Reset ();
 			Java.Util.TimeZone.Reset ();
+			// A new process speaks the phone's language until the app sets its own.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = null;
+			CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = SystemCulture;
 			Android.Content.Res.Resources.Load (Path.Combine (AppFolder, "Resources"), ResourceClass (app));
 			PreferenceStore.Reset (DataFolder);
 			AndroidX.Lifecycle.ProcessLifecycleOwner.Reset ();
