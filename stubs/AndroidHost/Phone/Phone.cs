@@ -23,7 +23,7 @@ namespace AndroidHost
 	{
 		static readonly CultureInfo SystemCulture = CultureInfo.CurrentCulture;
 		static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds (200);
-		static readonly TimeSpan PendingQuiet = TimeSpan.FromSeconds (2);
+		static readonly TimeSpan PendingQuiet = TimeSpan.FromSeconds (5);
 		static readonly TimeSpan SettleLimit = TimeSpan.FromSeconds (15);
 
 		readonly ConcurrentQueue<Action> queue = new ConcurrentQueue<Action> ();
@@ -174,7 +174,7 @@ namespace AndroidHost
 
 		/// <summary>
 		/// Runs the queued work on the UI thread until nothing has been queued for 200 ms and nothing is pending (an async
-		/// void method the UI thread started, a delayed post, an HTTP request in flight); something pending is waited for until 2 s of quiet. The whole
+		/// void method the UI thread started, a delayed post, an HTTP request in flight); something pending is waited for until 5 s of quiet (a free user's pull waits up to 4 s). The whole
 		/// settle stops after 15 s. An exception thrown by the app's work comes out of here.
 		/// </summary>
 		public void Settle ()
