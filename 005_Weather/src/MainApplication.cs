@@ -32,8 +32,9 @@ namespace Weather
                 }
                 GPSUtils.Instance.Init();
                 // The language chosen in the settings holds from the start.
-                if (PreferenceUtils.Instance.SavedLanguage().Length > 0)
-                    WeatherPortableLibrary.General.LanguageUtils.Instance.SetAppLanguage(PreferenceUtils.Instance.SavedLanguage());
+                string language = PreferenceUtils.Instance.SavedLanguage();
+                if (language.Length > 0)
+                    WeatherPortableLibrary.General.LanguageUtils.Instance.SetAppLanguage(language);
                 InterstitialUtils.Instance.init();
             }
             catch (Exception ex)

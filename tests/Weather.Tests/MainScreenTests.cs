@@ -18,6 +18,14 @@ namespace Weather.Tests
 			return app;
 		}
 
+		/// <summary>The user searches from the main screen and picks the city.</summary>
+		internal static void Search (AppHarness app, string typed, string city)
+		{
+			app.Phone.Tap ("main_search");
+			app.Phone.Type ("searchView", typed);
+			app.Phone.Tap (city);
+		}
+
 		const string Amsterdam = "{\"Id\":\"2759794\",\"name\":\"Amsterdam\",\"latitude\":52.37403,\"longitude\":4.88969,\"countryCode\":\"NL\"}";
 
 		[Fact]
@@ -43,9 +51,7 @@ namespace Weather.Tests
 		public void ACitySearchedFromTheMainScreenIsShown ()
 		{
 			using var app = WithCity (Amsterdam);
-			app.Phone.Tap ("main_search");
-			app.Phone.Type ("searchView", "Pari");
-			app.Phone.Tap ("Paris");
+			Search (app, "Pari", "Paris");
 			Assert.IsType<MainActivity> (app.Phone.TopActivity);
 			Assert.Equal ("Paris", PreferenceUtilsCity ());
 			Assert.Equal ("Europe/Paris", JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", "")).timezone);
@@ -101,9 +107,7 @@ namespace Weather.Tests
 			// Rain is announced for Paris; by the time the user taps it, Amsterdam is shown.
 			using var app = WithCity (Amsterdam);
 			foreach (var (typed, city) in new [] { ("Pari", "Paris"), ("Amster", "Amsterdam") }) {
-				app.Phone.Tap ("main_search");
-				app.Phone.Type ("searchView", typed);
-				app.Phone.Tap (city);
+				Search (app, typed, city);
 				app.Phone.RunDueWork (System.TimeSpan.FromSeconds (31));
 				if (city == "Paris")
 					app.Phone.Push (new System.Collections.Generic.Dictionary<string, string> { ["alarmtype"] = "2", ["value"] = "2", ["icon"] = "500", ["timestamp"] = "1" });
@@ -160,9 +164,7 @@ namespace Weather.Tests
 			string Days () => app.Phone.Screen ().Split ("forecast_5days") [1];
 			var amsterdam = Days ();
 
-			app.Phone.Tap ("main_search");
-			app.Phone.Type ("searchView", "Lond");
-			app.Phone.Tap ("London");
+			Search (app, "Lond", "London");
 			app.Phone.Tap ("navigation_forecast");
 			Assert.NotEqual (amsterdam, Days ());
 		}

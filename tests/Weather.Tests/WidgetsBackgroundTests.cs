@@ -136,9 +136,7 @@ namespace Weather.Tests
 			using var app = NewApp ();
 			Preferences.Set ("CURRENT_CITY", JsonConvert.SerializeObject (Amsterdam));
 			app.Phone.Start ();
-			app.Phone.Tap ("main_search");
-			app.Phone.Type ("searchView", "Pari");
-			app.Phone.Tap ("Paris");
+			MainScreenTests.Search (app, "Pari", "Paris");
 
 			var at = Noon.AddMinutes (20).ToUnixTimeSeconds ().ToString (CultureInfo.InvariantCulture);
 			app.Phone.Push (new System.Collections.Generic.Dictionary<string, string> { ["alarmtype"] = ((int) Alarm.AlarmType.RAIN_ALARM).ToString (), ["value"] = "20", ["icon"] = "501", ["timestamp"] = at });

@@ -46,7 +46,7 @@ namespace AndroidHost
 				found = views.Where (v => string.Equals (Label (v), name, StringComparison.OrdinalIgnoreCase)).ToList ();
 			// A view with neither: as the screen prints it, by its class name, what it shows, or both.
 			if (found.Count == 0)
-				found = views.Where (v => new [] { v.GetType ().Name, Shows (v), v.GetType ().Name + " " + Shows (v) }.Contains (name, StringComparer.OrdinalIgnoreCase)).ToList ();
+				found = views.Where (v => Shows (v) is var shows && new [] { v.GetType ().Name, shows, v.GetType ().Name + " " + shows }.Contains (name, StringComparer.OrdinalIgnoreCase)).ToList ();
 			return nth < found.Count ? found [nth]
 				: throw new InvalidOperationException ("no view '" + name + "'" + (nth > 0 ? " #" + nth : "") + " on the screen (" + found.Count + " found)");
 		}
