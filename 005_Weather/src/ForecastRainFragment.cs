@@ -93,7 +93,7 @@ namespace Weather
 
             // Both labels start as the metric strings. In inches, snowfall and rain share one unit
             // label.
-            String rainUnitStr = GetString(Resource.String.no);
+            String rainUnitStr = GetString(Resource.String.rain_custom_inmm);
             String rainUnitWeekStr = GetString(Resource.String.no_week);
             if (rainUnits == WeatherUtils.RainUnits.RAIN_IN)
             {

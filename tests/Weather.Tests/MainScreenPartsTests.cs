@@ -216,6 +216,11 @@ namespace Weather.Tests
 			var screen = ScreenWith (app, "_" + city.Id + ".gif");
 			Assert.Matches ("radarimage image .*live_\\d{6}_" + city.Id + "\\.gif", screen);
 			Assert.Contains ("rainindicator", screen);
+			// The title follows the page: the live radar first, then the snow forecast.
+			Assert.Contains ("raintext \"Rain forecast\"", screen);
+			((Google.Android.Material.Tabs.TabLayout) app.Phone.Find ("rainindicator")).GetTabAt (1).Select ();
+			app.Phone.Settle ();
+			Assert.Contains ("raintext \"Snow forecast\"", app.Phone.Screen ());
 		}
 
 		[Fact]
@@ -227,8 +232,14 @@ namespace Weather.Tests
 			host.Card.Update (weather);
 			app.Phone.Settle ();
 
+			// The second tab is the rain chart, in millimetres.
+			var tabs = (Google.Android.Material.Tabs.TabLayout) app.Phone.Find ("graphindicator");
+			tabs.GetTabAt (1).Select ();
+			app.Phone.Settle ();
+			Assert.Contains ("graphtitle \"Precipitation ( mm ) ", app.Phone.Screen ());
+
 			// The third tab is the wind chart.
-			((Google.Android.Material.Tabs.TabLayout) app.Phone.Find ("graphindicator")).GetTabAt (2).Select ();
+			tabs.GetTabAt (2).Select ();
 			app.Phone.Settle ();
 
 			Assert.Contains ("graphtitle \"Wind speed ( km/h ) \"", app.Phone.Screen ());

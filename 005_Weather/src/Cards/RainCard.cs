@@ -89,6 +89,7 @@ namespace Weather.Cards
             rainradartext = root.FindViewById<TextView>(Resource.Id.raintext);
 
             RainPageTitleUpdateListener titleupdatelistener = new RainPageTitleUpdateListener(ParentActivity, rainradartext);
+            rainradarPager.RegisterOnPageChangeCallback(titleupdatelistener);
 
             TextView detailtext = root.FindViewById<TextView>(Resource.Id.moreoptionsopenradarapp);
             detailtext.Click += morerain_Click;

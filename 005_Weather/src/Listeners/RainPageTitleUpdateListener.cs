@@ -1,6 +1,6 @@
 using Android.App;
 using Android.Widget;
-using AndroidX.ViewPager.Widget;
+using AndroidX.ViewPager2.Widget;
 using Java.Lang;
 using System;
 using System.Text;
@@ -12,7 +12,7 @@ namespace Weather.Listeners
     /// Keeps the title in step with the rain/snow pager: page 0 shows the rain title and every
     /// other page shows the snow title.
     /// </summary>
-    public class RainPageTitleUpdateListener : Java.Lang.Object, ViewPager.IOnPageChangeListener
+    public class RainPageTitleUpdateListener : ViewPager2.OnPageChangeCallback
     {
         private TextView titleview;
         private Activity activity;
@@ -22,19 +22,7 @@ namespace Weather.Listeners
             titleview = textview;
             activity = inActivity;
         }
-        /// <summary>
-        /// The interface requires the scroll callbacks, but they are unused; only the settled
-        /// selection changes the title.
-        /// </summary>
-        public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
-        {
-        }
-
-        public void OnPageScrollStateChanged(int state)
-        {
-        }
-
-        public void OnPageSelected(int position)
+        public override void OnPageSelected(int position)
         {
             if (position == 0)
             {
