@@ -163,7 +163,9 @@ namespace Weather
 
             bool first = currentCity == null;
             currentCity = city;
-            Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(city));
+            // A place that follows the phone is stored once located (LoadWeather), unless it is the first.
+            if (first || !city.tracklocation)
+                Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(city));
             // The daily forecasts kept are of the city before.
             Preferences.Set("WEATHER_FORECAST", "");
             // The server sends this city's alerts to this phone from now on.
@@ -256,10 +258,17 @@ namespace Weather
                 if (currentCity.tracklocation)
                 {
                     // The permission is asked as the search does; a place never located gets no weather.
-                    if (await GPSUtils.Instance.CheckPermission(this))
+                    bool permitted = await GPSUtils.Instance.CheckPermission(this);
+                    if (permitted)
                         currentCity = await GPSUtils.Instance.UpdateGPSCityInfoAsync(this, currentCity, false, true);
                     if (currentCity.latitude == 0 && currentCity.longitude == 0)
+                    {
+                        // The place stored stays chosen; located nowhere with the permission, location is off.
+                        currentCity = PreferenceUtils.Instance.GetCurrentCity();
+                        if (permitted)
+                            Utils.Instance.ShowGPSDisabledWarning(this, 10);
                         return;
+                    }
                     // The tabs read the located place.
                     Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(currentCity));
                 }

@@ -91,6 +91,16 @@ namespace Weather.Tests
 				app.Phone.Tap ("Yes");
 				Assert.Equal (Android.Provider.Settings.ActionLocationSourceSettings, app.Phone.ExternalActivity.Action);
 			}
+			// GPS off after the search located the phone (its availability is kept): the settings
+			// are offered, and home and the tabs keep the city shown.
+			using (var app = WithCity (Amsterdam)) {
+				app.Phone.Tap ("main_search");
+				app.Phone.SetGps (false);
+				app.Phone.Tap ("My location");
+				Assert.Equal ("Amsterdam", PreferenceUtilsCity ());
+				app.Phone.Tap ("Yes");
+				Assert.Equal (Android.Provider.Settings.ActionLocationSourceSettings, app.Phone.ExternalActivity.Action);
+			}
 		}
 
 		[Fact]
