@@ -340,8 +340,8 @@ namespace AndroidHost
 					dialog.Cancel ();
 			} else if (Activities.TopExternal != null)
 				Activities.CloseExternal ();
-			else
-				top?.OnBackPressed ();
+			else if (top != null && !All (top.Window.DecorView).OfType<Spotlight.SpotlightView> ().Any (s => s.Back ()))
+				top.OnBackPressed ();
 		});
 
 		/// <summary>A toast or snack bar shown until the next phone command.</summary>

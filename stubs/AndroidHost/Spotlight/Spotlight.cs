@@ -1,6 +1,7 @@
 // Stand-in for Spotlight (namespace Spotlight): the spotlight view, laid over the activity's window while it shows.
 // A tap on it dismisses it when the config says dismiss-on-touch (a tap is not told apart by where it lands, so the
-// target itself is not clicked). A finger aims at it as "spotlight".
+// target itself is not clicked). Back dismisses it the same way when the config says dismiss-on-back. A finger aims
+// at it as "spotlight".
 using System;
 using System.Globalization;
 using Android.App;
@@ -18,6 +19,7 @@ namespace Spotlight
 	public class SpotlightView : FrameLayout, IScreenText
 	{
 		readonly Action dismissed;
+		readonly SpotlightConfig config;
 		int total;
 
 		public SpotlightView (Context context) : base (context) { }
@@ -32,6 +34,7 @@ namespace Spotlight
 			UsageId = usageId;
 			Number = number;
 			this.dismissed = dismissed;
+			this.config = config;
 			ContentDescription = "spotlight";
 			Click += (sender, e) => {
 				if (config.DismissOnTouch)
@@ -58,6 +61,15 @@ namespace Spotlight
 		{
 			(Parent as ViewGroup)?.RemoveView (this);
 			dismissed?.Invoke ();
+		}
+
+		/// <summary>Back dismisses it when the config says dismiss-on-back; false leaves back to the activity.</summary>
+		internal bool Back ()
+		{
+			if (!config.DismissOnBackpress)
+				return false;
+			Dismiss ();
+			return true;
 		}
 
 		public string ScreenText => string.Format (CultureInfo.InvariantCulture, "[spotlight {0} of {1} targets: {2}: {3}]", Number, total, Title, Subtitle);
