@@ -1,10 +1,12 @@
 // Stand-in for Mono.Android's Android.Appwidget: the widget host's manager (the widgets placed, with the views each was
-// given) and the provider base class that turns the host's broadcasts into OnUpdate/OnDeleted/OnEnabled.
+// given; their ids and providers are kept in the data folder) and the provider base class that turns the host's
+// broadcasts into OnUpdate/OnDeleted/OnEnabled.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json.Nodes;
 using System.Xml.Linq;
 using Android.App;
 using Android.Content;
@@ -35,17 +37,41 @@ namespace Android.Appwidget
 			public List<RemoteViews> Views = new List<RemoteViews> ();
 		}
 
+		const string FileName = "appwidgets.json";
 		static readonly object gate = new object ();
 		static readonly List<Placed> placed = new List<Placed> ();
 		static int lastId;
+		static string file;
 
-		internal static void Reset ()
+		/// <summary>A new phone's home screen: the widgets kept in the data folder (their ids and providers, not their views) and the last id given.</summary>
+		internal static void Reset (string dataFolder, Assembly app)
 		{
 			lock (gate) {
 				placed.Clear ();
 				lastId = 0;
+				file = Path.Combine (dataFolder, FileName);
+				if (!File.Exists (file))
+					return;
+				var kept = JsonNode.Parse (File.ReadAllText (file));
+				lastId = (int) kept ["lastId"];
+				foreach (var w in kept ["widgets"].AsArray ())
+					placed.Add (new Placed { Id = (int) w ["id"], Provider = app.GetType ((string) w ["provider"], true) });
 			}
 		}
+
+		/// <summary>The ids of the placed widgets, by provider.</summary>
+		internal static ILookup<Type, int> ByProvider ()
+		{
+			lock (gate)
+				return placed.ToLookup (p => p.Provider, p => p.Id);
+		}
+
+		/// <summary>Keeps the placed widgets and the last id in the data folder, as the home screen does across restarts.</summary>
+		static void Save ()
+			=> File.WriteAllText (file, new JsonObject {
+				["lastId"] = lastId,
+				["widgets"] = new JsonArray (placed.Select (p => (JsonNode) new JsonObject { ["id"] = p.Id, ["provider"] = p.Provider.FullName }).ToArray ()),
+			}.ToJsonString ());
 
 		public AppWidgetManager () { }
 		protected AppWidgetManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
@@ -93,6 +119,7 @@ namespace Android.Appwidget
 			lock (gate) {
 				var p = new Placed { Id = ++lastId, Provider = provider };
 				placed.Add (p);
+				Save ();
 				return p.Id;
 			}
 		}
@@ -103,6 +130,7 @@ namespace Android.Appwidget
 			lock (gate) {
 				var p = placed.FirstOrDefault (w => w.Id == appWidgetId);
 				placed.Remove (p);
+				Save ();
 				return p?.Provider;
 			}
 		}

@@ -28,13 +28,13 @@ namespace AndroidHost
 	{
 		static readonly TimeSpan BackgroundLimit = TimeSpan.FromMinutes (2);
 
-		/// <summary>A new phone: no notifications, alarms, work, widgets, analytics events, ads shown or purchases; it stands in Amsterdam with GPS on.</summary>
+		/// <summary>A new phone: no notifications, alarms, work, analytics events, ads shown or purchases, the widgets its data folder keeps; it stands in Amsterdam with GPS on.</summary>
 		partial void ResetServices ()
 		{
 			NotificationManager.Reset ();
 			PendingIntent.Reset ();
 			AlarmManager.Reset ();
-			AppWidgetManager.Reset ();
+			AppWidgetManager.Reset (DataFolder, App);
 			WorkQueue.Reset ();
 			FirebaseAnalytics.Reset ();
 			MobileAds.Reset ();
@@ -44,9 +44,14 @@ namespace AndroidHost
 			Context.SystemServices [Context.NotificationService] = context => new NotificationManager ();
 			Context.SystemServices [Context.AlarmService] = context => new AlarmManager ();
 			Context.SystemServices [Context.LocationService] = context => new LocationManager ();
-			// When the app's process starts (the first command), Firebase gives a token made now to the messaging service.
+			// When the app's process starts (the first command), each provider draws the widgets the home screen kept again,
+			// and Firebase gives a token made now to the messaging service.
 			Post (() => {
-				EnsureApplication ();
+				var context = EnsureApplication ();
+				foreach (var widgets in AppWidgetManager.ByProvider ()) {
+					Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetEnabled).SetClass (context, widgets.Key));
+					Broadcasts.Send (context, new Intent (AppWidgetManager.ActionAppwidgetUpdate).SetClass (context, widgets.Key).PutExtra (AppWidgetManager.ExtraAppwidgetIds, widgets.ToArray ()));
+				}
 				var token = FirebaseMessaging.Token (out var isNew);
 				if (isNew && MessagingService () is Type service)
 					Background (() => Create<FirebaseMessagingService> (service).OnNewToken (token));
