@@ -33,8 +33,19 @@ namespace AndroidHost
 		long lastWork;
 		int pending;
 
-		/// <summary>The running phone (the newest one made).</summary>
-		public static Phone Current { get; private set; }
+		static readonly AsyncLocal<Phone> owner = new AsyncLocal<Phone> ();
+		static Phone newest;
+
+		/// <summary>
+		/// The phone whose app runs this code: work the app started (a timer, a task) flows the phone it started on, so
+		/// after a restart an old process's timers post to their own phone, which no longer runs, as a killed process's
+		/// do. Otherwise the newest phone made.
+		/// </summary>
+		public static Phone Current
+		{
+			get => owner.Value ?? newest;
+			private set => owner.Value = newest = value;
+		}
 
 		/// <summary>
 		/// A phone for the app: appFolder holds the app's build output (its dll, Resources/, Assets/ and
@@ -159,22 +170,23 @@ namespace AndroidHost
 
 		void Touch () => Interlocked.Exchange (ref lastWork, clock.Elapsed.Ticks);
 
-		/// <summary>Work the app waits on off the UI thread (an HTTP request in flight): Settle counts it as pending until it ends.</summary>
-		internal async Task<T> WaitedOn<T> (Task<T> work)
+		/// <summary>Work the app waits on off the UI thread starts (an HTTP request): Settle counts it as pending until the action returned is called.</summary>
+		internal Action Waiting ()
 		{
 			Interlocked.Increment (ref pending);
-			try {
-				return await work.ConfigureAwait (false);
-			} finally {
+			var ended = 0;
+			return () => {
+				if (Interlocked.Exchange (ref ended, 1) != 0)
+					return;
 				Interlocked.Decrement (ref pending);
 				Touch ();
 				posted.Set ();
-			}
+			};
 		}
 
 		/// <summary>
 		/// Runs the queued work on the UI thread until nothing has been queued for 200 ms and nothing is pending (an async
-		/// void method the UI thread started, a delayed post, an HTTP request in flight); something pending is waited for until 5 s of quiet (a free user's pull waits up to 4 s). The whole
+		/// void method the UI thread started, a delayed post, an HTTP request until its body is read); something pending is waited for until 5 s of quiet (a free user's pull waits up to 4 s). The whole
 		/// settle stops after 15 s. An exception thrown by the app's work comes out of here.
 		/// </summary>
 		public void Settle ()
