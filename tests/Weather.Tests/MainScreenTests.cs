@@ -26,7 +26,7 @@ namespace Weather.Tests
 			app.Phone.Tap (city);
 		}
 
-		const string Amsterdam = "{\"Id\":\"2759794\",\"name\":\"Amsterdam\",\"latitude\":52.37403,\"longitude\":4.88969,\"countryCode\":\"NL\"}";
+		internal const string Amsterdam = "{\"Id\":\"2759794\",\"name\":\"Amsterdam\",\"latitude\":52.37403,\"longitude\":4.88969,\"countryCode\":\"NL\"}";
 
 		[Fact]
 		public void StartShowsTheChosenCitysWeatherFromTheServer ()

@@ -38,7 +38,7 @@ namespace Weather.Tests
 			app.Phone.Tap ("Nederlands");
 
 			app.Restart ();
-			Xamarin.Essentials.Preferences.Set ("CURRENT_CITY", "{\"Id\":\"2759794\",\"name\":\"Amsterdam\",\"latitude\":52.37403,\"longitude\":4.88969}");
+			Xamarin.Essentials.Preferences.Set ("CURRENT_CITY", MainScreenTests.Amsterdam);
 			app.Phone.Start ();
 			Assert.Matches ("houritem \"(ma|di|wo|do|vr|za|zo)\"", app.Phone.Screen ());
 		}
