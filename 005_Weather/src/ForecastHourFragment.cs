@@ -75,10 +75,11 @@ namespace Weather
             base.SetMenuVisibility(menuVisible);
 
             // The pager reports visibility through menu visibility; each time the tab shows, the
-            // list is reloaded from the stored weather.
+            // list is reloaded from the stored weather. A fragment the system recreated has no
+            // callback.
             if (menuVisible)
             {
-                callback.OnForecastVisible(FragmentsType.HOURS);
+                callback?.OnForecastVisible(FragmentsType.HOURS);
                 UpdateForecastHour();
             }
         }

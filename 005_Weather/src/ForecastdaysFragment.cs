@@ -57,6 +57,9 @@ namespace Weather
             nrOfDays = nrofdays;
             currentCity = null;
             callback = incallback;
+            // The day count is kept in the arguments, so a fragment the system recreates keeps it.
+            Arguments = new Bundle();
+            Arguments.PutInt("nrofdays", nrofdays);
 
             if (!Preferences.ContainsKey("FORECAST_16DAYSTIME"))
             {
@@ -67,6 +70,7 @@ namespace Weather
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            nrOfDays = Arguments?.GetInt("nrofdays") ?? nrOfDays;
         }
 
         public RecyclerView GetRecyclerView()
@@ -119,10 +123,11 @@ namespace Weather
 
             if (menuVisible)
             {
+                // A fragment the system recreated has no callback.
                 if (nrOfDays == 5)
-                    callback.OnForecastVisible(FragmentsType.DAYS5);
+                    callback?.OnForecastVisible(FragmentsType.DAYS5);
                 else
-                    callback.OnForecastVisible(FragmentsType.DAYS16);
+                    callback?.OnForecastVisible(FragmentsType.DAYS16);
 
                 // The token source is cleared on every show, so a later hide only cancels if
                 // something assigned a new one meanwhile.
@@ -199,6 +204,7 @@ namespace Weather
             }
             catch(Exception e)
             {
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(e));
             }
 
             progress.Hide();

@@ -108,6 +108,8 @@ namespace Weather
             inlineadview2 = new AdView(Context);
             inlineadview2.AdUnitId = ApiUtils.Instance.GetInlineAdId();
             inlineadview2.Tag = Cards.CardBase.Tag;
+            // New ad views have no ad yet.
+            isLoaded = false;
 
             baselinear = view.FindViewById<LinearLayout>(Resource.Id.baselinear);
 
@@ -352,6 +354,8 @@ namespace Weather
             {
                 try
                 {
+                    // A sneaker inserted after the check above goes before this one is added.
+                    hidesneaker();
                     View nv = LayoutInflater.From(Activity).Inflate(Resource.Layout.notify_sneaker, null);
                     nv.Tag = "sneaker";
                     RelativeLayout holder = nv.FindViewById<RelativeLayout>(Resource.Id.sneaker);
@@ -387,6 +391,7 @@ namespace Weather
 
                 try
                 {
+                    hidesneaker();
                     View nv = LayoutInflater.From(Activity).Inflate(Resource.Layout.notify_adblocked, null);
                     Button button = nv.FindViewById<Button>(Resource.Id.buybutton);
                     button.Click += buybutton_Click;

@@ -244,7 +244,8 @@ namespace Weather
             }
             catch (Exception ex)
             {
-
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
+                MainThread.BeginInvokeOnMainThread(() => progress.Hide());
             }
            
             
@@ -819,11 +820,12 @@ namespace Weather
             if (adapter != null)
             {
                 var cities = adapter.GetCities();
-                // Index 0 is skipped when it is the "my location" placeholder. Otherwise the first
-                // listed city, usually the most recently used, becomes the default.
-                if (cities != null && cities.Count > 0 && cities[0].Id != "-1")
+                // The "my location" placeholder is skipped; the first listed city after it,
+                // usually the most recently used, becomes the default.
+                City first = cities?.Find(c => c.Id != "-1");
+                if (first != null)
                 {
-                    return cities[0];
+                    return first;
                 }
             }
 

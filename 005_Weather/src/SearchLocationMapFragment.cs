@@ -60,9 +60,9 @@ namespace Weather
 
         }
         /// <summary>
-        /// The listener receives both the search request and the chosen city. The parameterless
-        /// constructor leaves it null, so a long press or the Use button then has no listener to
-        /// call.
+        /// The listener receives both the search request and the chosen city. With the
+        /// parameterless constructor (a fragment the system recreates), the activity is the
+        /// listener.
         /// </summary>
         public SearchLocationMapFragment(Weather.Interfaces.CitySearchListener callb)
         {
@@ -76,6 +76,7 @@ namespace Weather
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            callback ??= Activity as Weather.Interfaces.CitySearchListener;
             // Must run before OnCreateView inflates the MapView, because the map view needs the
             // access token set first.
             Mapbox.GetInstance(Context, WeatherPortableLibrary.General.SingletonBase<WeatherPortableLibrary.General.ApiUtils>.Instance.GetMapboxApiKey());
@@ -314,8 +315,8 @@ namespace Weather
 
                         var imageflag = view.FindViewById<ImageView>(Resource.Id.imageflag);
                         var txtcityname = view.FindViewById<TextView>(Resource.Id.txtcityname);
-                        var txtdepartment = view.FindViewById<TextView>(Resource.Id.txtcountryname);
-                        var txtcountryname = view.FindViewById<TextView>(Resource.Id.txtdepartment);
+                        var txtdepartment = view.FindViewById<TextView>(Resource.Id.txtdepartment);
+                        var txtcountryname = view.FindViewById<TextView>(Resource.Id.txtcountryname);
                         var btnUse = view.FindViewById<Google.Android.Material.Button.MaterialButton>(Resource.Id.btnUse);
                         btnUse.Click += use_Click;
                         txtcountryname.Text = selectedCity.countryName;
@@ -564,19 +565,25 @@ namespace Weather
         public override void OnLowMemory()
         {
             base.OnLowMemory();
-            mapView.OnLowMemory();
+            mapView?.OnLowMemory();
         }
 
         public override void OnDestroy()
         {
             base.OnDestroy();
-            mapView.OnDestroy();
+            // Null once OnDestroyView has destroyed it with the view.
+            mapView?.OnDestroy();
         }
 
+        /// <summary>
+        /// The map view goes with the view; a new view gets its map again in WillbeVisible.
+        /// </summary>
         public override void OnDestroyView()
         {
             base.OnDestroyView();
             mapView.OnDestroy();
+            mapView = null;
+            mapboxMap = null;
         }
     }
 }

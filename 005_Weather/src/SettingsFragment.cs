@@ -113,6 +113,14 @@ namespace Weather
                     // can put the list back to it.
                     oldvalue = (e.Preference as ListPreference).Value;
                     var permission = new string[]  { Manifest.Permission.AccessFineLocation, Manifest.Permission.AccessCoarseLocation, Manifest.Permission.AccessBackgroundLocation };
+                    // From Android 11 on, a request for foreground and background location together
+                    // is ignored: background location is asked on its own, once foreground is granted.
+                    if ((int)Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.R)
+                    {
+                        permission = ContextCompat.CheckSelfPermission(Activity, Manifest.Permission.AccessFineLocation) == Permission.Denied
+                            ? new string[] { Manifest.Permission.AccessFineLocation, Manifest.Permission.AccessCoarseLocation }
+                            : new string[] { Manifest.Permission.AccessBackgroundLocation };
+                    }
                     MainThread.BeginInvokeOnMainThread(() =>
                     {
                         // Request code 123 must match whatever handles the permission result.
@@ -132,6 +140,11 @@ namespace Weather
             if (requestCode == 123 && grantResults.Contains(Permission.Denied))
             {
                 (FindPreference("location_key") as ListPreference).Value = oldvalue;
+            }
+            else if (requestCode == 123 && !permissions.Contains(Manifest.Permission.AccessBackgroundLocation))
+            {
+                // Foreground location granted: background location follows.
+                RequestPermissions(new string[] { Manifest.Permission.AccessBackgroundLocation }, 123);
             }
         }
 

@@ -225,8 +225,9 @@ namespace Weather
             }
             catch (System.Exception ex)
             {
-                // Any failure just stops the spinner, leaving the list and preview hidden.
-                progress.Hide();
+                // Any failure just stops the spinner, on the main thread, leaving the list and
+                // preview hidden.
+                MainThread.BeginInvokeOnMainThread(() => progress.Hide());
             }
         }
     }

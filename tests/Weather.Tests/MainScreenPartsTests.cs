@@ -200,8 +200,8 @@ namespace Weather.Tests
 			app.Phone.Settle ();
 			var screen = app.Phone.Screen ();
 			Assert.Equal (5, screen.Split ("houritem").Length - 1);
-			// The hour already started is skipped when it is the current hour.
-			int first = DateTime.Now.Hour >= weather.forecast [0].localtime.Hour ? 1 : 0;
+			// The hour already started on the city's clock is skipped.
+			int first = TimeZoneInfo.ConvertTime (DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById (weather.timezone)) >= weather.forecast [0].localtime ? 1 : 0;
 			Assert.Contains ("houritem \"" + weather.forecast [first].localtime.ToString ("HH:mm") + "\"", screen);
 		}
 

@@ -36,7 +36,7 @@ namespace Weather.Tests
 			var weather = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", ""));
 			Assert.Equal ("Europe/Amsterdam", weather.timezone);
 			Assert.Equal ("Amsterdam", ((TextView) app.Phone.Find ("main_city")).Text);
-			Assert.StartsWith (((int) float.Parse (weather.temperature, System.Globalization.CultureInfo.InvariantCulture)).ToString (), ((TextView) app.Phone.Find ("tempText")).Text);
+			Assert.Equal (double.Parse (weather.temperature, System.Globalization.CultureInfo.InvariantCulture), double.Parse (((TextView) app.Phone.Find ("tempText")).Text, System.Globalization.CultureInfo.InvariantCulture), 1);
 		}
 
 		[Fact]
@@ -163,6 +163,14 @@ namespace Weather.Tests
 			app.Phone.Tap ("navigation_home");
 			app.Phone.Tap ("more24hours");
 			Assert.Equal (hours, Count (app.Phone.Screen (), "houritem \""));
+
+			// An hour without a temperature is left out, not shown with the values of the row it reuses.
+			var weather = JsonConvert.DeserializeObject<WeatherInfo> (Preferences.Get ("CURRENT_WEATHER", ""));
+			weather.forecast [0].temperature = null;
+			Preferences.Set ("CURRENT_WEATHER", JsonConvert.SerializeObject (weather));
+			app.Phone.Tap ("Daily");
+			app.Phone.Tap ("Hourly (unlock)");
+			Assert.Equal (hours - 1, Count (app.Phone.Screen (), "houritem \""));
 		}
 
 		[Fact]

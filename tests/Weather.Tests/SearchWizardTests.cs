@@ -132,6 +132,31 @@ namespace Weather.Tests
 			Assert.Equal (Result.Ok, ResultCaller.Code);
 			// The GPS search filled the list, so its first city (the nearest) comes back.
 			Assert.Equal ("Amsterdam", ResultCaller.City.name);
+
+			// Without the location, the city used last comes back.
+			using var refused = new AppHarness ();
+			refused.Phone.SetPermission (Android.Manifest.Permission.AccessFineLocation, false);
+			refused.Phone.SetPermission (Android.Manifest.Permission.AccessCoarseLocation, false);
+			PreferenceUtils.Instance.AddLastCity (new City { Id = "2988507", name = "Paris", latitude = 48.85341, longitude = 2.3488 });
+			ResultCaller.Start (refused, typeof (SearchCityActivty), needCity: true);
+			refused.Phone.Back ();
+			Assert.Equal ("Paris", ResultCaller.City.name);
+		}
+
+		[Fact]
+		public void AMarkerTappedOnTheMapShowsItsCityAndUseChoosesIt ()
+		{
+			using var app = new AppHarness ();
+			ResultCaller.Start (app, typeof (SearchCityActivty));
+			app.Phone.Type ("searchView", "Pari");
+			app.Phone.Tap ("Map");
+			app.Phone.TapMap ("mapView", 48.85341, 2.3488);
+			var sheet = app.Phone.Screen ();
+			Assert.Contains ("txtcountryname \"France\"", sheet);
+			Assert.Contains ("txtdepartment \"Île-de-France\"", sheet);
+
+			app.Phone.Tap ("btnUse");
+			Assert.Equal ("Paris", ResultCaller.City.name);
 		}
 
 		[Fact]

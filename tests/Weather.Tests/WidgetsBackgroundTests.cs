@@ -82,6 +82,49 @@ namespace Weather.Tests
 		}
 
 		[Fact]
+		public void AOneByOneWidgetWithoutWeatherYetShowsItsCity ()
+		{
+			// The server refuses the app: the widget's place has no weather.
+			using var app = new AppHarness ("another key");
+			PreferenceUtils.Instance.AddLastCity (Amsterdam);
+			var id = app.Phone.PlaceWidget ("AppWidget");
+			app.Phone.Tap ("Location");
+			app.Phone.Tap ("Amsterdam");
+			for (var i = 0; i < 4; i++)
+				app.Phone.Tap ("Layout");
+			app.Phone.Back ();
+
+			Assert.Contains ("\"Amsterdam\"", app.Phone.WidgetScreen (id));
+		}
+
+		[Fact]
+		public void ARainWidgetsRadarIsOfItsPlaceInDutch ()
+		{
+			using var app = NewApp ();
+			// Dutch writes a decimal comma.
+			app.Phone.StartActivity ("SettingsActivity");
+			app.Phone.Tap ("language_key");
+			app.Phone.Tap ("Nederlands");
+			app.Phone.PlaceWidget ("AppWidget2x2Rain");
+			app.Phone.Tap ("Location");
+			app.Phone.Tap ("Follow my location");
+
+			// The preview shows the radar as the widget asks for it.
+			Assert.Matches ("widget_rain_image image .*&lat=\\d+\\.\\d+&lon=\\d+\\.\\d+", app.Phone.Screen ());
+		}
+
+		[Fact]
+		public void TheBigClocksFourDaysAreFourDays ()
+		{
+			// The server's clock is the phone's: its daily list starts with today.
+			using var app = new AppHarness ();
+			var id = PlaceWidget (app, "AppWidget4x3Clock");
+
+			var days = System.Text.RegularExpressions.Regex.Matches (app.Phone.WidgetScreen (id), "fc_textViewDay\\d \"([^\"]*)\"").Select (m => m.Groups [1].Value).ToList ();
+			Assert.Equal (4, days.Distinct ().Count ());
+		}
+
+		[Fact]
 		public void AWebcamWidgetIsNotSavedWithoutItsWebcam ()
 		{
 			using var app = NewApp ();

@@ -67,10 +67,14 @@ namespace Weather.Adapter
             vh.titleView.Text = viewitem.Title;
             vh.subTitleView.Text = viewitem.SubTitle;
 
-            // Icon only set for positive ids; a recycled row keeps its earlier image otherwise.
+            // Icon only set for positive ids; otherwise a recycled row's earlier image is cleared.
             if (viewitem.IconResourceId > 0)
             {
                 vh.itemImage.SetImageResource(viewitem.IconResourceId);
+            }
+            else
+            {
+                vh.itemImage.SetImageDrawable(null);
             }
                          
         }

@@ -53,7 +53,8 @@ namespace Weather.Adapter
             vh.cityName.Text = viewitem.name;
             vh.departmentName.Text = viewitem.department;
             // Precedence is last write wins: tracked location icon, then flag URL, then the
-            // location icon for ids with "-".
+            // location icon for ids with "-". A city with none of them shows no image.
+            glide.Clear(vh.flagImage);
             if (viewitem.Id.Contains("-"))
             {
                 RequestOptions options = new RequestOptions();

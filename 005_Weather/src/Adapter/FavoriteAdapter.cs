@@ -67,6 +67,10 @@ namespace Weather.Adapter
             {
                 glide.Load(favoriteInfo.city.flagUrl).Into(mholder.flagImage);
             }
+            else
+            {
+                glide.Clear(mholder.flagImage);
+            }
 
             // Reset to hidden first, so a recycled row does not show the tracking icon of a
             // different city.
@@ -108,7 +112,8 @@ namespace Weather.Adapter
                 mholder.favimage.SetImageResource(Resource.Drawable.ic_favoritefilled);
                 mholder.favimage.SetColorFilter(new Color(ContextCompat.GetColor(context, Resource.Color.colorPrimary606060)), PorterDuff.Mode.Multiply);
 
-                // With a null or empty time zone, the local time text is not set in this bind.
+                // With a null or empty time zone, the local time is unknown.
+                mholder.currentlocaltime.Text = "---";
                 if (favoriteInfo.currentWeather.timezone != null && favoriteInfo.currentWeather.timezone.Length > 0)
                 {
                     try

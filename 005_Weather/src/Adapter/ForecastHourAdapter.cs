@@ -71,8 +71,9 @@ namespace Weather.Adapter
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             Forecast data = forecastData.ElementAt(position);
-            // Rows with no temperature return before any view is set, so a recycled holder keeps
-            // whatever the last row bound into it showed.
+            // Rows with no temperature are hidden, so a recycled holder does not show what the last
+            // row bound into it showed.
+            holder.ItemView.Visibility = data.temperature == null ? ViewStates.Gone : ViewStates.Visible;
             if (data.temperature == null)
             {
                 return;

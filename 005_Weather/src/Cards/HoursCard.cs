@@ -43,11 +43,10 @@ namespace Weather.Cards
                 List<Forecast> fWeathers = weatherinfo.forecast.GetRange(0, 5);
                 if (fWeathers.Count > 0)
                 {
-                    int hourfor = fWeathers[0].localtime.Hour;
-                    // Compares hours only. If the first entry's hour has already started, the
+                    // If the first entry's hour has already started on the city's clock, the
                     // window shifts by one, e.g. at 14:20 a 14:00 entry gives 15:00 to 19:00. The
                     // shift needs at least six entries.
-                    if (DateTime.Now.Hour >= hourfor)
+                    if (TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById(weatherinfo.timezone)) >= fWeathers[0].localtime)
                     {
                         fWeathers = weatherinfo.forecast.GetRange(1, 5);
                     }
@@ -76,8 +75,8 @@ namespace Weather.Cards
             cardadapter = new WeatherCardAdapter(Glidemagager, ParentActivity, new List<Tuple<DayType, Forecast>>());
             weathercardsview.SetAdapter(cardadapter);
 
-            // Reuses the 24-hour layout's ids. The title is overwritten below, but the share title
-            // still uses share_24hours.
+            // Reuses the 24-hour layout's ids. The title is overwritten below, and the share title
+            // is the same next_hours text.
             TextView morehours = root.FindViewById<TextView>(Resource.Id.more24hours);
             morehours.Click += morehours_Click;
             ImageView sharehours = root.FindViewById<ImageView>(Resource.Id.share24hours);
@@ -96,7 +95,7 @@ namespace Weather.Cards
                 City currentCity = SingletonBase<PreferenceUtils>.Instance.GetCurrentCity();
                 if (await SingletonBase<Utils>.Instance.RequestWritePermissions())
                 {
-                    string title = $"{currentCity.name}, {currentCity.countryCode} {ParentActivity.GetString(Resource.String.share_24hours)}";
+                    string title = $"{currentCity.name}, {currentCity.countryCode} {ParentActivity.GetString(Resource.String.next_hours)}";
                     string filename = SingletonBase<WeatherUtils>.Instance.GenerateImageToShare(weathercardsview, title);
                     if (filename.Length > 0)
                     {

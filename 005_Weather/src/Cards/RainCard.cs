@@ -13,6 +13,7 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.Work;
 using Bumptech.Glide;
 using Bumptech.Glide.Request;
+using Firebase.Crashlytics;
 using Google.Android.Material.FloatingActionButton;
 using Google.Android.Material.Tabs;
 using Weather.Adapter;
@@ -145,6 +146,8 @@ namespace Weather.Cards
             }
             catch (System.Exception e)
             {
+                FirebaseCrashlytics.Instance.RecordException(Throwable.FromException(e));
+                Utils.Instance.ShowSnackbarText(View, ParentActivity.GetString(Resource.String.share_error));
             }            
             return true;
         }

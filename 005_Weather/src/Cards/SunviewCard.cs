@@ -4,6 +4,7 @@ using Android.Hardware;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using Firebase.Crashlytics;
 using Weather.Adapter;
 using Weather.General;
 using static Weather.General.HomeLayoutEditUtils;
@@ -33,17 +34,16 @@ namespace Weather.Cards
             // Without a timezone id the card keeps its previous text.
             if (currweather.timezone != null)
             {
-                // Throws for an id unknown to the device; this call is outside the try block, so
-                // that exception reaches the caller.
-                TimeZoneInfo currentTimeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(currweather.timezone);
-
-                WeatherUtils.TimeUnits timeUnit = PreferenceUtils.Instance.CurrentTimeUnit();
-                string pattern = "HH:mm";
-                if (timeUnit == WeatherUtils.TimeUnits.HOUR_12)
-                    pattern = "hh:mm tt";
-
                 try
                 {
+                    // Throws for an id unknown to the device; the card then keeps its text.
+                    TimeZoneInfo currentTimeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById(currweather.timezone);
+
+                    WeatherUtils.TimeUnits timeUnit = PreferenceUtils.Instance.CurrentTimeUnit();
+                    string pattern = "HH:mm";
+                    if (timeUnit == WeatherUtils.TimeUnits.HOUR_12)
+                        pattern = "hh:mm tt";
+
                     // The stored UTC times are converted to the city's own zone, not the phone's,
                     // so the times shown are local to that city.
                     DateTime sunsetutc = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunsetutc.DateTime, currentTimeZoneInfo);
@@ -80,6 +80,7 @@ namespace Weather.Cards
                 }
                 catch (System.Exception e)
                 {
+                    FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(e));
                 }
             }
         }

@@ -8,6 +8,7 @@ using Bumptech.Glide.Load.Model;
 using Bumptech.Glide.Request;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Essentials;
 using static Weather.General.PreferenceUtils;
 using static Weather.General.WeatherUtils;
@@ -281,8 +282,8 @@ namespace Weather.Data
                     // becomes "Europe%2FAmsterdam".
                     timezone = Uri.EscapeDataString(timezone);
                     // The style parameter is "satellite" or empty. The city id forms the last path
-                    // segment, and the coordinates use the current culture's ToString.
-                    string imageUrl = SingletonBase<Weather.General.Globals>.Instance.RadarImageUrl() + info.favorite.city.Id + "?tz=" + timezone + "&style=" + style + "&lat=" + info.favorite.city.latitude.ToString() + "&lon=" + info.favorite.city.longitude.ToString();
+                    // segment, and the coordinates are written with a decimal point in any language.
+                    string imageUrl = SingletonBase<Weather.General.Globals>.Instance.RadarImageUrl() + info.favorite.city.Id + "?tz=" + timezone + "&style=" + style + "&lat=" + info.favorite.city.latitude.ToString(CultureInfo.InvariantCulture) + "&lon=" + info.favorite.city.longitude.ToString(CultureInfo.InvariantCulture);
 
                     // The timeout is 90000 ms, that is 90 s. The signature is the current time in
                     // file-time ticks, so each call gets a new cache key and Glide fetches a fresh
@@ -400,8 +401,9 @@ namespace Weather.Data
                 SetCity(widgetContainer, Resource.Id.widget_forecast_city);
                 SetAlarmInfo(widgetContainer, Resource.Id.widget_alarminfo, currentWeather);
 
-                widgetContainer.SetViewVisibility(Resource.Id.widget_webcam_image, ViewStates.Visible);
-                widgetContainer.SetViewVisibility(Resource.Id.widget_description, ViewStates.Invisible);
+                // Without a webcam the error text shown above stays.
+                widgetContainer.SetViewVisibility(Resource.Id.widget_webcam_image, info.webcam != null ? ViewStates.Visible : ViewStates.Invisible);
+                widgetContainer.SetViewVisibility(Resource.Id.widget_description, info.webcam != null ? ViewStates.Invisible : ViewStates.Visible);
 
                 // The webcam city label is set only when webcam info exists. Otherwise it keeps
                 // its previous text.
@@ -544,14 +546,14 @@ namespace Weather.Data
                     try
                     {
 
-                        // Four hourly cards are taken. If the first one's hour has already been
-                        // reached on this device's clock, the window moves forward one hour so the
+                        // Four hourly cards are taken. If the first one's time has already been
+                        // reached on the city's clock, the window moves forward one hour so the
                         // first card lies in the future.
                         cards = widget.favorite.currentWeather.forecast.GetRange(0, 4);
                         if (cards.Count > 0)
                         {
-                            int firstHour = cards[0].localtime.Hour;
-                            if (DateTime.Now.Hour >= firstHour)
+                            DateTime cityNow = TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById(widget.favorite.currentWeather.timezone));
+                            if (cityNow >= cards[0].localtime)
                             {
                                 cards = widget.favorite.currentWeather.forecast.GetRange(1, 4);
                             }
@@ -568,9 +570,10 @@ namespace Weather.Data
                     {
                         bool isDay;
                         Forecast todayForecast = SingletonBase<WeatherUtils>.Instance.GetPartOfDayInfo(WeatherUtils.DayType.DAY, widget.favorite.currentWeather.forecast, out isDay);
-                        // Unlike the forecast-days branch, today's card is placed in front here
-                        // without checking whether the daily list already starts with today.
+                        // As in the forecast-days branch, a daily list that starts with today is
+                        // shifted by one, so today does not appear twice.
                         cards = widget.favorite.currentWeather.forecast5d.GetRange(0, 3);
+                        if (cards.Count > 0 && cards[0].localtime.Day == todayForecast.localtime.Day) { cards = widget.favorite.currentWeather.forecast5d.GetRange(1, 3); }
                         cards.Insert(0, todayForecast);
                     }
                     catch (Exception)
@@ -863,7 +866,14 @@ namespace Weather.Data
                     widgetContainer.SetTextViewText(Resource.Id.widget_description, context.GetString(Resource.String.gpsisdisabled));
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
+
+                widgetContainer.SetViewVisibility(Resource.Id.widgetforecast, ViewStates.Invisible);
+                widgetContainer.SetViewVisibility(Resource.Id.widget_description, ViewStates.Visible);
+                widgetContainer.SetTextViewText(Resource.Id.widget_description, "Problem retrieving weather information");
+            }
         }
         private void GenerateWidgetView4x3Clock()
         {
@@ -1279,7 +1289,9 @@ namespace Weather.Data
                 return;
             }
 
-            WeatherInfo currentWeather = widgetInfo.favorite.currentWeather;
+            // Before the favorite has weather, the widget is built from empty weather, as the other
+            // builders do.
+            WeatherInfo currentWeather = widgetInfo.favorite.currentWeather ?? new WeatherInfo();
             bool useforecast = Preferences.Get("useforecast_weathercondition", false);
             string ResId = SingletonBase<WeatherUtils>.Instance.WeatherCodeToImageResourceId(useforecast ? currentWeather.forecast[0].weathercode : currentWeather.weathercode, currentWeather.partofday == "d");
 
@@ -1525,7 +1537,7 @@ namespace Weather.Data
                     timezone = "";
                 }
                 timezone = Uri.EscapeDataString(timezone);
-                string imageUrl = SingletonBase<Weather.General.Globals>.Instance.RadarImageUrl() + widgetInfo.favorite.city.Id + "?tz=" + timezone + "&style=" + style + "&lat=" + widgetInfo.favorite.city.latitude.ToString() + "&lon=" + widgetInfo.favorite.city.longitude.ToString();
+                string imageUrl = SingletonBase<Weather.General.Globals>.Instance.RadarImageUrl() + widgetInfo.favorite.city.Id + "?tz=" + timezone + "&style=" + style + "&lat=" + widgetInfo.favorite.city.latitude.ToString(CultureInfo.InvariantCulture) + "&lon=" + widgetInfo.favorite.city.longitude.ToString(CultureInfo.InvariantCulture);
 
                 RequestOptions opt = new RequestOptions().Apply(RequestOptions.TimeoutOf(90000)).Apply(RequestOptions.SignatureOf(new ObjectKey(currentDateTime.ToFileTime())));
 
@@ -1603,10 +1615,9 @@ namespace Weather.Data
 
                 currentDateTime = DateTime.Now;
 
-                // widgetInfo.webcam is dereferenced here without a null check; the check above
-                // covered only the city text. An empty URL skips the load, and the image stays
-                // blank.
-                string imageUrl = widgetInfo.webcam.currentImageUrl;
+                // Without a webcam chosen, or with an empty URL, the load is skipped and the image
+                // stays blank.
+                string imageUrl = widgetInfo.webcam?.currentImageUrl;
                 if (!string.IsNullOrEmpty(imageUrl))
                 {
                     RequestOptions opt = new RequestOptions().Apply(RequestOptions.TimeoutOf(90000)).Apply(RequestOptions.SignatureOf(new ObjectKey(currentDateTime.ToFileTime())));
@@ -1764,8 +1775,10 @@ namespace Weather.Data
 
                 Glide.With(context).Load(Convert.ToInt32(ResId)).Into(currentDayImage);
 
+                // The unit has its own view here, so the temperature is the number alone, as on the
+                // widget.
                 TextView temperatureText = view.FindViewById<TextView>(Resource.Id.widget_text_temperature_value);
-                SetTemperaturePreview(temperatureText, currentWeather);
+                temperatureText.Text = SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(currentWeather.temperature, Preferences.Get("show_tempdecimal", true) ? 1 : 0);
                 Weather.General.WeatherUtils.TempUnits unit = SingletonBase<PreferenceUtils>.Instance.CurrentTempUnit("");
                 string degreeUnit = "°C";
                 if (unit == Weather.General.WeatherUtils.TempUnits.FAHRENHEIT)

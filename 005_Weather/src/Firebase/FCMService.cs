@@ -50,7 +50,7 @@ namespace Weather.Firebase
 
             }
             catch (Exception e) {
-
+                FirebaseCrashlytics.Instance.RecordException(Throwable.FromException(e));
             }
         }
 

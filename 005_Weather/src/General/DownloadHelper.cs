@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
@@ -98,7 +99,7 @@ namespace Weather.General
                 }
 
                 string url = "";
-                string para = "?lat=" + currCity.latitude.ToString() + "&lon=" + currCity.longitude.ToString() + "&style=" + style;
+                string para = "?lat=" + currCity.latitude.ToString(CultureInfo.InvariantCulture) + "&lon=" + currCity.longitude.ToString(CultureInfo.InvariantCulture) + "&style=" + style;
 
                 // Names starting with "live" use the radar URL and may ask for a png. All other
                 // names use the forecast URL.
@@ -224,6 +225,11 @@ namespace Weather.General
                     retryCount = 0;
                     savePath = "";
                 }
+            }
+            else
+            {
+                // Done: the same name may be requested again.
+                savePath = "";
             }
             // Any finished reply with a content type is reported, including a png that is also
             // being retried. Other types report the path without an extension.

@@ -219,8 +219,8 @@ namespace Weather.General
             if (newLoc != null)
             {
                 Android.Locations.Location a = new Android.Locations.Location("old");
-                a.Latitude = cityinfo.latitude;
-                a.Longitude = cityinfo.longitude;
+                a.Latitude = newCity.latitude;
+                a.Longitude = newCity.longitude;
                 Android.Locations.Location b = new Android.Locations.Location("new");
                 b.Latitude = newLoc.latitude;
                 b.Longitude = newLoc.longitude;
@@ -237,7 +237,7 @@ namespace Weather.General
                         newCity.latitude = Math.Truncate(b.Latitude * 10000) / 10000;
                         newCity.longitude = Math.Truncate(b.Longitude * 10000) / 10000;
                         // Keeps the caller's tracking flag on the looked-up city.
-                        newCity.tracklocation = cityinfo.tracklocation;
+                        newCity.tracklocation = cityinfo != null && cityinfo.tracklocation;
                     }
                     else
                     {

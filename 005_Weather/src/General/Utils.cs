@@ -94,7 +94,7 @@ namespace Weather.General
            
             try
             {
-                double enddate = Convert.ToDouble(unixutz);
+                double enddate = Convert.ToDouble(unixutz, System.Globalization.CultureInfo.InvariantCulture);
 
                 DateTime dt1970utc = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 // Seconds become ticks of 100 ns: 1.5 s gives 15,000,000 ticks.
@@ -539,7 +539,7 @@ namespace Weather.General
             dialog.SetNegativeButtonClick(new CancelClosure());
             // act must also implement DialogActionListener, or this cast throws.
             dialog.SetPositiveButtonClick(new OKClosure((DialogActionListener)(object)act, actionId));
-            dialog.SetNegativeButtonTextColor(2131100518);
+            dialog.SetNegativeButtonTextColor(Resource.Color.behind_accent);
             dialog.Show();
         }
     }

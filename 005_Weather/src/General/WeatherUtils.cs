@@ -555,8 +555,8 @@ namespace Weather.General
                 // Hours up to 05:00 count as the next day, so the night window 22–29 can run past
                 // midnight. Example: 02:00 becomes 26 and falls inside 22–29. This also turns
                 // 05:00 into 29, so it lands in the night window rather than the morning one. DAY
-                // skips the shift because its window is plain 0–23.
-                if (hour <= 5 && dayType != DayType.DAY)
+                // and NEXTHOUR skip the shift because their window is plain 0–23.
+                if (hour <= 5 && dayType != DayType.DAY && dayType != DayType.NEXTHOUR)
                     hour += 24;
 
                 //hack om nachtvooruitzichten op te bouwen. We pakken de volgende dag erbij!

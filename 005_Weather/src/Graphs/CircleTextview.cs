@@ -61,9 +61,10 @@ namespace Weather.Graphs
 
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            // Sizes a square from the current size plus 2px and never reads the measure specs.
-            int height = Height + 2;
-            int width = Width + 2;
+            // Sizes a square on the larger side of the text's own measure within the specs.
+            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+            int height = MeasuredHeight;
+            int width = MeasuredWidth;
             int diameter = height > width ? height : width;
             SetMeasuredDimension(diameter, diameter);
         }
@@ -73,17 +74,20 @@ namespace Weather.Graphs
             float scale = (float)DeviceDisplay.MainDisplayInfo.Density;
             // Converts dp to px: 2dp at density 3.0 gives 6px.
             strokeWidth = dp * scale;
+            Invalidate();
         }
 
         public void setStrokeColor(string color)
         {
             // Color.ParseColor throws on a string it cannot parse.
             strokeColor = Color.ParseColor(color);
+            Invalidate();
         }
 
         public void setSolidColor(string color)
         {
             solidColor = Color.ParseColor(color);
+            Invalidate();
         }
     }
 }

@@ -87,6 +87,8 @@ namespace Weather.Graphs
             longdegree = dipToPx(13);
             shortdegree = dipToPx(5);
             DEGREE_PROGRESS_DISTANCE = dipToPx(8);
+            // Without attributes, k comes from the default max.
+            setMaxValues(maxValues);
             initView();
         }
 
@@ -155,8 +157,9 @@ namespace Weather.Graphs
             curValues = ta.GetFloat(Resource.Styleable.ColorArcProgressBar_currentValues, 0);
             // The fallback max here is 60, not the field's 65.
             maxValues = ta.GetFloat(Resource.Styleable.ColorArcProgressBar_maxValues, 60);
-            setCurrentValues(curValues);
+            // The max comes first, so the value is clamped to it and k is set when it is applied.
             setMaxValues(maxValues);
+            setCurrentValues(curValues);
             // The TypedArray is recycled only after every attribute has been read.
             ta.Recycle();
         }
@@ -341,6 +344,8 @@ namespace Weather.Graphs
          */
         private void setAnimation(float last, float current, int length)
         {
+            // A running animation stops, so only the new one moves the arc.
+            progressAnimator?.Cancel();
             progressAnimator = ValueAnimator.OfFloat(last, current);
             progressAnimator.SetDuration(length);
             progressAnimator.SetTarget(currentAngle);
@@ -351,20 +356,24 @@ namespace Weather.Graphs
         public void setBgArcWidth(int bgArcWidth)
         {
             this.bgArcWidth = bgArcWidth;
+            allArcPaint.StrokeWidth = bgArcWidth;
         }
 
         public void setProgressWidth(int progressWidth)
         {
             this.progressWidth = progressWidth;
+            progressPaint.StrokeWidth = progressWidth;
         }
         public void setTextSize(int textSize)
         {
             this.textSize = textSize;
+            vTextPaint.TextSize = textSize;
         }
 
         public void setHintSize(int hintSize)
         {
             this.hintSize = hintSize;
+            hintPaint.TextSize = hintSize;
         }
 
         public void setUnit(string hintString)

@@ -539,7 +539,9 @@ namespace Weather.Widgets
                                 // Open app            
                                 var Intenttap = new Intent(context, typeof(MainActivity));
                                 Intenttap.PutExtra("WIDGETACTION_ID", appWidgetIds[i]);
-                                Intenttap.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
+                                // The prefix keeps it apart from a settings intent made in the same
+                                // millisecond, which would otherwise share its pending intent.
+                                Intenttap.SetAction("open" + Weather.General.Utils.Instance.GetCurrentMilli().ToString());
                                
                                 Intenttap.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
 

@@ -35,8 +35,8 @@ namespace Weather.Wizzard
         private WizardSelectionListener callback;
 
         /// <summary>
-        /// Parameterless constructor for platform re-creation; an instance made this way has no
-        /// list or callback.
+        /// Parameterless constructor for platform re-creation; an instance made this way takes its
+        /// type and list from its arguments, and its activity as the callback.
         /// </summary>
         public WizardSelectFragment()
         { }
@@ -46,11 +46,20 @@ namespace Weather.Wizzard
             wizardselectype = selecttype;
             selectitemlist = adapterlist;
             callback = listener;
+            Arguments = new Android.OS.Bundle();
+            Arguments.PutInt("selecttype", (int)selecttype);
+            Arguments.PutIntArray("selectitems", adapterlist.ToArray());
         }
 
         public override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            if (Arguments != null)
+            {
+                wizardselectype = (WizardSelectType)Arguments.GetInt("selecttype");
+                selectitemlist = new List<int>(Arguments.GetIntArray("selectitems"));
+            }
+            callback ??= Activity as WizardSelectionListener;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)

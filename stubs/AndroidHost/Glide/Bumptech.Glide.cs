@@ -59,6 +59,9 @@ namespace Bumptech.Glide
 		public virtual RequestBuilder AsBitmap () => new RequestBuilder (Context, asBitmap: true);
 		public virtual RequestBuilder Load (Java.Lang.Object model) => new RequestBuilder (Context, asBitmap: false).Load (model);
 		public virtual RequestBuilder Load (string @string) => new RequestBuilder (Context, asBitmap: false).Load (@string);
+
+		/// <summary>Empties the view: nothing is loaded into it any more.</summary>
+		public virtual void Clear (Android.Views.View view) => (view as ImageView)?.SetImageDrawable (null);
 	}
 
 	[Register ("com/bumptech/glide/RequestBuilder", DoNotGenerateAcw = true)]

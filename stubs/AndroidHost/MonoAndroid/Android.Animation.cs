@@ -12,6 +12,7 @@ namespace Android.Animation
 		protected Animator (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual void Start () { }
+		public virtual void Cancel () { }
 	}
 
 	[Register ("android/animation/ValueAnimator", DoNotGenerateAcw = true)]

@@ -83,6 +83,7 @@ namespace Android.OS
 		public void PutLong (string key, long value) => values [key] = value;
 		public void PutFloat (string key, float value) => values [key] = value;
 		public void PutBoolean (string key, bool value) => values [key] = value;
+		public void PutIntArray (string key, int [] value) => values [key] = value;
 
 		public string GetString (string key) => Get<string> (key, null);
 		public string GetString (string key, string defaultValue) => Get (key, defaultValue);
