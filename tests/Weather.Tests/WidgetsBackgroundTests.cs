@@ -125,6 +125,21 @@ namespace Weather.Tests
 		}
 
 		[Fact]
+		public void TheClocksHoursStartAfterTheCitysHourNow ()
+		{
+			// Tokyo's clock is hours ahead of the phone's.
+			using var app = new AppHarness ();
+			PreferenceUtils.Instance.AddLastCity (app.Await (WeatherPortableLibrary.Services.SearchLocationService.Instance.searchCitiesByText ("Tokyo")).First ());
+			var id = app.Phone.PlaceWidget ("AppWidget4x2Clock");
+			app.Phone.Tap ("Location");
+			app.Phone.Tap ("Tokyo");
+			app.Phone.Back ();
+
+			var next = TimeZoneInfo.ConvertTime (DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById ("Asia/Tokyo")).AddHours (1);
+			Assert.Contains ("fc_textViewDay1 \"" + next.ToString ("HH") + ":00\"", app.Phone.WidgetScreen (id));
+		}
+
+		[Fact]
 		public void AWebcamWidgetIsNotSavedWithoutItsWebcam ()
 		{
 			using var app = NewApp ();
