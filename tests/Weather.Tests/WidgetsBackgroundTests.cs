@@ -30,11 +30,11 @@ namespace Weather.Tests
 		}
 
 		/// <summary>The user places a widget; its settings screen opens, a place is chosen and Back saves it.</summary>
-		static int PlaceWidget (AppHarness app, string provider, string updateInterval = null, int layoutTaps = 0)
+		static int PlaceWidget (AppHarness app, string provider, string updateInterval = null, int layoutTaps = 0, string place = "Follow my location")
 		{
 			var id = app.Phone.PlaceWidget (provider);
 			app.Phone.Tap ("Location");
-			app.Phone.Tap ("Follow my location");
+			app.Phone.Tap (place);
 			for (var i = 0; i < layoutTaps; i++)
 				app.Phone.Tap ("Layout");
 			if (updateInterval != null) {
@@ -87,12 +87,7 @@ namespace Weather.Tests
 			// The server refuses the app: the widget's place has no weather.
 			using var app = new AppHarness ("another key");
 			PreferenceUtils.Instance.AddLastCity (Amsterdam);
-			var id = app.Phone.PlaceWidget ("AppWidget");
-			app.Phone.Tap ("Location");
-			app.Phone.Tap ("Amsterdam");
-			for (var i = 0; i < 4; i++)
-				app.Phone.Tap ("Layout");
-			app.Phone.Back ();
+			var id = PlaceWidget (app, "AppWidget", layoutTaps: 4, place: "Amsterdam");
 
 			Assert.Contains ("\"Amsterdam\"", app.Phone.WidgetScreen (id));
 		}
@@ -130,10 +125,7 @@ namespace Weather.Tests
 			// Tokyo's clock is hours ahead of the phone's.
 			using var app = new AppHarness ();
 			PreferenceUtils.Instance.AddLastCity (app.Await (WeatherPortableLibrary.Services.SearchLocationService.Instance.searchCitiesByText ("Tokyo")).First ());
-			var id = app.Phone.PlaceWidget ("AppWidget4x2Clock");
-			app.Phone.Tap ("Location");
-			app.Phone.Tap ("Tokyo");
-			app.Phone.Back ();
+			var id = PlaceWidget (app, "AppWidget4x2Clock", place: "Tokyo");
 
 			var next = TimeZoneInfo.ConvertTime (DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById ("Asia/Tokyo")).AddHours (1);
 			Assert.Contains ("fc_textViewDay1 \"" + next.ToString ("HH") + ":00\"", app.Phone.WidgetScreen (id));
