@@ -715,6 +715,75 @@ namespace Weather {
 			
 			private Id() {
 			}
+			
+			// aapt resource value: 0x7f0a0100
+			public const int wizardnext = 2131362048;
+			
+			// aapt resource value: 0x7f0a0300
+			public const int addfavo = 2131362560;
+			
+			// aapt resource value: 0x7f0a0301
+			public const int alerticon = 2131362561;
+			
+			// aapt resource value: 0x7f0a0302
+			public const int alertlist = 2131362562;
+			
+			// aapt resource value: 0x7f0a0303
+			public const int pollenday = 2131362563;
+			
+			// aapt resource value: 0x7f0a0304
+			public const int pollenlevel = 2131362564;
+			
+			// aapt resource value: 0x7f0a0305
+			public const int radarimage = 2131362565;
+			
+			// aapt resource value: 0x7f0a0306
+			public const int rainmaptime = 2131362566;
+			
+			// aapt resource value: 0x7f0a0307
+			public const int recycleraddcards = 2131362567;
+			
+			// aapt resource value: 0x7f0a0308
+			public const int recyclerhomecards = 2131362568;
+			
+			// aapt resource value: 0x7f0a0309
+			public const int webcamimage = 2131362569;
+			
+			// aapt resource value: 0x7f0a0400
+			public const int widgetsettings_webcam = 2131362816;
+			
+			// aapt resource value: 0x7f0a0500
+			public const int main_city = 2131363072;
+			
+			// aapt resource value: 0x7f0a0501
+			public const int main_content = 2131363073;
+			
+			// aapt resource value: 0x7f0a0502
+			public const int main_navigation = 2131363074;
+			
+			// aapt resource value: 0x7f0a0503
+			public const int main_search = 2131363075;
+			
+			// aapt resource value: 0x7f0a0504
+			public const int main_settings = 2131363076;
+			
+			// aapt resource value: 0x7f0a050a
+			public const int main_share = 2131363082;
+			
+			// aapt resource value: 0x7f0a0505
+			public const int navigation_favorite = 2131363077;
+			
+			// aapt resource value: 0x7f0a0506
+			public const int navigation_forecast = 2131363078;
+			
+			// aapt resource value: 0x7f0a0507
+			public const int navigation_home = 2131363079;
+			
+			// aapt resource value: 0x7f0a0508
+			public const int navigation_map = 2131363080;
+			
+			// aapt resource value: 0x7f0a0509
+			public const int navigation_webcam = 2131363081;
 		}
 	}
 }

@@ -255,6 +255,13 @@ namespace Weather {
 			
 			// aapt resource value: 0x7f0603b2
 			public const int wroughtIronThemeStart = 2131100594;
+			
+			static Color() {
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
 		}
 	}
 }

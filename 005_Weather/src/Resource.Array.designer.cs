@@ -49,33 +49,6 @@ namespace Weather {
 			// aapt resource value: 0x7f03010d
 			public const int wind_entries = 2130903309;
 		}
-		
-		public partial class Layout {
-			
-			// aapt resource value: 0x7f0c0200
-			public const int activity_about = 2131493376;
-			
-			// aapt resource value: 0x7f0c0201
-			public const int activity_buy = 2131493377;
-			
-			// aapt resource value: 0x7f0c0202
-			public const int activity_license = 2131493378;
-			
-			// aapt resource value: 0x7f0c0203
-			public const int activity_opensource = 2131493379;
-			
-			// aapt resource value: 0x7f0c0204
-			public const int themeitemrow = 2131493380;
-		}
-		
-		public partial class String {
-			
-			// aapt resource value: 0x7f120500
-			public const int about_text = 2131887360;
-			
-			// aapt resource value: 0x7f120501
-			public const int pref_location = 2131887361;
-		}
 	}
 }
 #pragma warning restore 1591

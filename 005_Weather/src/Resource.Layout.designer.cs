@@ -169,6 +169,63 @@ namespace Weather {
 			
 			private Layout() {
 			}
+			
+			// aapt resource value: 0x7f0c0100
+			public const int activity_wizard = 2131493120;
+			
+			// aapt resource value: 0x7f0c0101
+			public const int wizardselectitemrow = 2131493121;
+			
+			// aapt resource value: 0x7f0c0200
+			public const int activity_about = 2131493376;
+			
+			// aapt resource value: 0x7f0c0201
+			public const int activity_buy = 2131493377;
+			
+			// aapt resource value: 0x7f0c0202
+			public const int activity_license = 2131493378;
+			
+			// aapt resource value: 0x7f0c0203
+			public const int activity_opensource = 2131493379;
+			
+			// aapt resource value: 0x7f0c0204
+			public const int themeitemrow = 2131493380;
+			
+			// aapt resource value: 0x7f0c0300
+			public const int activity_alert = 2131493632;
+			
+			// aapt resource value: 0x7f0c0301
+			public const int activity_earthquakes = 2131493633;
+			
+			// aapt resource value: 0x7f0c0302
+			public const int activity_homeedit = 2131493634;
+			
+			// aapt resource value: 0x7f0c0303
+			public const int alertitem = 2131493635;
+			
+			// aapt resource value: 0x7f0c0304
+			public const int fragment_favorite = 2131493636;
+			
+			// aapt resource value: 0x7f0c0305
+			public const int fragment_rainmap = 2131493637;
+			
+			// aapt resource value: 0x7f0c0306
+			public const int fragment_rainradar = 2131493638;
+			
+			// aapt resource value: 0x7f0c0307
+			public const int pollenforecastitem = 2131493639;
+			
+			// aapt resource value: 0x7f0c0308
+			public const int weathercarditem = 2131493640;
+			
+			// aapt resource value: 0x7f0c0309
+			public const int webcamitem = 2131493641;
+			
+			// aapt resource value: 0x7f0c0400
+			public const int activity_widgetsettings = 2131493888;
+			
+			// aapt resource value: 0x7f0c0500
+			public const int activity_main = 2131494144;
 		}
 	}
 }

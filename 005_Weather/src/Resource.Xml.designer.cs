@@ -9,14 +9,6 @@ namespace Weather
 	public partial class Resource
 	{
 		
-		public partial class Styleable
-		{
-			
-			private Styleable()
-			{
-			}
-		}
-		
 		public class Xml
 		{
 			

@@ -53,6 +53,9 @@ namespace Weather {
 			
 			// aapt resource value: 10
 			public const int ColorArcProgressBar_unit = 10;
+			
+			private Styleable() {
+			}
 		}
 	}
 }
