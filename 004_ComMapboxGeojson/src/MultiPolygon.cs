@@ -125,7 +125,7 @@ namespace Com.Mapbox.Geojson
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 			__args [0] = new global::Java.Interop.JniArgumentValue (native_points);
 			// A null bounding box goes to Java as a null reference.
-			__args [1] = new global::Java.Interop.JniArgumentValue (((object) bbox) == null ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
+			__args [1] = new global::Java.Interop.JniArgumentValue ((bbox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.MultiPolygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
@@ -144,7 +144,7 @@ namespace Com.Mapbox.Geojson
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			// The polygon is passed by its existing handle, not copied through a list. `KeepAlive`
 			// below keeps that handle's peer from being finalized during the call.
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) polygon) == null ? IntPtr.Zero : ((global::Java.Lang.Object) polygon).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((polygon == null) ? IntPtr.Zero : ((global::Java.Lang.Object) polygon).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.MultiPolygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
@@ -161,8 +161,8 @@ namespace Com.Mapbox.Geojson
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 			// Both arguments are raw handles, so both are kept alive in the finally block.
 			// Dropping either `KeepAlive` lets the collector release a handle mid-call.
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) polygon) == null ? IntPtr.Zero : ((global::Java.Lang.Object) polygon).Handle);
-			__args [1] = new global::Java.Interop.JniArgumentValue (((object) bbox) == null ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((polygon == null) ? IntPtr.Zero : ((global::Java.Lang.Object) polygon).Handle);
+			__args [1] = new global::Java.Interop.JniArgumentValue ((bbox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.MultiPolygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
@@ -205,7 +205,7 @@ namespace Com.Mapbox.Geojson
 			__args [0] = new global::Java.Interop.JniArgumentValue (native_polygons);
 			// A null bounding box passes as a null Java reference, alongside the converted polygon
 			// list.
-			__args [1] = new global::Java.Interop.JniArgumentValue (((object) bbox) == null ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
+			__args [1] = new global::Java.Interop.JniArgumentValue ((bbox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.MultiPolygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
@@ -271,7 +271,7 @@ namespace Com.Mapbox.Geojson
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			// The Gson instance is passed by handle and kept alive until after the Java call.
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) gson) == null ? IntPtr.Zero : ((global::Java.Lang.Object) gson).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((gson == null) ? IntPtr.Zero : ((global::Java.Lang.Object) gson).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::GoogleGson.TypeAdapter> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {

@@ -132,7 +132,7 @@ namespace Com.Mapbox.Geojson
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 			__args [0] = new global::Java.Interop.JniArgumentValue (native_coordinates);
 			// A null bounding box is passed to Java as a null reference, not as an empty box.
-			__args [1] = new global::Java.Interop.JniArgumentValue (((object) bbox) == null ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
+			__args [1] = new global::Java.Interop.JniArgumentValue ((bbox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Polygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
@@ -152,8 +152,8 @@ namespace Com.Mapbox.Geojson
 			IntPtr native_inner = global::Android.Runtime.JNIEnv.NewArray (inner);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [3];
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) outer) == null ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
-			__args [1] = new global::Java.Interop.JniArgumentValue (((object) bbox) == null ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((outer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
+			__args [1] = new global::Java.Interop.JniArgumentValue ((bbox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
 			__args [2] = new global::Java.Interop.JniArgumentValue (native_inner);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Polygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -182,8 +182,8 @@ namespace Com.Mapbox.Geojson
 			IntPtr native_inner = JavaList<global::Com.Mapbox.Geojson.LineString?>.ToLocalJniHandle (inner);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [3];
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) outer) == null ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
-			__args [1] = new global::Java.Interop.JniArgumentValue (((object) bbox) == null ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((outer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
+			__args [1] = new global::Java.Interop.JniArgumentValue ((bbox == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bbox).Handle);
 			__args [2] = new global::Java.Interop.JniArgumentValue (native_inner);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Polygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -207,7 +207,7 @@ namespace Com.Mapbox.Geojson
 			IntPtr native_inner = global::Android.Runtime.JNIEnv.NewArray (inner);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) outer) == null ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((outer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
 			__args [1] = new global::Java.Interop.JniArgumentValue (native_inner);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Polygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -229,7 +229,7 @@ namespace Com.Mapbox.Geojson
 			IntPtr native_inner = JavaList<global::Com.Mapbox.Geojson.LineString?>.ToLocalJniHandle (inner);
 		try {
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [2];
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) outer) == null ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((outer == null) ? IntPtr.Zero : ((global::Java.Lang.Object) outer).Handle);
 			__args [1] = new global::Java.Interop.JniArgumentValue (native_inner);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Polygon> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -311,7 +311,7 @@ namespace Com.Mapbox.Geojson
 			var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			// The Gson instance is passed by raw handle, so `KeepAlive` below keeps its peer valid
 			// for the duration of the call.
-			__args [0] = new global::Java.Interop.JniArgumentValue (((object) gson) == null ? IntPtr.Zero : ((global::Java.Lang.Object) gson).Handle);
+			__args [0] = new global::Java.Interop.JniArgumentValue ((gson == null) ? IntPtr.Zero : ((global::Java.Lang.Object) gson).Handle);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 			return global::Java.Lang.Object.GetObject<global::GoogleGson.TypeAdapter> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		} finally {
