@@ -76,18 +76,18 @@ namespace Com.Mapbox.Turf
             => CoordAllOf("coordAll.(Lcom/mapbox/geojson/Polygon;Z)Ljava/util/List;", polygon, excludeWrapCoord);
 
         [Register("getCoord", "(Lcom/mapbox/geojson/Feature;)Lcom/mapbox/geojson/Point;", "")]
-        public static unsafe Point GetCoord(Feature obj)
+        public static unsafe Point GetCoord(Feature feature)
         {
             try
             {
                 JniArgumentValue* args = stackalloc JniArgumentValue[1];
-                args[0] = new JniArgumentValue(HandleOf(obj));
+                args[0] = new JniArgumentValue(HandleOf(feature));
                 JniObjectReference result = _members.StaticMethods.InvokeObjectMethod("getCoord.(Lcom/mapbox/geojson/Feature;)Lcom/mapbox/geojson/Point;", args);
                 return GetObject<Point>(result.Handle, JniHandleOwnership.TransferLocalRef);
             }
             finally
             {
-                GC.KeepAlive(obj);
+                GC.KeepAlive(feature);
             }
         }
 
