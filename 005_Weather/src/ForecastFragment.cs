@@ -58,7 +58,7 @@ namespace Weather
         public void UpdateForecast()
         {
             if (adapter != null)
-                adapter.UpdateForecastHour();
+                adapter.UpdateVisibleForecast();
         }
 
         public void SwitchToDays()

@@ -41,7 +41,7 @@ namespace Weather
 
             if (positiveResult == true)
             {
-                var selectedItem = adapter.GetSelectedIconStyle();
+                var selectedItem = adapter.GetSelectedMapStyle();
 
                 // Stored as the enum's integer value, so reordering or renumbering
                 // MapGIFBackgroundStyle changes what saved values mean.

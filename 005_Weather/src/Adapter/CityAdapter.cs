@@ -47,7 +47,7 @@ namespace Weather.Adapter
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             City viewitem = cities.ElementAt(position);
-            CityAdaptercsViewHolder vh = (holder as CityAdaptercsViewHolder);
+            CityAdapterViewHolder vh = (holder as CityAdapterViewHolder);
         
             vh.countryName.Text = viewitem.countryName;
             vh.cityName.Text = viewitem.name;
@@ -57,8 +57,7 @@ namespace Weather.Adapter
             glide.Clear(vh.flagImage);
             if (viewitem.Id.Contains("-"))
             {
-                RequestOptions options = new RequestOptions();
-                glide.Load(Resource.Drawable.Location).Apply(options.FitCenter()).Into(vh.flagImage);
+                glide.Load(Resource.Drawable.Location).Apply(new RequestOptions().FitCenter()).Into(vh.flagImage);
             }            
 
             if (!string.IsNullOrEmpty(viewitem.flagUrl))
@@ -102,9 +101,7 @@ namespace Weather.Adapter
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.holder_item_city, parent, false);
             
-            CityAdaptercsViewHolder vh = new CityAdaptercsViewHolder(itemView, OnClick);
-            
-            return vh;
+            return new CityAdapterViewHolder(itemView, OnClick);
         }
 
         void OnClick(int position)
@@ -153,10 +150,10 @@ namespace Weather.Adapter
         
     }
 
-    class CityAdaptercsViewHolder : RecyclerView.ViewHolder
+    class CityAdapterViewHolder : RecyclerView.ViewHolder
     {
 
-        public CityAdaptercsViewHolder(View itemView, Action<int> listener) : base(itemView)
+        public CityAdapterViewHolder(View itemView, Action<int> listener) : base(itemView)
         {
             flagImage = itemView.FindViewById<ImageView>(Resource.Id.middleViewLeftImage);
             cityName = itemView.FindViewById<TextView>(Resource.Id.textViewCity);

@@ -43,7 +43,7 @@ namespace Weather.Adapter
         {
             Earthquake earthquake = earthquakes.ElementAt(position);
 
-            EarthquakeAdaptercsViewHolder mholder = holder as EarthquakeAdaptercsViewHolder;
+            EarthquakeAdapterViewHolder mholder = holder as EarthquakeAdapterViewHolder;
 
             string distancestring = WeatherUtils.Instance.GetDistanceUnitString(theContext);
             mholder.magnitude.Text = earthquake.magnitude.ToString("F1", CultureInfo.InvariantCulture);
@@ -79,8 +79,8 @@ namespace Weather.Adapter
 
             // This returns a colour resource id, which ContextCompat turns into an ARGB value. The
             // same colour goes on both borders and the magnitude ring.
-            int colorint = WeatherUtils.Instance.GetEarthquakeMagColor(earthquake.magnitude);
-            Color color = new Color(ContextCompat.GetColor(theContext, colorint));
+            int colorResId = WeatherUtils.Instance.GetEarthquakeMagColor(earthquake.magnitude);
+            Color color = new Color(ContextCompat.GetColor(theContext, colorResId));
             mholder.colorborder_left.SetBackgroundColor(color);
             mholder.colorborder_right.SetBackgroundColor(color);
             // The stroke is only set when the magnitude background is a GradientDrawable. Any
@@ -98,7 +98,7 @@ namespace Weather.Adapter
             var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.earthquakeitem, parent, false);
 
             // No listener is passed, so earthquake rows get no click handling.
-            return new EarthquakeAdaptercsViewHolder(view, null);
+            return new EarthquakeAdapterViewHolder(view, null);
         }
 
         public void Update(List<Earthquake> earthquakeslist)
@@ -109,7 +109,7 @@ namespace Weather.Adapter
         }
     }
 
-    class EarthquakeAdaptercsViewHolder : RecyclerView.ViewHolder
+    class EarthquakeAdapterViewHolder : RecyclerView.ViewHolder
     {
         public ImageView flagImage { get; set; }
         public TextView magnitude { get; set; }
@@ -119,7 +119,7 @@ namespace Weather.Adapter
         public Android.Views.View colorborder_right { get; set; }
         public Android.Views.View colorborder_left { get; set; }
 
-        public EarthquakeAdaptercsViewHolder(View itemView, System.Action<int> listener)
+        public EarthquakeAdapterViewHolder(View itemView, System.Action<int> listener)
  : base(itemView)
         {
             flagImage = itemView.FindViewById<ImageView>(Resource.Id.flagImage);

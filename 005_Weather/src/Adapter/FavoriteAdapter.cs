@@ -131,15 +131,15 @@ namespace Weather.Adapter
                         {
                             weekday = currentLocateTime.ToString("ddd");
                         }
-                        string cityregiondayformat = weekday + " " + currentLocateTime.ToString(timeformat);
+                        string localTimeText = weekday + " " + currentLocateTime.ToString(timeformat);
 
                         // When the city shares the device's zone, only the time is shown, without
                         // the weekday prefix.
                         if (zone.Id.Equals(TimeZoneInfo.Local.Id, StringComparison.OrdinalIgnoreCase))
                         {
-                            cityregiondayformat = currentTime.ToString(timeformat);
+                            localTimeText = currentTime.ToString(timeformat);
                         }
-                        mholder.currentlocaltime.Text = cityregiondayformat;
+                        mholder.currentlocaltime.Text = localTimeText;
                     }
                     catch (Exception e)
                     {

@@ -94,7 +94,7 @@ namespace Weather.Adapter
         /// <summary>
         /// Refreshes only the page recorded as visible. The other pages are not refreshed here.
         /// </summary>
-        public void UpdateForecastHour()
+        public void UpdateVisibleForecast()
         {
             switch (visibleType)
             {

@@ -29,7 +29,7 @@ namespace Weather.Adapter
     {
         List<Forecast> theForecasts = new List<Forecast>();
         Activity activity;
-        Android.Graphics.Color yellowcolor;
+        Android.Graphics.Color highlightColor;
         Android.Graphics.Color transparentcolor;
         NumberFormatInfo nf;
         private RequestManager glide;
@@ -39,8 +39,8 @@ namespace Weather.Adapter
             theForecasts = inforecasts;
             activity = inAct;
             this.glide = glide;
-            yellowcolor = new Android.Graphics.Color(ContextCompat.GetColor(inAct, Resource.Color.colorPrimary606060));
-            transparentcolor = new Android.Graphics.Color((int)Android.Graphics.Color.Transparent);
+            highlightColor = new Android.Graphics.Color(ContextCompat.GetColor(inAct, Resource.Color.colorPrimary606060));
+            transparentcolor = Android.Graphics.Color.Transparent;
             // Only the group separator is set. The decimal separator keeps its default ".", and
             // NumberStyles.Float allows no grouping, so "1.5" parses as 1.5.
             nf = new NumberFormatInfo() { NumberGroupSeparator = "." };
@@ -93,10 +93,10 @@ namespace Weather.Adapter
             TextView windspeedview = ItemView.FindViewById<TextView>(Resource.Id.windspeed);
             TextView rainfallview = ItemView.FindViewById<TextView>(Resource.Id.rain);
             TextView rainprobabilityview = ItemView.FindViewById<TextView>(Resource.Id.rainprobability);
-            TextView maxtempvview = ItemView.FindViewById<TextView>(Resource.Id.textView5);
+            TextView maxTempUnitView = ItemView.FindViewById<TextView>(Resource.Id.textView5);
             TextView UVview = ItemView.FindViewById<TextView>(Resource.Id.UV);
             View borderView = ItemView.FindViewById<View>(Resource.Id.border);
-            ImageView favimage = ItemView.FindViewById<ImageView>(Resource.Id.imageview3);
+            ImageView arrowImage = ItemView.FindViewById<ImageView>(Resource.Id.imageview3);
             ImageView windiricon = ItemView.FindViewById<ImageView>(Resource.Id.windicon);
 
 
@@ -106,7 +106,7 @@ namespace Weather.Adapter
             {
                 tempunitchar = "°F";
             }
-            maxtempvview.Text = tempunitchar;
+            maxTempUnitView.Text = tempunitchar;
             temp.Text = tempunitchar;
 
 
@@ -124,8 +124,7 @@ namespace Weather.Adapter
             // A UV string that does not parse leaves uv at 0 for the colour choice, while the raw
             // text is still shown.
             int.TryParse(item.uv, out uv);
-            var uvbackground = UVview.Background;
-            WeatherUtils.Instance.SetUVColor(activity, uvbackground, uv);
+            WeatherUtils.Instance.SetUVColor(activity, UVview.Background, uv);
 
             string timestring = "";
             mintemp.Text = item.description;
@@ -139,9 +138,9 @@ namespace Weather.Adapter
                 // Child rows show only the clock time, for example "14:00" or "02:00 PM". The min
                 // temperature, arrow and max unit are hidden.
                 timestring = item.localtime.ToString(timeformat);
-                favimage.Visibility = ViewStates.Invisible;
+                arrowImage.Visibility = ViewStates.Invisible;
                 mintemp.Text = "";
-                maxtempvview.Visibility = ViewStates.Invisible;
+                maxTempUnitView.Visibility = ViewStates.Invisible;
             }
             else
             {
@@ -155,26 +154,26 @@ namespace Weather.Adapter
                 // Group label is the weekday, a comma, then the date in the preferred month
                 // pattern, for example "Sat, " followed by the date.
                 timestring = weekday + ", " + item.localtime.ToString(dateformat, CultureInfo.InvariantCulture);
-                favimage.Visibility = ViewStates.Visible;
+                arrowImage.Visibility = ViewStates.Visible;
                 ItemView.SetBackgroundColor(Android.Graphics.Color.ParseColor("#26000000"));
                 // The arrow points down when the group is expanded and back when it is collapsed.
                 if (isExpand )
                 {
-                    favimage.SetImageResource(Resource.Drawable.ic_arrowdown);
+                    arrowImage.SetImageResource(Resource.Drawable.ic_arrowdown);
                 }
                 else
                 {
-                    favimage.SetImageResource(Resource.Drawable.ic_arrowback);
+                    arrowImage.SetImageResource(Resource.Drawable.ic_arrowback);
                 }
-                favimage.SetColorFilter(yellowcolor, PorterDuff.Mode.Multiply);
+                arrowImage.SetColorFilter(highlightColor, PorterDuff.Mode.Multiply);
                 mintemp.Text = WeatherUtils.Instance.GetDisplayTemperature(item.min_temp);
-                maxtempvview.Visibility = ViewStates.Visible;
+                maxTempUnitView.Visibility = ViewStates.Visible;
 
                 // Saturday and Sunday get the highlight border. Other days get a transparent
                 // border.
                 if (item.localtime.DayOfWeek == DayOfWeek.Saturday || item.localtime.DayOfWeek == DayOfWeek.Sunday)
                 {
-                    borderView.SetBackgroundColor(yellowcolor);
+                    borderView.SetBackgroundColor(highlightColor);
                 }
                 else
                 {

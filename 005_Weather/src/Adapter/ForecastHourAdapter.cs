@@ -59,7 +59,7 @@ namespace Weather.Adapter
             forecastData.Clear();
             forecastData.AddRange(inForecast);
             yellowcolor = new Color(ContextCompat.GetColor(theActivity, Resource.Color.colorPrimaryGold));
-            transparentcolor = new Color(Color.Transparent);
+            transparentcolor = Color.Transparent;
             // Rain values are parsed with "." as the group separator, so "1.250" reads as 1250 and
             // not as 1.25; the 0 check further down only asks whether any rain is present.
             nf = new NumberFormatInfo();
@@ -156,8 +156,7 @@ namespace Weather.Adapter
             // A UV value that does not parse, such as an empty string or "3.5", becomes 0 for the
             // colour while the raw text is still shown.
             int.TryParse(data.uv, out uvvalue);
-            var background = h.uvview.Background;
-            SingletonBase<WeatherUtils>.Instance.SetUVColor(activity, background, uvvalue);
+            SingletonBase<WeatherUtils>.Instance.SetUVColor(activity, h.uvview.Background, uvvalue);
             h.tempunit.Text = temunitstr;
             h.mintempunit.Text = temunitstr;
             // The preference decides whether wind direction is shown as translated text or as an
@@ -218,8 +217,7 @@ namespace Weather.Adapter
             constraintSet.SetGuidelineEnd(Resource.Id.horizontal_guideline34, 8);
             constraintSet.SetGuidelinePercent(Resource.Id.horizontal_guideline44, 0.69f);
             constraintSet.ApplyTo((ConstraintLayout)view);
-            ForecastHourAdapterViewHolder vh = new ForecastHourAdapterViewHolder(view);
-            return vh;
+            return new ForecastHourAdapterViewHolder(view);
         }
         /// <summary>
         /// A null list empties the adapter instead of throwing.
@@ -275,7 +273,7 @@ namespace Weather.Adapter
             rain = (TextView)itemView.FindViewById(Resource.Id.raintxt);
             rainprop = (TextView)itemView.FindViewById(Resource.Id.rainproptxt);
             mintempunit = (TextView)itemView.FindViewById(Resource.Id.tempunitmintemp);
-            colorborder = (View)itemView.FindViewById(Resource.Id.view_chartTimeLine);
+            colorborder = itemView.FindViewById(Resource.Id.view_chartTimeLine);
             uvview = (TextView)itemView.FindViewById(Resource.Id.uvvaluefore);
             weathercon = (TextView)itemView.FindViewById(Resource.Id.weathertxt);
             winddirimage = (ImageView)itemView.FindViewById(Resource.Id.minutewinddirimage);

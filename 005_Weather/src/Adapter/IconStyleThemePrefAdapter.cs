@@ -15,7 +15,7 @@ namespace Weather.Adapter
     /// The view holder for a single icon style row, showing four sample icons; the listener gets
     /// the whole row's click.
     /// </summary>
-    class IconStyleAdapterViewAdapter : RecyclerView.ViewHolder
+    class IconStyleAdapterViewHolder : RecyclerView.ViewHolder
     {
         public TextView iconStyleTyle { get; set; }
         public LinearLayout root { get; set; }
@@ -24,7 +24,7 @@ namespace Weather.Adapter
         public Com.Airbnb.Lottie.LottieAnimationView image3 { get; set; }
         public Com.Airbnb.Lottie.LottieAnimationView image4 { get; set; }
         public Android.Graphics.Drawables.Drawable carddefaultdrawable { get; set; }
-        public IconStyleAdapterViewAdapter(View itemView, Action<int> listener) : base(itemView)
+        public IconStyleAdapterViewHolder(View itemView, Action<int> listener) : base(itemView)
         {
             iconStyleTyle = itemView.FindViewById<TextView>(Resource.Id.cardtitle);
             image1 = itemView.FindViewById<Com.Airbnb.Lottie.LottieAnimationView>(Resource.Id.image1);
@@ -66,7 +66,7 @@ namespace Weather.Adapter
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             PreferenceUtils.IconStyle data = iconstylelist.ElementAt(position);
-            IconStyleAdapterViewAdapter h = holder as IconStyleAdapterViewAdapter;
+            IconStyleAdapterViewHolder h = holder as IconStyleAdapterViewHolder;
             // Bright title text is used when clicks are forwarded and black text otherwise, so
             // each mode fits its own background.
             if (useclick) { 
@@ -113,16 +113,16 @@ namespace Weather.Adapter
                 try
                 {
                     h.image1.SetAnimation(SingletonBase<WeatherUtils>.Instance.IconImageStyle5("800", true, true));
-                    h.image1.RepeatCount = -1;
+                    h.image1.RepeatCount = Com.Airbnb.Lottie.LottieDrawable.Infinite;
                     h.image1.PlayAnimation();
                     h.image2.SetAnimation(SingletonBase<WeatherUtils>.Instance.IconImageStyle5("600", true, true));
-                    h.image2.RepeatCount = -1;
+                    h.image2.RepeatCount = Com.Airbnb.Lottie.LottieDrawable.Infinite;
                     h.image2.PlayAnimation();
                     h.image3.SetAnimation(SingletonBase<WeatherUtils>.Instance.IconImageStyle5("522", true, true));
-                    h.image3.RepeatCount = -1;
+                    h.image3.RepeatCount = Com.Airbnb.Lottie.LottieDrawable.Infinite;
                     h.image3.PlayAnimation();
                     h.image4.SetAnimation(SingletonBase<WeatherUtils>.Instance.IconImageStyle5("200", true, true));
-                    h.image4.RepeatCount = -1;
+                    h.image4.RepeatCount = Com.Airbnb.Lottie.LottieDrawable.Infinite;
                     h.image4.PlayAnimation();
                 }
                 catch (System.Exception) { 
@@ -143,8 +143,7 @@ namespace Weather.Adapter
         {
             View view;
             view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.iconstyleitemrow, parent, false);
-            var vh = new IconStyleAdapterViewAdapter(view, OnClick);
-            return vh;
+            return new IconStyleAdapterViewHolder(view, OnClick);
         }
 
         /// <summary>

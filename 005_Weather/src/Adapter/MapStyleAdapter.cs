@@ -21,9 +21,9 @@ namespace Weather.Adapter
     /// </summary>
     public class MapStyleAdapter : RecyclerView.Adapter
     {
-        public class MapStyleAdapterViewAdapter : RecyclerView.ViewHolder
+        public class MapStyleAdapterViewHolder : RecyclerView.ViewHolder
         {
-            public MapStyleAdapterViewAdapter(View itemView, Action<int> listener) : base(itemView)
+            public MapStyleAdapterViewHolder(View itemView, Action<int> listener) : base(itemView)
             {
                 styleTitle = itemView.FindViewById<TextView>(Resource.Id.mapicontitle);
                 root = itemView.FindViewById<ConstraintLayout>(Resource.Id.rootcard);
@@ -61,7 +61,7 @@ namespace Weather.Adapter
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var data = theList.ElementAt(position);
-            MapStyleAdapterViewAdapter h = holder as MapStyleAdapterViewAdapter;
+            MapStyleAdapterViewHolder h = holder as MapStyleAdapterViewHolder;
             // The lock is hidden first, so a recycled holder does not keep a lock from a satellite
             // row; only the satellite row shows it again.
             h.lockImage.Visibility = ViewStates.Invisible;
@@ -92,8 +92,7 @@ namespace Weather.Adapter
         {
             View view;
             view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.mapiconstyleitemrow, parent, false);
-            var vh = new MapStyleAdapterViewAdapter(view, OnClick);
-            return vh;
+            return new MapStyleAdapterViewHolder(view, OnClick);
         }
 
         /// <summary>
@@ -125,7 +124,7 @@ namespace Weather.Adapter
         /// <summary>
         /// Returns DEFAULT if the selected index is out of range.
         /// </summary>
-        public PreferenceUtils.MapGIFBackgroundStyle GetSelectedIconStyle()
+        public PreferenceUtils.MapGIFBackgroundStyle GetSelectedMapStyle()
         {
             try
             {

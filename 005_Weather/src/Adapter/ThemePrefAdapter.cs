@@ -62,8 +62,7 @@ namespace Weather.Adapter
             h.themeTitle.Text = data.name;
 
             // The sample is the theme's own gradient, from its start to its end colour.
-            GradientDrawable gd = new GradientDrawable(GradientDrawable.Orientation.TopBottom, new int[] { data.startColor, data.endColor });
-            h.image1.Background = gd;
+            h.image1.Background = new GradientDrawable(GradientDrawable.Orientation.TopBottom, new int[] { data.startColor, data.endColor });
 
             // The lock is hidden first, so a recycled holder does not keep the lock of a locked
             // theme.
@@ -87,8 +86,7 @@ namespace Weather.Adapter
         {
             View view;
             view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.themeitemrow, parent, false);
-            var vh = new ThemePrefAdapterViewHolder(view, OnClick);
-            return vh;
+            return new ThemePrefAdapterViewHolder(view, OnClick);
         }
 
         /// <summary>

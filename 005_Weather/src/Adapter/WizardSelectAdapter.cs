@@ -48,8 +48,7 @@ namespace Weather.Adapter
         {
             View view;
             view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.wizardselectitemrow, parent, false);
-            var vh = new WizardSelectAdapterViewHolder(view, OnClick);
-            return vh;
+            return new WizardSelectAdapterViewHolder(view, OnClick);
         }
 
         void OnClick(int position)
