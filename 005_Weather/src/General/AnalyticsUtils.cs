@@ -58,12 +58,12 @@ namespace Weather.General
                 if (value.Length > 99)
                 {
                     int start = 75;
-                    int end = value.Length - start;
-                    if (end > 99)
+                    int length = value.Length - start;
+                    if (length > 99)
                     {
-                        end = 99;
+                        length = 99;
                     }
-                    value = value.Substring(start, end);
+                    value = value.Substring(start, length);
                 }
                 bundle.PutString(key, value);
                 // Logs an app event.

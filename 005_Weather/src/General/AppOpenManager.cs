@@ -52,8 +52,7 @@ namespace Weather.General
 
         private AdRequest getAdRequest()
         {
-            AdRequest adRequest = new AdRequest.Builder().Build();
-            return adRequest;
+            return new AdRequest.Builder().Build();
         }
 
         public void SetOpenAd(AppOpenAd ad)

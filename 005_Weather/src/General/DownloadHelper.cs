@@ -89,12 +89,12 @@ namespace Weather.General
                 // For example, fname "live" and city Id "123" give "live_123".
                 fname = fname + "_" + currCity.Id;
 
-                File rfile = new File(folderpath, fname + ".gif");
+                File gifFile = new File(folderpath, fname + ".gif");
                 // A cached .gif with this name is returned at once without a request. Only .gif is
                 // checked here, not .png.
-                if (rfile.Exists())
+                if (gifFile.Exists())
                 {
-                    callback.Downloaded(rfile.AbsolutePath);
+                    callback.Downloaded(gifFile.AbsolutePath);
                     return;
                 }
 

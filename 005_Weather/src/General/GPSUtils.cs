@@ -67,9 +67,9 @@ namespace Weather.General
             { return true; }
         }
 
-        private bool IsGooglePlayServicesInstalled(Context act)
+        private bool IsGooglePlayServicesInstalled(Context context)
         {
-            if (GoogleApiAvailability.Instance.IsGooglePlayServicesAvailable(act) == ConnectionResult.Success)
+            if (GoogleApiAvailability.Instance.IsGooglePlayServicesAvailable(context) == ConnectionResult.Success)
             {
                 return true;
             }
@@ -141,9 +141,9 @@ namespace Weather.General
         /// </summary>
         public async Task<City> UpdateGPSCityInfoAsync(Context cont, City cityinfo, bool iswidget, bool forceRefresh)
         {
-            bool b0 = ContextCompat.CheckSelfPermission(cont, Manifest.Permission.AccessFineLocation) == Permission.Granted;
-            bool b1 = ContextCompat.CheckSelfPermission(cont, Manifest.Permission.AccessCoarseLocation) == Permission.Granted;
-            if ((!b0) && (!b1))
+            bool fineGranted = ContextCompat.CheckSelfPermission(cont, Manifest.Permission.AccessFineLocation) == Permission.Granted;
+            bool coarseGranted = ContextCompat.CheckSelfPermission(cont, Manifest.Permission.AccessCoarseLocation) == Permission.Granted;
+            if ((!fineGranted) && (!coarseGranted))
             {
                 return cityinfo;
             }
@@ -218,32 +218,32 @@ namespace Weather.General
 
             if (newLoc != null)
             {
-                Android.Locations.Location a = new Android.Locations.Location("old");
-                a.Latitude = newCity.latitude;
-                a.Longitude = newCity.longitude;
-                Android.Locations.Location b = new Android.Locations.Location("new");
-                b.Latitude = newLoc.latitude;
-                b.Longitude = newLoc.longitude;
+                Android.Locations.Location oldLocation = new Android.Locations.Location("old");
+                oldLocation.Latitude = newCity.latitude;
+                oldLocation.Longitude = newCity.longitude;
+                Android.Locations.Location newLocation = new Android.Locations.Location("new");
+                newLocation.Latitude = newLoc.latitude;
+                newLocation.Longitude = newLoc.longitude;
                 // Within 250 m of the previous coordinates the previous place is kept without a
                 // lookup.
-                if ((b.DistanceTo(a) > 250) || (forceRefresh))
+                if ((newLocation.DistanceTo(oldLocation) > 250) || (forceRefresh))
                 {
-                    var city = await SingletonBase<SearchLocationService>.Instance.searchCitiesByLocation(b.Latitude, b.Longitude);
-                    if (city.Count > 0)
+                    var cities = await SingletonBase<SearchLocationService>.Instance.searchCitiesByLocation(newLocation.Latitude, newLocation.Longitude);
+                    if (cities.Count > 0)
                     {
-                        newCity = city[0];
+                        newCity = cities[0];
                         // Truncates toward zero to four decimals, roughly 11 m of latitude. For
                         // example, 52.123456 becomes 52.1234 and -0.98765 becomes -0.9876.
-                        newCity.latitude = Math.Truncate(b.Latitude * 10000) / 10000;
-                        newCity.longitude = Math.Truncate(b.Longitude * 10000) / 10000;
+                        newCity.latitude = Math.Truncate(newLocation.Latitude * 10000) / 10000;
+                        newCity.longitude = Math.Truncate(newLocation.Longitude * 10000) / 10000;
                         // Keeps the caller's tracking flag on the looked-up city.
                         newCity.tracklocation = cityinfo != null && cityinfo.tracklocation;
                     }
                     else
                     {
                         // No place found, so the old name and Id stay but the coordinates move.
-                        newCity.longitude = Math.Truncate(b.Longitude * 10000) / 10000;
-                        newCity.latitude = Math.Truncate(b.Latitude * 10000) / 10000;
+                        newCity.longitude = Math.Truncate(newLocation.Longitude * 10000) / 10000;
+                        newCity.latitude = Math.Truncate(newLocation.Latitude * 10000) / 10000;
                     }
                 }
             }
@@ -260,7 +260,7 @@ namespace Weather.General
         public async Task<City> GetGPSLocationUsingLocation(bool iswidget, bool forceRefresh)
         {
             int minold = 5;
-            bool doneSomething = false;
+            bool needToRefresh = false;
             // A last location is accepted only if it is at most 5 minutes old.
             LastLocationRequest lastLocationRequest = new LastLocationRequest.Builder().SetMaxUpdateAgeMillis((long)TimeSpan.FromMinutes(minold).TotalMilliseconds).Build();
             Android.Locations.Location location = (Android.Locations.Location)await fusedLocationProviderClient.GetLastLocation(lastLocationRequest);
@@ -269,15 +269,15 @@ namespace Weather.General
                 // A fix at 0,0 is treated as no fix.
                 if ((location.Latitude == 0) && (location.Longitude == 0))
                 {
-                    doneSomething = true;
+                    needToRefresh = true;
                 }
             }
             else
             {
-                doneSomething = true;
+                needToRefresh = true;
             }
 
-            if (doneSomething)
+            if (needToRefresh)
             {
                 // Widgets wait up to 5 s at low power, the app 10 s at balanced accuracy. A cached
                 // fix up to 5 minutes old may still be returned.

@@ -87,8 +87,8 @@ namespace Weather.General
             var res = GetHomeLayoutOptions();
             res.Add(card);
 
-            string cds = JsonConvert.SerializeObject(res);
-            Xamarin.Essentials.Preferences.Set("homelayoutcards", cds);
+            string json = JsonConvert.SerializeObject(res);
+            Xamarin.Essentials.Preferences.Set("homelayoutcards", json);
         }
 
         public void RemoveCard(HomeLayoutCardOptions card)
@@ -98,8 +98,8 @@ namespace Weather.General
             // Removes every occurrence, which also clears any duplicates left by AddCard.
             res.RemoveAll(o => o == card);
 
-            string cds = JsonConvert.SerializeObject(res);
-            Xamarin.Essentials.Preferences.Set("homelayoutcards", cds);
+            string json = JsonConvert.SerializeObject(res);
+            Xamarin.Essentials.Preferences.Set("homelayoutcards", json);
         }
 
         /// <summary>

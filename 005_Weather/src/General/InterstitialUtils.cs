@@ -91,22 +91,22 @@ namespace Weather.General
                 if (PreferenceUtils.Instance.IsPayedVersion()) { return false; }
                 lock (thisLock)
                 {
-                    bool returns = mInterstitialAd != null;
+                    bool available = mInterstitialAd != null;
 
                     var loadedago = DateTime.Now - loadvalidadtime;
                     // An ad loaded more than 60 minutes ago is discarded; it becomes null so the
                     // next loadInterstitialAd call can request a fresh one.
-                    if (loadedago.TotalMinutes > 60 && returns)
+                    if (loadedago.TotalMinutes > 60 && available)
                     {
                         //valid time expired, reset the ad and wait for the next one
                         mInterstitialAd = null;
-                        returns = false;
+                        available = false;
                         string args = adaction.ToString() + " min " + System.Math.Round(loadedago.TotalMinutes).ToString();
                         AnalyticsUtils.Instance.sendEvent(AnalyticsUtils.Instance.EVENT_ADS, AnalyticsUtils.Instance.KEY_ADS_EXPIRED, args);
 
                     }
 
-                    return returns;
+                    return available;
                 }
             }
             catch (Exception ex)
@@ -131,9 +131,9 @@ namespace Weather.General
                 {
                     lock (thisLock)
                     {
-                        var secsFromLastTry = DateTime.Now - lasttrytoload;
+                        var sinceLastTry = DateTime.Now - lasttrytoload;
 
-                        if (mInterstitialAd == null  && secsFromLastTry.TotalMinutes > 2 && initialized)
+                        if (mInterstitialAd == null  && sinceLastTry.TotalMinutes > 2 && initialized)
                         {
                             // Set before the asynchronous load, so repeated calls within two
                             // minutes do not queue extra requests even if this one fails.

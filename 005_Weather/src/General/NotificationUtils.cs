@@ -48,7 +48,7 @@ namespace Weather.General
     {
         string WeatherChannelIdStr = "nl.norrenex.Weather_1001";
         string RainChannelIdStr = "nl.norrenex.Weather_1002";
-        string SevereWeatherIdStr = "nl.norrenex.Weather_1003";
+        string SevereWeatherChannelIdStr = "nl.norrenex.Weather_1003";
         int weathernotificationid = 11123;
         int rainnotificationid = 11124;
 
@@ -60,8 +60,8 @@ namespace Weather.General
         {
             try
             {
-                var rainstring = Preferences.Get("NotificationInfo", "");
-                var res = JsonConvert.DeserializeObject<NotificationInfo>(rainstring);
+                var json = Preferences.Get("NotificationInfo", "");
+                var res = JsonConvert.DeserializeObject<NotificationInfo>(json);
                 if (res == null)
                     return null;
                 // Older saved settings can hold only four or five alarms. Missing trailing alarms
@@ -225,7 +225,7 @@ namespace Weather.General
         /// </summary>
         public bool hasNotificationPermission(Context context)
         {
-            if ((int)Build.VERSION.SdkInt >= 33)
+            if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.Tiramisu)
             {
                 if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.PostNotifications)
                     == Permission.Granted)
@@ -250,7 +250,7 @@ namespace Weather.General
                 var info = NotificationUtils.Instance.GetCurrentNotificationInfo();
                 // The request is skipped unless a city exists and some alarm is enabled. On a
                 // device below API 33 the flag is not set, so this check runs again on every call.
-                if (NotificationUtils.Instance.areNotificationsEnabled(info) && (int)Build.VERSION.SdkInt >= 33)
+                if (NotificationUtils.Instance.areNotificationsEnabled(info) && (int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.Tiramisu)
                 {
                     if (ContextCompat.CheckSelfPermission(activity, global::Android.Manifest.Permission.PostNotifications)
                         == Permission.Granted)
@@ -328,7 +328,7 @@ namespace Weather.General
                 }
 
                 var timespan = DateTime.Now - info.lastDataUpdated;
-                var percent = (timespan.TotalMinutes / (double)alarmload) * 100.0;
+                var percent = (timespan.TotalMinutes / alarmload) * 100.0;
                 if (timespan.TotalMinutes >= alarmload || percent > 90)
                     return true;
 
@@ -349,13 +349,13 @@ namespace Weather.General
         {
             // Notification channels exist only from API 26 onward. On older devices vibration is
             // controlled by SetVibrate on the builder instead.
-            if ((int)Build.VERSION.SdkInt < 26)
+            if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.O)
                 return;
             // Create the NotificationChannel
             var name = context.Resources.GetString(Weather.Resource.String.severeweather_alarmchannel);
             var description = context.GetString(Weather.Resource.String.severeweather_alarmchannel);
             NotificationImportance importance = NotificationImportance.High;
-            var channel = new NotificationChannel(SevereWeatherIdStr, name, importance)
+            var channel = new NotificationChannel(SevereWeatherChannelIdStr, name, importance)
             {
                 Description = description
             };
@@ -387,28 +387,28 @@ namespace Weather.General
                     return;
                 
                 CreateSevereWeatherNotificationChannel(context, ninfo);
-                RemoteViews c = new RemoteViews(context.PackageName, Resource.Layout.severeweather_notification);
+                RemoteViews remoteViews = new RemoteViews(context.PackageName, Resource.Layout.severeweather_notification);
                 // The view with id title is hidden for long titles, but its text is still set to
                 // the description below.
                 if (info.title.Length > 20)
                 {
-                    c.SetViewVisibility(Resource.Id.title, ViewStates.Gone);
+                    remoteViews.SetViewVisibility(Resource.Id.title, ViewStates.Gone);
                 }
                 // ninfo and ninfo.city must not be null here. A null throws, is logged by the
                 // catch, and nothing is shown.
-                c.SetTextViewText(Resource.Id.city, ninfo.city.name);
-                c.SetTextViewText(Resource.Id.severeweather_title, info.title);
-                c.SetTextViewText(Resource.Id.title, info.description);
+                remoteViews.SetTextViewText(Resource.Id.city, ninfo.city.name);
+                remoteViews.SetTextViewText(Resource.Id.severeweather_title, info.title);
+                remoteViews.SetTextViewText(Resource.Id.title, info.description);
                 int iconresid = WeatherUtils.Instance.AlarmCodeToStatusbarImage(info);
 
 
                 // The same id is used for every severe weather notification, so a new alert
                 // replaces the one already shown.
                 int severenotificationid = 12345;
-                var notBuilder = new NotificationCompat.Builder(context, SevereWeatherIdStr)
+                var notBuilder = new NotificationCompat.Builder(context, SevereWeatherChannelIdStr)
                     .SetOngoing(false)
                     .SetAutoCancel(true).SetWhen(DateTimeOffset.Now.ToUnixTimeMilliseconds())
-                    .SetCustomContentView(c).SetSmallIcon(iconresid);
+                    .SetCustomContentView(remoteViews).SetSmallIcon(iconresid);
                 Intent resultIntent = new Intent(context, typeof(MainActivity));
                 resultIntent.PutExtra("SEVEREWEATHERACTION_ID", ninfo.city.Id);
                 resultIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
@@ -427,12 +427,12 @@ namespace Weather.General
                 var severenot = notBuilder.Build();
                 // Glide loads the image asynchronously and then pushes the updated RemoteViews to
                 // this notification id, which must match the id passed to Notify.
-                var glidetarget = new NotificationTarget(context, Resource.Id.smallnotificationicon, c, severenot, severenotificationid);
+                var glidetarget = new NotificationTarget(context, Resource.Id.smallnotificationicon, remoteViews, severenot, severenotificationid);
                 Glide.With(context!).AsBitmap().
                         Load(severeimage).Into(glidetarget);
                 // The background image, when the theme option is on, also targets the same
                 // notification id and view container.
-                SetBackgroundColor(severenotificationid,severenot, context, c);
+                SetBackgroundColor(severenotificationid,severenot, context, remoteViews);
                 var notificationManager = NotificationManagerCompat.From(context);
                 // notificationId is a unique int for each notification that you must define
                 notificationManager.Notify(severenotificationid, severenot);
@@ -450,7 +450,7 @@ namespace Weather.General
         /// </summary>
         public void CreateRainNotificationChannel(Context context, NotificationInfo info)
         {
-            if ((int)Build.VERSION.SdkInt < 26)
+            if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.O)
                 return;
             // Create the NotificationChannel
             var name = context.Resources.GetString(Weather.Resource.String.rainchanneltitle);
@@ -486,10 +486,10 @@ namespace Weather.General
                 if (!NotificationUtils.Instance.isNotifyEnabled(info, Alarm.AlarmType.RAIN_ALARM))
                     return;
                 CreateRainNotificationChannel(context, info);
-                RemoteViews c = new RemoteViews(context.PackageName, Resource.Layout.rain_notification);
+                RemoteViews remoteViews = new RemoteViews(context.PackageName, Resource.Layout.rain_notification);
                 // The day or night variant is chosen from the current weather's part of day ("d"
                 // means day), not from the time of the rain.
-                var msgicon = WeatherUtils.Instance.WeatherCodeToDescription(context, iconid, info.currentweather.partofday.Equals("d"));
+                var weatherDescription = WeatherUtils.Instance.WeatherCodeToDescription(context, iconid, info.currentweather.partofday.Equals("d"));
                 // The rain timestamp is converted to local time in the city's timezone. If
                 // conversion fails, the out value may stay at its default.
                 Utils.Instance.UnixUTCTimeToDate(timestamp, info.currentweather.timezone, out DateTime RainDateTime);
@@ -505,22 +505,21 @@ namespace Weather.General
 
 
                 var id = WeatherUtils.Instance.WeatherCodeToImageResourceId(iconid, true, false);
-                c.SetTextViewText(Resource.Id.city, info.city.name);
+                remoteViews.SetTextViewText(Resource.Id.city, info.city.name);
 
-                c.SetTextViewText(Resource.Id.title, msgicon + " " + subtitle);
+                remoteViews.SetTextViewText(Resource.Id.title, weatherDescription + " " + subtitle);
                 if (tunit == WeatherUtils.TimeUnits.HOUR_12)
                 {
                     timeformat = "hh:mm tt";
                 }
                 // The time shown is the device's local time now, while the subtitle shows the
                 // expected rain time.
-                var dt = DateTime.Now;
-                string date = dt.ToString(timeformat);
-                c.SetTextViewText(Resource.Id.smalltime, date);
+                string date = DateTime.Now.ToString(timeformat);
+                remoteViews.SetTextViewText(Resource.Id.smalltime, date);
                 var notBuilder = new NotificationCompat.Builder(context, RainChannelIdStr)
                     .SetOngoing(false)
                     .SetAutoCancel(true).SetWhen(DateTimeOffset.Now.ToUnixTimeMilliseconds())
-                    .SetCustomContentView(c).SetSmallIcon(Weather.Resource.Drawable.ic_raindrop);
+                    .SetCustomContentView(remoteViews).SetSmallIcon(Weather.Resource.Drawable.ic_raindrop);
 
                 if (isVibrateEnabled(info, Alarm.AlarmType.RAIN_ALARM))
                 {
@@ -539,11 +538,11 @@ namespace Weather.General
                 notBuilder.SetContentIntent(resultPendingIntent);
                 var rainnot = notBuilder.Build();
                 
-                var glidetarget = new NotificationTarget(context, Resource.Id.smallnotificationicon, c, rainnot, pendingIntentId);
+                var glidetarget = new NotificationTarget(context, Resource.Id.smallnotificationicon, remoteViews, rainnot, pendingIntentId);
                 Glide.With(context!).AsBitmap().
                         Load(Convert.ToInt32(id)).Into(glidetarget);
 
-                SetBackgroundColor(pendingIntentId,rainnot, context, c);
+                SetBackgroundColor(pendingIntentId,rainnot, context, remoteViews);
 
                 var notificationManager = NotificationManagerCompat.From(context);
                 // notificationId is a unique int for each notification that you must define
@@ -561,7 +560,7 @@ namespace Weather.General
         /// </summary>
         public void CreateWeatherNotificationChannel(Context context)
         {
-            if ((int)Build.VERSION.SdkInt < 26)
+            if ((int)Build.VERSION.SdkInt < (int)BuildVersionCodes.O)
                 return;
             // Create the NotificationChannel
             var name = context.Resources.GetString(Weather.Resource.String.weathercolchannelname);
@@ -605,11 +604,11 @@ namespace Weather.General
                 {
                     // If the notification is already on screen, refreshes are limited to once
                     // every five minutes. If it was dismissed, it is reposted right away.
-                    var notitfs = manager.GetActiveNotifications();
-                    if (notitfs != null)
-                        for (int i = 0; i < notitfs.Length; i++)
+                    var activeNotifications = manager.GetActiveNotifications();
+                    if (activeNotifications != null)
+                        for (int i = 0; i < activeNotifications.Length; i++)
                         {
-                            if (notitfs[i].Id == weathernotificationid)
+                            if (activeNotifications[i].Id == weathernotificationid)
                             {
                                 needToShow = false;
                                 break;
@@ -630,28 +629,28 @@ namespace Weather.General
                     NotificationUtils.Instance.SaveNotificationInfo(info, false);
                     CreateWeatherNotificationChannel(context);
 
-                    RemoteViews c = new RemoteViews(context.PackageName, Resource.Layout.notification_template);
-                    int ndp = 0;
-                    if (Preferences.Get("show_tempdecimal", true)) { ndp = 1; }
+                    RemoteViews remoteViews = new RemoteViews(context.PackageName, Resource.Layout.notification_template);
+                    int decimals = 0;
+                    if (Preferences.Get("show_tempdecimal", true)) { decimals = 1; }
                     var useforecastiscondition = Preferences.Get("useforecast_weathercondition", false);
                     // Uses the first forecast entry instead of the current condition when that
                     // option is set; an empty forecast list throws and is caught.
                     var id = WeatherUtils.Instance.WeatherCodeToImageResourceId(useforecastiscondition ? info.currentweather.forecast[0].weathercode: info.currentweather.weathercode, info.currentweather.partofday == "d",false);
 
-                    var temp = WeatherUtils.Instance.GetDisplayTemperature(info.currentweather.temperature,ndp);
-                    var tunit = WeatherUtils.TempUnits.CELCIUS;
-                    tunit = PreferenceUtils.Instance.CurrentTempUnit("");
+                    var temp = WeatherUtils.Instance.GetDisplayTemperature(info.currentweather.temperature,decimals);
+                    var tempUnit = WeatherUtils.TempUnits.CELCIUS;
+                    tempUnit = PreferenceUtils.Instance.CurrentTempUnit("");
                     string suffix = "°C";
-                    if (tunit == WeatherUtils.TempUnits.FAHRENHEIT)
+                    if (tempUnit == WeatherUtils.TempUnits.FAHRENHEIT)
                     {
                         suffix = "°F"; //No need for ToLower
                     }
                     var stringTemp = temp + suffix;
-                    c.SetTextViewText(Resource.Id.smalltemp, stringTemp);
-                    c.SetTextViewText(Resource.Id.city, info.city.name);
+                    remoteViews.SetTextViewText(Resource.Id.smalltemp, stringTemp);
+                    remoteViews.SetTextViewText(Resource.Id.city, info.city.name);
 
                     var descr = WeatherUtils.Instance.WeatherCodeToDescription(context, useforecastiscondition ? info.currentweather.forecast[0].weathercode : info.currentweather.weathercode, info.currentweather.partofday == "d");
-                    c.SetTextViewText(Resource.Id.smalldescription, descr);
+                    remoteViews.SetTextViewText(Resource.Id.smalldescription, descr);
 
                     var tunitTime = WeatherUtils.TimeUnits.HOUR_24;
                     tunitTime = PreferenceUtils.Instance.CurrentTimeUnit("");
@@ -660,19 +659,18 @@ namespace Weather.General
                     {
                         timeformat = "hh:mm tt";
                     }
-                    var dt = DateTime.Now;
-                    string date = dt.ToString(timeformat);
-                    c.SetTextViewText(Resource.Id.smalltime, date);
+                    string date = DateTime.Now.ToString(timeformat);
+                    remoteViews.SetTextViewText(Resource.Id.smalltime, date);
                     string wunit = WeatherUtils.Instance.GetWindUnitString(context);
                     var winddirtext = WeatherUtils.Instance.TranslateWindDirection(info.currentweather.winddirection, context);
                     
 
 
                     string windtext = winddirtext + " " + WeatherUtils.Instance.GetDisplayWind(info.currentweather.windspeed, 0) + " " + wunit;
-                    c.SetTextViewText(Resource.Id.wind, windtext);
+                    remoteViews.SetTextViewText(Resource.Id.wind, windtext);
                     
 
-                    var decicon = WeatherUtils.Instance.GetNotificationTemperatureIcon(info.currentweather.temperature, 0);
+                    var temperatureIcon = WeatherUtils.Instance.GetNotificationTemperatureIcon(info.currentweather.temperature, 0);
 
                     // Notifcation
                     Utils.Instance.DebugLine("NOTIFY: create builder");
@@ -683,7 +681,7 @@ namespace Weather.General
                                 .SetWhen(DateTimeOffset.Now.ToUnixTimeMilliseconds())
                                 .SetOngoing(true).SetAutoCancel(false)
                                 .SetPriority(NotificationCompat.PriorityHigh)
-                                .SetCustomContentView(c).SetSmallIcon(decicon);
+                                .SetCustomContentView(remoteViews).SetSmallIcon(temperatureIcon);
 
                         Intent resultIntent = new Intent(context, typeof(MainActivity));
                         resultIntent.PutExtra("NOTIFICATIONACTION_ID", info.city.Id);
@@ -696,10 +694,10 @@ namespace Weather.General
 
 
                         var notification = builder.Build();
-                        var glidetarget = new NotificationTarget(context, Resource.Id.smallnotificationicon, c, notification, weathernotificationid);
+                        var glidetarget = new NotificationTarget(context, Resource.Id.smallnotificationicon, remoteViews, notification, weathernotificationid);
                         Glide.With(context!).AsBitmap().
                                 Load(Convert.ToInt32(id)).Into(glidetarget);
-                        SetBackgroundColor(weathernotificationid, notification, context, c);
+                        SetBackgroundColor(weathernotificationid, notification, context, remoteViews);
                         
                             var notificationManager = NotificationManagerCompat.From(context);
                             // notificationId is a unique int for each notification that you must define
@@ -724,11 +722,11 @@ namespace Weather.General
         /// </summary>
         public void SendNotifcationUpdateEvent(Context context,int alarmtype, bool force)
         {
-            var b = new AndroidX.Work.Data.Builder().PutInt("alarmtype", alarmtype);
+            var inputData = new AndroidX.Work.Data.Builder().PutInt("alarmtype", alarmtype);
             if (force)
-                b.PutBoolean("force", true);
+                inputData.PutBoolean("force", true);
             OneTimeWorkRequest request = OneTimeWorkRequest.Builder.From<UpdateWorker>()
-                          .SetInputData(b.Build())
+                          .SetInputData(inputData.Build())
                              .SetInitialDelay(TimeSpan.FromSeconds(30)) 
                           .SetConstraints(new AndroidX.Work.Constraints.Builder().SetRequiredNetworkType(NetworkType.Connected).Build())
                           .Build();
@@ -764,10 +762,10 @@ namespace Weather.General
             {
                 // If DisplayMetrics cannot be read, the density stays 1, so the corner radius is 8
                 // px.
-                float dp = 1;
+                float density = 1;
                 try
                 {
-                    dp = context.Resources.DisplayMetrics.Density;
+                    density = context.Resources.DisplayMetrics.Density;
                 }
                 catch (Exception e)
                 {
@@ -779,9 +777,9 @@ namespace Weather.General
                    new int[] { theme.startColor, theme.endColor });
                     shapeDrawable.SetGradientType(GradientType.LinearGradient);
                     shapeDrawable.SetShape(ShapeType.Rectangle);
-                    if ((int)Build.VERSION.SdkInt >= 28)
+                    if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.P)
                     {
-                        shapeDrawable.SetCornerRadius(8.0f * dp);
+                        shapeDrawable.SetCornerRadius(8.0f * density);
                     }
                     var width = 500;
                     var height = 200;

@@ -60,12 +60,12 @@ namespace Weather.General
             try
             {
                 // GZip and Deflate are decoded by the handler, so readers below get plain JSON.
-                HttpClientHandler _authTokenHandler = new AndroidClientHandler()
+                HttpClientHandler handler = new AndroidClientHandler()
                 {
                     AutomaticDecompression = System.Net.DecompressionMethods.GZip | System.Net.DecompressionMethods.Deflate
                 };
 
-                client = new HttpClient(_authTokenHandler);
+                client = new HttpClient(handler);
                 client.Timeout = TimeSpan.FromSeconds(30);
 
                 // Each request from this client carries the server key as a bearer token, so
@@ -94,27 +94,27 @@ namespace Weather.General
            
             try
             {
-                double enddate = Convert.ToDouble(unixutz, System.Globalization.CultureInfo.InvariantCulture);
+                double seconds = Convert.ToDouble(unixutz, System.Globalization.CultureInfo.InvariantCulture);
 
                 DateTime dt1970utc = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 // Seconds become ticks of 100 ns: 1.5 s gives 15,000,000 ticks.
-                long amount = (long)(enddate * 10000000.0);
+                long amount = (long)(seconds * 10000000.0);
 
                 outdate = new DateTime(dt1970utc.Ticks + amount, DateTimeKind.Utc);
-                TimeZoneInfo cstZone = null;
+                TimeZoneInfo zone = null;
 
                 // An empty or null zone falls back to the device zone; any other value has to be
                 // an id the system knows.
                 if (String.IsNullOrEmpty(timezone))
                 {
-                    cstZone = TimeZoneInfo.Local;
+                    zone = TimeZoneInfo.Local;
 
                 }
 
-                if(cstZone == null)
-                    cstZone = TimeZoneInfo.FindSystemTimeZoneById(timezone);
+                if(zone == null)
+                    zone = TimeZoneInfo.FindSystemTimeZoneById(timezone);
 
-                outdate = TimeZoneInfo.ConvertTime(outdate, cstZone);
+                outdate = TimeZoneInfo.ConvertTime(outdate, zone);
 
                 return true;
             }
@@ -170,8 +170,7 @@ namespace Weather.General
                 {
                     var jsonSerializer = new JsonSerializer();
 
-                    var searchResult = jsonSerializer.Deserialize<T>(jr);
-                    return searchResult;
+                    return jsonSerializer.Deserialize<T>(jr);
                 }
             }
             catch (Exception ex)
@@ -188,8 +187,7 @@ namespace Weather.General
         public double Truncate(double value, int digits)
         {
             double mult = Math.Pow(10.0, digits);
-            double result = Math.Truncate(mult * value) / mult;
-            return result;
+            return Math.Truncate(mult * value) / mult;
         }
 
 
@@ -203,8 +201,7 @@ namespace Weather.General
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var result = await StreamToStringAsync(stream);
-                    return result;
+                    return await StreamToStringAsync(stream);
                 }
                 else
                 {
@@ -495,23 +492,23 @@ namespace Weather.General
         {
             try
             {
-                String[] persianNumbers = new String[] { };
+                String[] localDigits = new String[] { };
 
                 if (langcode.StartsWith("ar"))
                 {
-                    persianNumbers = new String[] { "۰", "۱", "۲", "۳", "٤", "٥", "٦", "۷", "۸", "۹" };
+                    localDigits = new String[] { "۰", "۱", "۲", "۳", "٤", "٥", "٦", "۷", "۸", "۹" };
                 }
                 else if (langcode.StartsWith("fa"))
                 {
-                    persianNumbers = new String[] { "۰", "۱", "۲", "۳", "۴", "۵", "۶", "۷", "۸", "۹" };
+                    localDigits = new String[] { "۰", "۱", "۲", "۳", "۴", "۵", "۶", "۷", "۸", "۹" };
 
                 }
 
                 // Each digit is replaced one at a time, which works because the new digits are not
                 // Western digits and cannot be matched again.
-                for (int i = 0; i < persianNumbers.Length; i++)
+                for (int i = 0; i < localDigits.Length; i++)
                 {
-                    input = input.Replace(i.ToString(), persianNumbers[i]);
+                    input = input.Replace(i.ToString(), localDigits[i]);
                 }
             }
             catch (Exception ex)
@@ -538,7 +535,7 @@ namespace Weather.General
             dialog.SetPositiveButtonbackgroundColor(Resource.Color.dialogInfoBackgroundColor);
             dialog.SetNegativeButtonClick(new CancelClosure());
             // act must also implement DialogActionListener, or this cast throws.
-            dialog.SetPositiveButtonClick(new OKClosure((DialogActionListener)(object)act, actionId));
+            dialog.SetPositiveButtonClick(new OKClosure((DialogActionListener)act, actionId));
             dialog.SetNegativeButtonTextColor(Resource.Color.behind_accent);
             dialog.Show();
         }

@@ -46,12 +46,12 @@ namespace Weather.General
         {
             try
             {
-                WidgetInfo wit = this.GetWidgetsList().Find(obj => obj.Id == widgetId);
-                if (wit != null && !wit.isValid())
+                WidgetInfo widget = this.GetWidgetsList().Find(obj => obj.Id == widgetId);
+                if (widget != null && !widget.isValid())
                 {
                     return null;
                 }
-                return wit;
+                return widget;
             }
             catch (Exception ex)
             {
@@ -72,23 +72,23 @@ namespace Weather.General
                 return;
             }
 
-            IEnumerable<WidgetInfo> myList;
+            IEnumerable<WidgetInfo> matchingWidgets;
             if (city.tracklocation)
             {
                 // Where is lazy, so the filter runs again on each enumeration, first in the
                 // foreach and again in Count().
-                myList = lwi.Where(obj =>
+                matchingWidgets = lwi.Where(obj =>
                    obj.isValid() && obj.favorite.city.tracklocation
                 );
             }
             else
             {
-                myList = lwi.Where(obj =>
+                matchingWidgets = lwi.Where(obj =>
                    obj.isValid() && obj.favorite.city.Id == city.Id
                 );
             }
 
-            foreach (WidgetInfo wi in myList)
+            foreach (WidgetInfo wi in matchingWidgets)
             {
                 //
                 // location of city object is changed after last update
@@ -108,7 +108,7 @@ namespace Weather.General
 
             // The list is saved only when at least one widget matched. Otherwise the stored JSON
             // is left as it was.
-            if (myList.Count() > 0)
+            if (matchingWidgets.Count() > 0)
             {
                 string jsonList = JsonConvert.SerializeObject(lwi);
                 Preferences.Set("WIDGET_LIST", jsonList);
@@ -121,8 +121,8 @@ namespace Weather.General
         /// </summary>
         public bool isWidgetAvailable(Context context, Java.Lang.Class theClass) {
             try {
-                ComponentName cnbasic = new ComponentName(context.PackageName, theClass.Name);
-                if (AppWidgetManager.GetInstance(context).GetAppWidgetIds(cnbasic).Length > 0) {
+                ComponentName component = new ComponentName(context.PackageName, theClass.Name);
+                if (AppWidgetManager.GetInstance(context).GetAppWidgetIds(component).Length > 0) {
                     return true;
                 }
             }
