@@ -541,13 +541,13 @@ namespace Weather.General
 
             // Dew point starts at -99 so that negative dew points can still become the max. An
             // unparsable value parses as 0 and then beats any real negative reading.
-            float maxdewpress = -99;
+            float maxdewpoint = -99;
             
             int maxuvnum = -1;
             List<String> wcodes = new List<string>();
             
-            bool loop1 = true;
-            bool loop2 = true;
+            bool firstSlotInWindow = true;
+            bool trackingTemperature = true;
             for(int i = 0; i < inForecast.Count; i++)
             {
 
@@ -572,9 +572,9 @@ namespace Weather.General
                         // today is taken only from the first slot inside the window. It compares
                         // day-of-month with the device clock, so a slot on the same day number in
                         // another month also counts as today.
-                        if (loop1)
+                        if (firstSlotInWindow)
                         {
-                            loop1 = false;
+                            firstSlotInWindow = false;
                             today = DateTime.Now.Day == inForecast[i].localtime.Day;
                         }
 
@@ -622,9 +622,9 @@ namespace Weather.General
 
                     float dew;
                     float.TryParse(inForecast[i].dewpoint, out dew);
-                    if (dew > maxdewpress)
+                    if (dew > maxdewpoint)
                     {
-                        maxdewpress = dew;
+                        maxdewpoint = dew;
                     }
 
                     // The code list grows for every slot in the window. Its length is what the
@@ -635,7 +635,7 @@ namespace Weather.General
                         
                         float temp;
                         float.TryParse(inForecast[i].temperature, NumberStyles.Float, nf, out temp);
-                        if (loop2)
+                        if (trackingTemperature)
                         {
                             if (temp > maxTemp)
                             {
@@ -654,7 +654,7 @@ namespace Weather.General
                             if (hour >= tempInterval)
                             {
                                 maxTemp = temp;
-                                loop2 = false;
+                                trackingTemperature = false;
                             }
                         }
 
@@ -693,7 +693,7 @@ namespace Weather.General
             f.rainprobability = rainprobability.ToString("F0");
             f.windgust = windgustmax.ToString("F1", CultureInfo.InvariantCulture);
             f.windspeed = windmax.ToString("F1", CultureInfo.InvariantCulture);
-            f.dewpoint = maxdewpress.ToString("F0");
+            f.dewpoint = maxdewpoint.ToString("F0");
             f.pressure = maxpressure.ToString("F1", CultureInfo.InvariantCulture);
             f.partofday = dayornight;
 
@@ -705,34 +705,34 @@ namespace Weather.General
             // code is most frequent. A single 2xx code wins outright. 7xx needs at least 2 hits,
             // and 6xx and 3xx/5xx need at least 3 each. Example: codes 800, 800, 500, 500, 500
             // give 500 even though 800 also occurs twice.
-            List<String> sneeuwbuien = wcodes.FindAll(item => item.StartsWith("2"));
+            List<String> onweer = wcodes.FindAll(item => item.StartsWith("2"));
 
             // 804 is only a placeholder. Every path below overwrites it before returning.
             f.weathercode = "804";
 
-            if (sneeuwbuien.Count > 0)
+            if (onweer.Count > 0)
             {
                 // Within a group the most frequent code wins. OrderByDescending is stable and
                 // GroupBy keeps first-seen order, so a tie goes to the code that appeared first in
                 // the window.
-                var alist2 = sneeuwbuien.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
-                f.weathercode = alist2.ElementAt(0).Symbol;
+                var rankedGroupCodes = onweer.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
+                f.weathercode = rankedGroupCodes.ElementAt(0).Symbol;
                 return f;
 
             }
             List<String> nevel = wcodes.FindAll(item => item.StartsWith("7"));
             if (nevel.Count > 1)
             {
-                var alist2 = nevel.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
-                f.weathercode = alist2.ElementAt(0).Symbol;
+                var rankedGroupCodes = nevel.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
+                f.weathercode = rankedGroupCodes.ElementAt(0).Symbol;
                 return f;
             }
 
             List<String> sneeuw = wcodes.FindAll(item => item.StartsWith("6"));
             if (sneeuw.Count > 2)
             {
-                var alist2 = sneeuw.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
-                f.weathercode = alist2.ElementAt(0).Symbol;
+                var rankedGroupCodes = sneeuw.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
+                f.weathercode = rankedGroupCodes.ElementAt(0).Symbol;
 
                 return f;
             }
@@ -740,21 +740,20 @@ namespace Weather.General
             List<String> regen = wcodes.FindAll(item => item.StartsWith("5") || item.StartsWith("3"));
             if (regen.Count > 2)
             {
-                var alist2 = regen.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
-                f.weathercode = alist2.ElementAt(0).Symbol;
+                var rankedGroupCodes = regen.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
+                f.weathercode = rankedGroupCodes.ElementAt(0).Symbol;
                 return f;
             }
 
             // ElementAt(0) throws when no slot fell in the window. GenerateWeatherCards catches
             // that and returns an empty list.
-            var alist = wcodes.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
-            f.weathercode = alist.ElementAt(0).Symbol;
+            var rankedAllCodes = wcodes.GroupBy(s => s).OrderByDescending(g => g.Count()).Select(g => new { Symbol = g.Key, Count = g.Count() }).ToList();
+            f.weathercode = rankedAllCodes.ElementAt(0).Symbol;
             return f;
         }
 		public Forecast GetCurrentDayForecast(Forecast currentdayforecast)
 		{
-            Forecast f = new Forecast();
-            return f;
+            return new Forecast();
 		}
 		
         /// <summary>
@@ -771,7 +770,7 @@ namespace Weather.General
                 }
                 else if (drawable is GradientDrawable)
                 {
-                    ((GradientDrawable)drawable).SetColor((int)new Color(ContextCompat.GetColor(activity, Resource.Color.green)));
+                    ((GradientDrawable)drawable).SetColor(new Color(ContextCompat.GetColor(activity, Resource.Color.green)));
                 }
 
             }
@@ -783,7 +782,7 @@ namespace Weather.General
                 }
                 else if (drawable is GradientDrawable)
                 {
-                    ((GradientDrawable)drawable).SetColor((int)new Color(ContextCompat.GetColor(activity, Resource.Color.uv2)));
+                    ((GradientDrawable)drawable).SetColor(new Color(ContextCompat.GetColor(activity, Resource.Color.uv2)));
                 }
 
             }
@@ -795,7 +794,7 @@ namespace Weather.General
                 }
                 else if (drawable is GradientDrawable)
                 {
-                    ((GradientDrawable)drawable).SetColor((int)new Color(ContextCompat.GetColor(activity, Resource.Color.uv5)));
+                    ((GradientDrawable)drawable).SetColor(new Color(ContextCompat.GetColor(activity, Resource.Color.uv5)));
                 }
             }
 
@@ -807,7 +806,7 @@ namespace Weather.General
                 }
                 else if (drawable is GradientDrawable)
                 {
-                    ((GradientDrawable)drawable).SetColor((int)new Color(ContextCompat.GetColor(activity, Resource.Color.uv7)));
+                    ((GradientDrawable)drawable).SetColor(new Color(ContextCompat.GetColor(activity, Resource.Color.uv7)));
                 }
             }
             else if (uv <= 10)
@@ -818,7 +817,7 @@ namespace Weather.General
                 }
                 else if (drawable is GradientDrawable)
                 {
-                    ((GradientDrawable)drawable).SetColor((int)new Color(ContextCompat.GetColor(activity, Resource.Color.uv10)));
+                    ((GradientDrawable)drawable).SetColor(new Color(ContextCompat.GetColor(activity, Resource.Color.uv10)));
                 }
             }
             else
@@ -829,7 +828,7 @@ namespace Weather.General
                 }
                 else if (drawable is GradientDrawable)
                 {
-                    ((GradientDrawable)drawable).SetColor((int)new Color(ContextCompat.GetColor(activity, Resource.Color.uvpurple)));
+                    ((GradientDrawable)drawable).SetColor(new Color(ContextCompat.GetColor(activity, Resource.Color.uvpurple)));
                 }
             }
 
@@ -2257,9 +2256,9 @@ namespace Weather.General
         public Bitmap GetBitmapFromRecyclerview(RecyclerView recyclerView, string title)
         {
             Bitmap toReturn = Bitmap.CreateBitmap(recyclerView.Width, recyclerView.MeasuredHeight, Bitmap.Config.Argb8888);
-            int titleResource = ThemeUtils.Instance.GetTitleResourceColor();
+            int titleColor = ThemeUtils.Instance.GetTitleResourceColor();
             Canvas canvas = new Canvas(toReturn);
-            canvas.DrawColor(new Color(titleResource));
+            canvas.DrawColor(new Color(titleColor));
             recyclerView.Draw(canvas);
             return toReturn;
         }
@@ -2277,12 +2276,12 @@ namespace Weather.General
             int measuredHeight = view.MeasuredHeight;
 
             view.Layout(0, 0, measuredWidth, measuredHeight);
-            Bitmap nnbm = Bitmap.CreateBitmap(measuredWidth, measuredHeight, Bitmap.Config.Argb8888);
-            nnbm.EraseColor(Color.Transparent);
-            Canvas canvas = new Canvas(nnbm);
+            Bitmap labelBitmap = Bitmap.CreateBitmap(measuredWidth, measuredHeight, Bitmap.Config.Argb8888);
+            labelBitmap.EraseColor(Color.Transparent);
+            Canvas canvas = new Canvas(labelBitmap);
             view.Draw(canvas);
 
-            return nnbm;
+            return labelBitmap;
         }
         /// <summary>
         /// Output height is the view height plus 50 for the title band plus 50 for the footer band.
@@ -2314,13 +2313,13 @@ namespace Weather.General
 
             Rect bounds = new Rect();
             textPaint.GetTextBounds(title, 0, title.Length, bounds);
-            canvas.DrawText(title, (float)((int)(totalWidth / 2)), (float)((float)titleTextHeight / 2 + (bounds.Bottom-bounds.Top)/2), textPaint);
-            canvas.DrawText("Powered by World Weather", (float)((int)(totalWidth/ 2)), (float)((float)titleTextHeight / 2 + (int)totalHeight+titleTextHeight), textPaint);
+            canvas.DrawText(title, totalWidth / 2, titleTextHeight / 2 + (bounds.Bottom-bounds.Top)/2, textPaint);
+            canvas.DrawText("Powered by World Weather", totalWidth/ 2, titleTextHeight / 2 + totalHeight+titleTextHeight, textPaint);
 
             canvas.Save();
             // This shift must equal titleTextHeight so that the view starts just below the title
             // band. Save and Restore keep the shift from applying to anything drawn afterwards.
-            canvas.Translate(0, 50);
+            canvas.Translate(0, titleTextHeight);
             view.Draw(canvas);
             canvas.Restore();
 
@@ -2610,32 +2609,32 @@ namespace Weather.General
         {
             
             WindUnits windunit = PreferenceUtils.Instance.CurrentWindUnit();
-            double dtemp = 0;
+            double dwind = 0;
             // An unparsable string parses as 0, so it is shown as a speed of 0.
-            double.TryParse(wind, NumberStyles.Float, nf, out dtemp);
+            double.TryParse(wind, NumberStyles.Float, nf, out dwind);
 
             if (windunit == WindUnits.BEAUFORT)
             {
-                return ToWindBeaufort(dtemp).ToString();
+                return ToWindBeaufort(dwind).ToString();
             }
             if (windunit == WindUnits.KM_HOUR)
-                dtemp = ToWindKilometer(dtemp);
+                dwind = ToWindKilometer(dwind);
             else if (windunit == WindUnits.KNOTS)
-                dtemp = ToWindKnots(dtemp);
+                dwind = ToWindKnots(dwind);
             else if (windunit == WindUnits.MILES)
-                dtemp = ToWindMiles(dtemp);
+                dwind = ToWindMiles(dwind);
             // Math.Round defaults to round-half-to-even. Example: 2.5 with 0 decimals gives 2.
-            double newTemp = Math.Round(dtemp, decimals);
+            double newWind = Math.Round(dwind, decimals);
             switch (decimals)
             {
                 case 0:
                     // With 0 decimals the current culture formats the value. The 1- and 2-decimal
                     // cases are forced to '.'.
-                    return newTemp.ToString("F0");
+                    return newWind.ToString("F0");
                 case 1:
-                    return newTemp.ToString("F1", CultureInfo.InvariantCulture);
+                    return newWind.ToString("F1", CultureInfo.InvariantCulture);
                 case 2:
-                    return newTemp.ToString("F2", CultureInfo.InvariantCulture);
+                    return newWind.ToString("F2", CultureInfo.InvariantCulture);
                 
                 default:
                     return wind;
@@ -2697,19 +2696,19 @@ namespace Weather.General
         {
             
             PressureUnits pressureunit = PreferenceUtils.Instance.CurrentPressureUnit();
-            double dtemp = 0;
-            double.TryParse(pressure, NumberStyles.Float, nf, out dtemp);
+            double dpressure = 0;
+            double.TryParse(pressure, NumberStyles.Float, nf, out dpressure);
 
             if (pressureunit == PressureUnits.INHG)
             {
-                dtemp = ToPressureinHG(dtemp);
+                dpressure = ToPressureinHG(dpressure);
             }
             else if (pressureunit == PressureUnits.TORR)
-                dtemp = ToPressureTorr(dtemp);
+                dpressure = ToPressureTorr(dpressure);
             else if (pressureunit == PressureUnits.KPA)
-                dtemp = ToPressureKPA(dtemp);
+                dpressure = ToPressureKPA(dpressure);
 
-            return Math.Round(dtemp, 0).ToString("F0");
+            return Math.Round(dpressure, 0).ToString("F0");
         }
         /// <summary>
         /// The string is parsed with nf and rounded half-to-even. Example: 62.5 shows as 62.
