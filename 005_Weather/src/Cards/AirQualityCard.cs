@@ -101,7 +101,7 @@ namespace Weather.Cards
             int moderate = ContextCompat.GetColor(ParentActivity, Resource.Color.aqi_moderate);
             int poor = ContextCompat.GetColor(ParentActivity, Resource.Color.aqi_poor);
             int veryPoor = ContextCompat.GetColor(ParentActivity, Resource.Color.aqi_very_poor);
-            int severelyPoor = ContextCompat.GetColor(ParentActivity, Resource.Color.aqi_extremely_poor);
+            int extremelyPoor = ContextCompat.GetColor(ParentActivity, Resource.Color.aqi_extremely_poor);
 
             // This field is set only here. An Update before Inflate fails, and the catch swallows
             // it, leaving the card unchanged.
@@ -109,7 +109,7 @@ namespace Weather.Cards
 
             // The colour and position arrays pair up one to one and must keep the same length. The
             // extremely poor colour is repeated so the arc holds it from 0.7 to 1.
-            airqualityporgress.setGradientColors(new int[] { good, fair, moderate, poor, veryPoor, severelyPoor, severelyPoor }, new float[] { 0.05f, 0.15f, 0.25f, 0.35f, 0.45f, 0.7f, 1f });
+            airqualityporgress.setGradientColors(new int[] { good, fair, moderate, poor, veryPoor, extremelyPoor, extremelyPoor }, new float[] { 0.05f, 0.15f, 0.25f, 0.35f, 0.45f, 0.7f, 1f });
             return root;
         }
     }

@@ -43,8 +43,8 @@ namespace Weather.Cards
             View root = base.Inflate(frag, container);
             weathercardsview = root.FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.weathercards);
             // Four columns, one per generated day-part card.
-            AndroidX.RecyclerView.Widget.GridLayoutManager crsWeek = new AndroidX.RecyclerView.Widget.GridLayoutManager(ParentActivity, 4);
-            weathercardsview.SetLayoutManager(crsWeek);
+            AndroidX.RecyclerView.Widget.GridLayoutManager layoutManager = new AndroidX.RecyclerView.Widget.GridLayoutManager(ParentActivity, 4);
+            weathercardsview.SetLayoutManager(layoutManager);
             cardadapter = new WeatherCardAdapter(Glidemagager,ParentActivity, new List<Tuple<DayType, Forecast>>());
             weathercardsview.SetAdapter(cardadapter);
 
@@ -99,8 +99,7 @@ namespace Weather.Cards
         public override void Update(WeatherInfo inWeather)
         {
             // No null guard here. A null inWeather is passed straight to GenerateWeatherCards.
-            List<Tuple<DayType, Forecast>> fWeathers = SingletonBase<WeatherUtils>.Instance.GenerateWeatherCards(inWeather);
-            cardadapter.Update(fWeathers);
+            cardadapter.Update(SingletonBase<WeatherUtils>.Instance.GenerateWeatherCards(inWeather));
         }
     }
 }

@@ -42,9 +42,9 @@ namespace Weather.Cards
 
             weathercardsdayview = root.FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.weathercardsday);
             // Five columns, one per forecast5d day.
-            AndroidX.RecyclerView.Widget.GridLayoutManager crsdaysWeek = new AndroidX.RecyclerView.Widget.GridLayoutManager(ParentActivity, 5);
+            AndroidX.RecyclerView.Widget.GridLayoutManager layoutManager = new AndroidX.RecyclerView.Widget.GridLayoutManager(ParentActivity, 5);
 
-            weathercardsdayview.SetLayoutManager(crsdaysWeek);
+            weathercardsdayview.SetLayoutManager(layoutManager);
             daysadapter = new WeatherCardDayAdapter(Glidemagager, ParentActivity, new System.Collections.Generic.List<Forecast>());
             weathercardsdayview.SetAdapter(daysadapter);
 

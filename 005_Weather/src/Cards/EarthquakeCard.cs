@@ -34,8 +34,8 @@ namespace Weather.Cards
             View root = base.Inflate(frag, container);
             recyclerearthquakes = root.FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.recyclerearthquakes);
             // Vertical and not reversed, so items appear in list order.
-            AndroidX.RecyclerView.Widget.LinearLayoutManager rcearQuake = new AndroidX.RecyclerView.Widget.LinearLayoutManager(ParentActivity, AndroidX.RecyclerView.Widget.LinearLayoutManager.Vertical, false);
-            recyclerearthquakes.SetLayoutManager(rcearQuake);
+            AndroidX.RecyclerView.Widget.LinearLayoutManager layoutManager = new AndroidX.RecyclerView.Widget.LinearLayoutManager(ParentActivity, AndroidX.RecyclerView.Widget.LinearLayoutManager.Vertical, false);
+            recyclerearthquakes.SetLayoutManager(layoutManager);
             earthquakeAdapter = new EarthquakeAdapter(Glidemagager, ParentActivity, new System.Collections.Generic.List<Earthquake>());
             recyclerearthquakes.SetAdapter(earthquakeAdapter);
 

@@ -51,13 +51,13 @@ namespace Weather.Cards
                         fWeathers = weatherinfo.forecast.GetRange(1, 5);
                     }
                 }
-                List<Tuple<DayType, Forecast>> fdaynight = new List<Tuple<DayType, Forecast>>();
+                List<Tuple<DayType, Forecast>> hourCards = new List<Tuple<DayType, Forecast>>();
                 foreach (Forecast item in fWeathers)
                 {
                     // Every entry is tagged NEXTHOUR so the shared adapter renders it as an hour.
-                    fdaynight.Add(Tuple.Create(DayType.NEXTHOUR, item));
+                    hourCards.Add(Tuple.Create(DayType.NEXTHOUR, item));
                 }
-                cardadapter.Update(fdaynight);
+                cardadapter.Update(hourCards);
             }
 
             catch (Exception)
@@ -70,8 +70,8 @@ namespace Weather.Cards
             View root = base.Inflate(frag, container);
             weathercardsview = root.FindViewById<AndroidX.RecyclerView.Widget.RecyclerView>(Resource.Id.weathercards);
             // Five columns, matching the five entries chosen in Update.
-            AndroidX.RecyclerView.Widget.GridLayoutManager cardsWeek = new AndroidX.RecyclerView.Widget.GridLayoutManager(ParentActivity, 5);
-            weathercardsview.SetLayoutManager(cardsWeek);
+            AndroidX.RecyclerView.Widget.GridLayoutManager layoutManager = new AndroidX.RecyclerView.Widget.GridLayoutManager(ParentActivity, 5);
+            weathercardsview.SetLayoutManager(layoutManager);
             cardadapter = new WeatherCardAdapter(Glidemagager, ParentActivity, new List<Tuple<DayType, Forecast>>());
             weathercardsview.SetAdapter(cardadapter);
 

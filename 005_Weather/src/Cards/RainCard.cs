@@ -65,8 +65,7 @@ namespace Weather.Cards
             rainradaradapter.Update(currWeather);
 
             // if we update rainradar we expand its container
-            var displayInfo =  Xamarin.Essentials.DeviceDisplay.MainDisplayInfo;
-            var density = displayInfo.Density;
+            var density = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Density;
 
             // The second assignment overwrites the first, so the card ends at 525 dp; at density
             // 2.0 that is 1050 px.
@@ -116,21 +115,21 @@ namespace Weather.Cards
             {
                 if (isshareable)
                 {
-                    var currpos = rainradaradapter.GetCurrentImageView();
+                    var currentImageView = rainradaradapter.GetCurrentImageView();
 
-                    string rainmap = "";
+                    string mapStyle = "";
 
                     // Map style 2 selects the satellite variant; any other value, including the
                     // default 1, leaves the name plain.
-                    if (Preferences.Get("mapstyle_key",1) == 2)
+                    if (Preferences.Get("mapstyle_key", (int)PreferenceUtils.MapGIFBackgroundStyle.DEFAULT) == (int)PreferenceUtils.MapGIFBackgroundStyle.SATTELITE)
                     {
-                        rainmap = "satellite";
+                        mapStyle = "satellite";
                     }
 
                     var city = PreferenceUtils.Instance.GetCurrentCity();
 
                     DateTime time = DateTime.UtcNow;
-                    string rainlink = "live";
+                    string fileName = "live";
                     // Rounds the UTC time to a 5-minute step so the name matches a radar frame,
                     // e.g. 14:03 on the 7th gives suffix "071405" or "071400" depending on the
                     // rounding, making "live_071405" or "livesatellite_071405".
@@ -138,9 +137,9 @@ namespace Weather.Cards
 
                     string suffix = time.ToString("ddHHmm");
 
-                    rainlink += rainmap+ "_"+suffix;
+                    fileName += mapStyle+ "_"+suffix;
 
-                    downloadHelper.Download(rainlink,city,rainmap,false,this);
+                    downloadHelper.Download(fileName,city,mapStyle,false,this);
 
                 }
             }

@@ -46,15 +46,15 @@ namespace Weather.Cards
 
                     // The stored UTC times are converted to the city's own zone, not the phone's,
                     // so the times shown are local to that city.
-                    DateTime sunsetutc = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunsetutc.DateTime, currentTimeZoneInfo);
-                    DateTime sunriseutc = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunriseutc.DateTime, currentTimeZoneInfo);
+                    DateTime sunsetLocal = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunsetutc.DateTime, currentTimeZoneInfo);
+                    DateTime sunriseLocal = TimeZoneInfo.ConvertTimeFromUtc(currweather.sunriseutc.DateTime, currentTimeZoneInfo);
 
-                    string lng = System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
+                    string languageCode = System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
                     // Converts the digits for Arabic or Persian UI languages.
-                    sunriseText.Text = Utils.Instance.TryToArabicOrPersianNumber(lng, sunriseutc.ToString(pattern));
-                    sunsetText.Text = Utils.Instance.TryToArabicOrPersianNumber(lng, sunsetutc.ToString(pattern));
+                    sunriseText.Text = Utils.Instance.TryToArabicOrPersianNumber(languageCode, sunriseLocal.ToString(pattern));
+                    sunsetText.Text = Utils.Instance.TryToArabicOrPersianNumber(languageCode, sunsetLocal.ToString(pattern));
 
-                    TimeSpan ts = sunsetutc - sunriseutc;
+                    TimeSpan ts = sunsetLocal - sunriseLocal;
 
                     // Only Hours and Minutes are shown, so a span of 24 hours or more would show
                     // as 00 hours.
@@ -62,7 +62,7 @@ namespace Weather.Cards
 
                     // daylengthdiff is in seconds; e.g. 150 s rounds to 2 minutes (150/60 = 2.5,
                     // and banker's rounding gives 2).
-                    int difference = (int)Math.Round((double)currweather.daylengthdiff / 60d);
+                    int difference = (int)Math.Round(currweather.daylengthdiff / 60d);
 
                     string diftxt = "";
                     // Positive values get an explicit "+"; negatives already carry "-", and zero

@@ -41,20 +41,20 @@ namespace Weather.Graphs
         /// </summary>
         public override void Draw(Canvas canvas)
         {
-            Paint redPaint = new Paint();
-            redPaint.Color = solidColor;
-            redPaint.Flags = PaintFlags.AntiAlias;
-            Paint whitePaint = new Paint();
-            whitePaint.Color = strokeColor;
-            whitePaint.Flags = PaintFlags.AntiAlias;
-            int width = this.Height;
-            int height = this.Width;
+            Paint solidPaint = new Paint();
+            solidPaint.Color = solidColor;
+            solidPaint.Flags = PaintFlags.AntiAlias;
+            Paint strokePaint = new Paint();
+            strokePaint.Color = strokeColor;
+            strokePaint.Flags = PaintFlags.AntiAlias;
+            int height = this.Height;
+            int width = this.Width;
             // The circle sits in the top-left square of the larger side. Integer division sets the
             // radius, e.g. 45 gives 22.
-            int diameter = width > height ? width : height;
+            int diameter = height > width ? height : width;
             int radius = diameter / 2;
-            canvas.DrawCircle(diameter / 2, diameter / 2, radius, whitePaint);
-            canvas.DrawCircle(diameter / 2, diameter / 2, radius - strokeWidth, redPaint);
+            canvas.DrawCircle(diameter / 2, diameter / 2, radius, strokePaint);
+            canvas.DrawCircle(diameter / 2, diameter / 2, radius - strokeWidth, solidPaint);
             // Drawn last so the text lands on top of the circle.
             base.Draw(canvas);
         }

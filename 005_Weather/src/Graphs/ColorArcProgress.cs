@@ -32,7 +32,7 @@ namespace Weather.Graphs
         float maxValues = 65;
         float centerX;
         float centerY;
-        int aniSpeed = 1000;
+        int animationDuration = 1000;
         string hintColor = "#FFFFFF";
         Android.Graphics.Color valueColor = Color.White;
         string longDegreeColor = "#111111";
@@ -44,7 +44,7 @@ namespace Weather.Graphs
         Paint vTextPaint;
         Paint hintPaint;
         Paint degreePaint;
-        Paint curSpeedPaint;
+        Paint titlePaint;
         RectF bgRect;
         ValueAnimator progressAnimator;
 
@@ -59,7 +59,7 @@ namespace Weather.Graphs
         float progressWidth;
         float textSize;
         float hintSize;
-        float curSpeedSize;
+        float titleSize;
         float longdegree;
         float shortdegree;
         int DEGREE_PROGRESS_DISTANCE;
@@ -71,7 +71,7 @@ namespace Weather.Graphs
         bool isNeedDial;
         bool isNeedContent;
 
-        float k;
+        float degreesPerValue;
 
         public ColorArcProgress(Context context)
         : base(context)
@@ -82,12 +82,12 @@ namespace Weather.Graphs
             progressWidth = dipToPx(10);
             textSize = dipToPx(60);
             hintSize = dipToPx(15);
-            curSpeedSize = dipToPx(15);
+            titleSize = dipToPx(15);
 
             longdegree = dipToPx(13);
             shortdegree = dipToPx(5);
             DEGREE_PROGRESS_DISTANCE = dipToPx(8);
-            // Without attributes, k comes from the default max.
+            // Without attributes, degreesPerValue comes from the default max.
             setMaxValues(maxValues);
             initView();
         }
@@ -98,7 +98,7 @@ namespace Weather.Graphs
             progressWidth = dipToPx(10);
             textSize = dipToPx(60);
             hintSize = dipToPx(15);
-            curSpeedSize = dipToPx(15);
+            titleSize = dipToPx(15);
 
             longdegree = dipToPx(13);
             shortdegree = dipToPx(5);
@@ -115,7 +115,7 @@ namespace Weather.Graphs
             progressWidth = dipToPx(10);
             textSize = dipToPx(60);
             hintSize = dipToPx(15);
-            curSpeedSize = dipToPx(15);
+            titleSize = dipToPx(15);
 
             longdegree = dipToPx(13);
             shortdegree = dipToPx(5);
@@ -144,7 +144,7 @@ namespace Weather.Graphs
         {
             TypedArray ta = context.ObtainStyledAttributes(attrs, Resource.Styleable.ColorArcProgressBar);
 
-            // sweepAngle is read before setMaxValues, which derives k from it.
+            // sweepAngle is read before setMaxValues, which derives degreesPerValue from it.
             sweepAngle = ta.GetInteger(Resource.Styleable.ColorArcProgressBar_sweepAngle, 270);
             bgArcWidth = ta.GetDimension(Resource.Styleable.ColorArcProgressBar_bgArcWidth, dipToPx(2));
             progressWidth = ta.GetDimension(Resource.Styleable.ColorArcProgressBar_progressWidth, dipToPx(10));
@@ -157,7 +157,7 @@ namespace Weather.Graphs
             curValues = ta.GetFloat(Resource.Styleable.ColorArcProgressBar_currentValues, 0);
             // The fallback max here is 60, not the field's 65.
             maxValues = ta.GetFloat(Resource.Styleable.ColorArcProgressBar_maxValues, 60);
-            // The max comes first, so the value is clamped to it and k is set when it is applied.
+            // The max comes first, so the value is clamped to it and degreesPerValue is set when it is applied.
             setMaxValues(maxValues);
             setCurrentValues(curValues);
             // The TypedArray is recycled only after every attribute has been read.
@@ -208,10 +208,10 @@ namespace Weather.Graphs
             hintPaint.Color = Color.ParseColor(hintColor);
             hintPaint.TextAlign = Paint.Align.Center;
 
-            curSpeedPaint = new Paint();
-            curSpeedPaint.TextSize = curSpeedSize;
-            curSpeedPaint.Color = Color.ParseColor(hintColor);
-            curSpeedPaint.TextAlign = Paint.Align.Center;
+            titlePaint = new Paint();
+            titlePaint.TextSize = titleSize;
+            titlePaint.Color = Color.ParseColor(hintColor);
+            titlePaint.TextAlign = Paint.Align.Center;
 
             mDrawFilter = new PaintFlagsDrawFilter(0, PaintFlags.AntiAlias | PaintFlags.FilterBitmap);
             // Built once the center is known. setGradientColors rebuilds it.
@@ -277,15 +277,15 @@ namespace Weather.Graphs
             if (isNeedContent)
             {
                 // Math.Round rounds halves to even: 2.5 shows as 2 and 3.5 as 4.
-                canvas.DrawText(Math.Round(curValues) + "" ?? "", centerX, centerY + textSize / 3 - (int)25, vTextPaint);
+                canvas.DrawText(Math.Round(curValues) + "" ?? "", centerX, centerY + textSize / 3 - 25, vTextPaint);
             }
             if (isNeedUnit)
             {
-                canvas.DrawText(hintString, centerX, centerY + 2 * textSize / 3 - (int)10, hintPaint);
+                canvas.DrawText(hintString, centerX, centerY + 2 * textSize / 3 - 10, hintPaint);
             }
             if (isNeedTitle)
             {
-                canvas.DrawText(titleString, centerX, centerY - 2 * textSize / 3 - 20, curSpeedPaint);
+                canvas.DrawText(titleString, centerX, centerY - 2 * textSize / 3 - 20, titlePaint);
             }
 
             // OnAnimationUpdate does not invalidate, so this request is what puts the animated
@@ -313,9 +313,9 @@ namespace Weather.Graphs
         public void setMaxValues(float maxValues)
         {
             this.maxValues = maxValues;
-            // Degrees per unit: 270 / 60 = 4.5, so a value of 20 sweeps 90°. A max of 0 makes k
+            // Degrees per unit: 270 / 60 = 4.5, so a value of 20 sweeps 90°. A max of 0 makes degreesPerValue
             // infinite.
-            k = sweepAngle / maxValues;
+            degreesPerValue = sweepAngle / maxValues;
         }
 
         public void setCurrentValues(float currentValues)
@@ -332,7 +332,7 @@ namespace Weather.Graphs
             this.curValues = currentValues;
             // The animation starts from wherever the arc is now, even mid-animation.
             this.lastAngle = currentAngle;
-            setAnimation(lastAngle, currentValues * k, aniSpeed);
+            setAnimation(lastAngle, currentValues * degreesPerValue, animationDuration);
 
         }
 
@@ -342,12 +342,12 @@ namespace Weather.Graphs
          * @param last   之前走过的弧度
          * @param current 当前弧度
          */
-        private void setAnimation(float last, float current, int length)
+        private void setAnimation(float last, float current, int duration)
         {
             // A running animation stops, so only the new one moves the arc.
             progressAnimator?.Cancel();
             progressAnimator = ValueAnimator.OfFloat(last, current);
-            progressAnimator.SetDuration(length);
+            progressAnimator.SetDuration(duration);
             progressAnimator.SetTarget(currentAngle);
             progressAnimator.AddUpdateListener(this);
             progressAnimator.Start();
@@ -438,7 +438,7 @@ namespace Weather.Graphs
             currentAngle = (float)animation.AnimatedValue;
             // Converts the animated angle back to a value, so the displayed number counts up with
             // the arc.
-            curValues = currentAngle / k;
+            curValues = currentAngle / degreesPerValue;
         }
     }
 }

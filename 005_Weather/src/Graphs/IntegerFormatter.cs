@@ -11,12 +11,12 @@ namespace Weather.Graphs
         /// </summary>
         public override string GetBarLabel(BarEntry barEntry)
         {
-            return Math.Round((double)barEntry.GetY()) + "" ?? "";
+            return Math.Round(barEntry.GetY()) + "" ?? "";
         }
 
         public override string GetPointLabel(Entry entry)
         {
-            return Math.Round((double)entry.GetY()) + "" ?? "";
+            return Math.Round(entry.GetY()) + "" ?? "";
         }
     }
 }

@@ -17,17 +17,17 @@ namespace Weather.Graphs
     {
         private TextView titleview;
         private TextView subtitleview;
-        private string rainformat;
+        private string rainUnitText;
         public WeatherMarkerView(Context context, int layoutResource) : base(context, layoutResource)
         {
             titleview = FindViewById<TextView>(Resource.Id.callout_title);
             subtitleview = FindViewById<TextView>(Resource.Id.callout_subtitle);
-            WeatherUtils.RainUnits ru = PreferenceUtils.Instance.CurrentRainUnit();
-            rainformat = context.GetString(Resource.String.rain_custom_inmm);
+            WeatherUtils.RainUnits rainUnit = PreferenceUtils.Instance.CurrentRainUnit();
+            rainUnitText = context.GetString(Resource.String.rain_custom_inmm);
             // Only RAIN_IN uses the _default text. Every other unit keeps rain_custom_inmm.
-            if (ru == WeatherUtils.RainUnits.RAIN_IN)
+            if (rainUnit == WeatherUtils.RainUnits.RAIN_IN)
             {
-                rainformat = context.GetString(Resource.String.rain_custom_inmm_default);
+                rainUnitText = context.GetString(Resource.String.rain_custom_inmm_default);
             }
         }
 
@@ -36,7 +36,7 @@ namespace Weather.Graphs
             // The title falls back to the X value and is replaced by the entry's Data when
             // present.
             titleview.Text = e.GetX() + "" ?? "";
-            subtitleview.Text = e.GetY() + " " + rainformat;
+            subtitleview.Text = e.GetY() + " " + rainUnitText;
             if (e.Data != null)
             {
                 titleview.Text = e.Data + "";

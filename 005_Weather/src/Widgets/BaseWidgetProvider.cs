@@ -82,14 +82,14 @@ namespace Weather.Widgets
 
             // Absolute wall-clock time in milliseconds, because the alarm below uses
             // AlarmType.Rtc, which expects a wall-clock trigger time and not a delay.
-            long delayMillis = cal.TimeInMillis + iCountDownTime*1000;
+            long triggerAtMillis = cal.TimeInMillis + iCountDownTime*1000;
 
             // Every broadcast this receiver gets, whatever its action, reschedules the next tick
             // before the base handling runs, while a big clock is placed. The chain of ticks
             // therefore keeps going as long as broadcasts keep arriving, and the DISABLED broadcast
             // after the last clock does not start it again.
             if (WidgetUtils.Instance.isWidgetAvailable(context, Class))
-                registerOneTimeAlarm(context, createClockTickIntent(context), delayMillis);
+                registerOneTimeAlarm(context, createClockTickIntent(context), triggerAtMillis);
             base.OnReceive(context, intent);
         }
     }
@@ -252,35 +252,35 @@ namespace Weather.Widgets
             { }
         }
 
-        public void registerOneTimeAlarm(Context context, PendingIntent pendingintent, long delayMillis)
+        public void registerOneTimeAlarm(Context context, PendingIntent pendingintent, long triggerAtMillis)
         {
             try
             {
-                BuildVersionCodes iNow = Build.VERSION.SdkInt;
+                BuildVersionCodes sdkVersion = Build.VERSION.SdkInt;
                 AlarmManager alarmManager = (AlarmManager)context.GetSystemService(Context.AlarmService);
                 // Chooses the alarm call by API level: Set before KitKat, SetExact up to M, and
                 // SetAndAllowWhileIdle from M on, so the alarm can also fire while the device is
                 // idle.
-                if (iNow < BuildVersionCodes.Kitkat)
+                if (sdkVersion < BuildVersionCodes.Kitkat)
                 {
-                    alarmManager.Set(AlarmType.Rtc, delayMillis, pendingintent);
+                    alarmManager.Set(AlarmType.Rtc, triggerAtMillis, pendingintent);
                 }
-                else if (BuildVersionCodes.Kitkat <= iNow && iNow < BuildVersionCodes.M)
+                else if (BuildVersionCodes.Kitkat <= sdkVersion && sdkVersion < BuildVersionCodes.M)
                 {
-                    alarmManager.SetExact(AlarmType.Rtc, delayMillis, pendingintent);
+                    alarmManager.SetExact(AlarmType.Rtc, triggerAtMillis, pendingintent);
                 }
-                else if (iNow >= BuildVersionCodes.M)
+                else if (sdkVersion >= BuildVersionCodes.M)
                 {
                     try
                     {
-                        alarmManager.SetAndAllowWhileIdle(AlarmType.Rtc, delayMillis, pendingintent);
+                        alarmManager.SetAndAllowWhileIdle(AlarmType.Rtc, triggerAtMillis, pendingintent);
                     }
                     catch (Exception Ex)
                     {
                         FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(Ex));
                         // Tries the same call once more after recording the first failure. If it
                         // throws again, the outer catch records that too.
-                        alarmManager.SetAndAllowWhileIdle(AlarmType.Rtc, delayMillis, pendingintent);
+                        alarmManager.SetAndAllowWhileIdle(AlarmType.Rtc, triggerAtMillis, pendingintent);
                     }
                 }
             }
@@ -435,62 +435,62 @@ namespace Weather.Widgets
                                 layoutId = Resource.Id.clock_container;
 
                                 // # sync
-                                var activityIntent3 = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
+                                var refreshIntent = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
                                 context, typeof(AppWidget4x3Clock));
 
                                 // The widget id is the request code, so every placed widget keeps
                                 // its own pending intent and one widget's update does not replace
                                 // another's.
-                                var pendingIntent3 = PendingIntent.GetBroadcast(context, appWidgetIds[i], activityIntent3, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.widget_graph, pendingIntent3);
+                                var pendingIntent = PendingIntent.GetBroadcast(context, appWidgetIds[i], refreshIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.widget_graph, pendingIntent);
 
                                 // open settings
-                                var activityIntent2 = new Intent(context, typeof(MainActivity));
+                                var settingsIntent = new Intent(context, typeof(MainActivity));
                                 // The action is set to the current milliseconds so that each build
                                 // gives a distinct intent. Otherwise intents that differ only in
                                 // their extras would count as equal and share one pending intent.
-                                activityIntent2.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
+                                settingsIntent.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
                                 
-                                activityIntent2.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
-                                activityIntent2.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
+                                settingsIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
+                                settingsIntent.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
                                 // Same request code and component as the open-app intent below,
                                 // but the action differs, so the two stay separate pending
                                 // intents.
-                                pendingIntent3 = PendingIntent.GetActivity(context, appWidgetIds[i], activityIntent2, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent3);
+                                pendingIntent = PendingIntent.GetActivity(context, appWidgetIds[i], settingsIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent);
                             
                             }
                             // clock 4:2
                             if (widget.widgetStyle == Weather.Data.BaseWidget.WidgetStyle.Widget_4x2_ClockDays || widget.widgetStyle == Weather.Data.BaseWidget.WidgetStyle.Widget_4x2_ClockHours)
                             {
                                 // # sync
-                                var activityIntent3 = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
+                                var refreshIntent = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
                                context, typeof(AppWidget4x2Clock));
 
-                                var pendingIntent3 = PendingIntent.GetBroadcast(context, appWidgetIds[i], activityIntent3, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.imgRefresh, pendingIntent3);
+                                var pendingIntent = PendingIntent.GetBroadcast(context, appWidgetIds[i], refreshIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.imgRefresh, pendingIntent);
 
                                 // open settings
-                                var activityIntent2 = new Intent(context, typeof(MainActivity));
-                                activityIntent2.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
+                                var settingsIntent = new Intent(context, typeof(MainActivity));
+                                settingsIntent.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
 
-                                activityIntent2.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
-                                activityIntent2.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
-                                pendingIntent3 = PendingIntent.GetActivity(context, appWidgetIds[i], activityIntent2, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent3);
+                                settingsIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
+                                settingsIntent.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
+                                pendingIntent = PendingIntent.GetActivity(context, appWidgetIds[i], settingsIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent);
                             }
                             // simpletime
                             if (widget.widgetStyle == Weather.Data.BaseWidget.WidgetStyle.Widget_4x1_SimpleTime)
                             {
                           
                                 // open settings
-                                var activityIntent2 = new Intent(context, typeof(MainActivity));
-                                activityIntent2.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
+                                var settingsIntent = new Intent(context, typeof(MainActivity));
+                                settingsIntent.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
                                 
-                                activityIntent2.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
-                                activityIntent2.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
-                                var pendingIntent3 = PendingIntent.GetActivity(context, appWidgetIds[i], activityIntent2, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent3);
+                                settingsIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
+                                settingsIntent.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
+                                var pendingIntent = PendingIntent.GetActivity(context, appWidgetIds[i], settingsIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent);
                             }
 
                             // rain 2:2
@@ -498,11 +498,11 @@ namespace Weather.Widgets
                             {
                                 layoutId = Resource.Id.linearLayoutExtraTop;
                                 // # sync
-                                var activityIntent3 = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
+                                var refreshIntent = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
                                 context, typeof(AppWidget2x2Rain));
 
-                                var pendingIntent3 = PendingIntent.GetBroadcast(context, appWidgetIds[i], activityIntent3, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.imgRefresh, pendingIntent3);
+                                var pendingIntent = PendingIntent.GetBroadcast(context, appWidgetIds[i], refreshIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.imgRefresh, pendingIntent);
                             }
 
                             // webcam 2:2
@@ -510,52 +510,52 @@ namespace Weather.Widgets
                             {
                                 layoutId = Resource.Id.extra_top_layout;
                                 // # sync
-                                var activityIntent3 = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
+                                var refreshIntent = new Intent("nl.norrenex.weather.ForeceUpdateAndCheckServer", null,
                                 context, typeof(AppWidgetWebcam));
 
-                                var pendingIntent3 = PendingIntent.GetBroadcast(context, appWidgetIds[i], activityIntent3, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.imgRefresh, pendingIntent3);
+                                var pendingIntent = PendingIntent.GetBroadcast(context, appWidgetIds[i], refreshIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.imgRefresh, pendingIntent);
 
                                 // open settings
-                                var activityIntent2 = new Intent(context, typeof(MainActivity));
-                                activityIntent2.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
+                                var settingsIntent = new Intent(context, typeof(MainActivity));
+                                settingsIntent.SetAction(Weather.General.Utils.Instance.GetCurrentMilli().ToString());
                                
-                                activityIntent2.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
-                                activityIntent2.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
-                                pendingIntent3 = PendingIntent.GetActivity(context, appWidgetIds[i], activityIntent2, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent3);
+                                settingsIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
+                                settingsIntent.PutExtra("WIDGETSETTINGS_ID", appWidgetIds[i]);
+                                pendingIntent = PendingIntent.GetActivity(context, appWidgetIds[i], settingsIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.root_layout, pendingIntent);
 
                                 // The webcam name opens this URL in whatever app handles it. It
                                 // uses the same request code as the settings intent and stays
                                 // separate because its intent differs.
                                 string url = widget.webcam.webviewUrl;
                                 Intent intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(url));
-                                pendingIntent3 = PendingIntent.GetActivity(context, appWidgetIds[i], intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
-                                remoteView.SetOnClickPendingIntent(Resource.Id.text_webcam_name, pendingIntent3);
+                                pendingIntent = PendingIntent.GetActivity(context, appWidgetIds[i], intent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                remoteView.SetOnClickPendingIntent(Resource.Id.text_webcam_name, pendingIntent);
                             }
                             
                             
                             {
                                 // Open app            
-                                var Intenttap = new Intent(context, typeof(MainActivity));
-                                Intenttap.PutExtra("WIDGETACTION_ID", appWidgetIds[i]);
+                                var openAppIntent = new Intent(context, typeof(MainActivity));
+                                openAppIntent.PutExtra("WIDGETACTION_ID", appWidgetIds[i]);
                                 // The prefix keeps it apart from a settings intent made in the same
                                 // millisecond, which would otherwise share its pending intent.
-                                Intenttap.SetAction("open" + Weather.General.Utils.Instance.GetCurrentMilli().ToString());
+                                openAppIntent.SetAction("open" + Weather.General.Utils.Instance.GetCurrentMilli().ToString());
                                
-                                Intenttap.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
+                                openAppIntent.SetFlags(ActivityFlags.NewTask | ActivityFlags.SingleTop);
 
-                                PendingIntent pendingIntenttap = PendingIntent.GetActivity(context, appWidgetIds[i], Intenttap, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
+                                PendingIntent openAppPendingIntent = PendingIntent.GetActivity(context, appWidgetIds[i], openAppIntent, PendingIntentFlags.Immutable | PendingIntentFlags.UpdateCurrent);
                                 // Added last for every style. It binds layoutId, the tap area
                                 // chosen above for that style, to open the app with this widget's
                                 // id.
-                                remoteView.SetOnClickPendingIntent(layoutId, pendingIntenttap);
+                                remoteView.SetOnClickPendingIntent(layoutId, openAppPendingIntent);
                             }
 
                             // The layout and tap actions are set here before SmallWidget fills the
                             // content, and the result is pushed to the host only afterwards.
-                            SmallWidget sw2 =new SmallWidget(widget, remoteView, appwidgetmanager, context);
-                            sw2.CreateWidgetView();
+                            SmallWidget smallWidget =new SmallWidget(widget, remoteView, appwidgetmanager, context);
+                            smallWidget.CreateWidgetView();
 
                             appwidgetmanager.UpdateAppWidget(appWidgetIds[i], remoteView);
                         }
