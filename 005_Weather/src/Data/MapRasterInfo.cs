@@ -31,12 +31,12 @@ namespace Weather.Data
                 //
                 // Make the new one visible
                 //
-                MapRasterInfo rd = this.ElementAt(index);
-                if (rd.TilePrefix == "rain_") {
-                    rd.Layer.SetProperties(PropertyFactory.RasterOpacity(Java.Lang.Float.ValueOf(1.0f)));
+                MapRasterInfo raster = this.ElementAt(index);
+                if (raster.TilePrefix == "rain_") {
+                    raster.Layer.SetProperties(PropertyFactory.RasterOpacity(Java.Lang.Float.ValueOf(1.0f)));
                 }
                 else {
-                    rd.Layer.SetProperties(PropertyFactory.RasterOpacity(Java.Lang.Float.ValueOf(1.0f)));
+                    raster.Layer.SetProperties(PropertyFactory.RasterOpacity(Java.Lang.Float.ValueOf(1.0f)));
                 }
 
 

@@ -41,9 +41,9 @@ namespace Weather.Data
         /// Home-screen mode. widgetManger is non-null here, and CreateWidgetView relies on that to
         /// know it is drawing a real widget.
         /// </summary>
-        public SmallWidget(WidgetInfo info, RemoteViews WidgetContainer, AppWidgetManager act, Context context) : base(info)
+        public SmallWidget(WidgetInfo info, RemoteViews WidgetContainer, AppWidgetManager appWidgetManager, Context context) : base(info)
         {
-            widgetManger = act;
+            widgetManger = appWidgetManager;
             widgetContainer = WidgetContainer;
             this.context = context;
         }
@@ -104,18 +104,18 @@ namespace Weather.Data
                     widgetContainer.SetViewVisibility(Resource.Id.widget_gps_indicator, ViewStates.Visible);
                     widgetContainer.SetImageViewResource(Resource.Id.widget_gps_indicator, Resource.Drawable.ic_trackinglocation);
                 }
-                Weather.General.WeatherUtils.TimeUnits unit2 = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
+                Weather.General.WeatherUtils.TimeUnits timeUnit = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
                 string hourMinFormat = "HH:mm";
-                string hourMinSecFormat = "";
+                string amPmFormat = "";
                 // The AM/PM text view starts hidden and is shown only for the 12-hour setting.
                 widgetContainer.SetViewVisibility(Resource.Id.widget_textclock_ampm, ViewStates.Invisible);
-                if (unit2 == Weather.General.WeatherUtils.TimeUnits.HOUR_12)
+                if (timeUnit == Weather.General.WeatherUtils.TimeUnits.HOUR_12)
                 {
                     hourMinFormat = "hh:mm";
                     widgetContainer.SetViewVisibility(Resource.Id.widget_textclock_ampm, ViewStates.Visible);
                     // "tt" formats only the designator, for example "PM". The TextClock itself
                     // shows "hh:mm" without it.
-                    hourMinSecFormat = "tt";
+                    amPmFormat = "tt";
                     try
                     {
                         DateTime myDateTime = DateTime.Now;
@@ -127,20 +127,20 @@ namespace Weather.Data
                             TimeZoneInfo timeZone = TimeZoneInfo.FindSystemTimeZoneById(currentWeather.timezone);
                             myDateTime = TimeZoneInfo.ConvertTime(DateTime.Now, timeZone);
                         }
-                        widgetContainer.SetTextViewText(Resource.Id.widget_textclock_ampm, myDateTime.ToString(hourMinSecFormat));
+                        widgetContainer.SetTextViewText(Resource.Id.widget_textclock_ampm, myDateTime.ToString(amPmFormat));
                     }
                     catch (Exception) { }
                 }
                 // These are reflective RemoteViews calls that invoke the named TextClock setter by
                 // name. The method name must match the TextClock method exactly.
-                widgetContainer.SetString(Resource.Id.widget_text_clock, "setTimeZone", (string)(currentWeather.timezone));
+                widgetContainer.SetString(Resource.Id.widget_text_clock, "setTimeZone", currentWeather.timezone);
                 // Both patterns are set to the same string so that the user's app setting wins
                 // over the device's 24-hour system setting, which TextClock uses to choose between
                 // them.
                 widgetContainer.SetCharSequence(Resource.Id.widget_text_clock, "setFormat24Hour", new Java.Lang.String(hourMinFormat));
                 widgetContainer.SetCharSequence(Resource.Id.widget_text_clock, "setFormat12Hour", new Java.Lang.String(hourMinFormat));
 
-                widgetContainer.SetString(Resource.Id.widget_textclock_date, "setTimeZone", (string)(currentWeather.timezone));
+                widgetContainer.SetString(Resource.Id.widget_textclock_date, "setTimeZone", currentWeather.timezone);
 
                 string dateFormat = SingletonBase<PreferenceUtils>.Instance.GetDateMonthInTextFormat();
 
@@ -409,8 +409,7 @@ namespace Weather.Data
                 // its previous text.
                 if (info.webcam != null)
                 {
-                    string webcamcity = info.webcam.city;
-                    widgetContainer.SetTextViewText(Resource.Id.widget_webcam_city, webcamcity);
+                    widgetContainer.SetTextViewText(Resource.Id.widget_webcam_city, info.webcam.city);
                 }
 
             }
@@ -448,7 +447,7 @@ namespace Weather.Data
         /// Maps a digit from 0 to 9 to its clock-digit drawable. Any other value falls back to the
         /// zero image.
         /// </summary>
-        private int FindHourResByDigit(int digit)
+        private int FindClockDigitRes(int digit)
         {
             switch (digit)
             {
@@ -607,7 +606,7 @@ namespace Weather.Data
                             day = card.localtime.ToString("ddd");
                         }
                         displaytemp = SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(card.temperature);
-                        string displaytemp2 = SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(card.min_temp);
+                        string displayMinTemp = SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(card.min_temp);
                         if (widget.widgetStyle == WidgetStyle.Widget_4x3_ClockBig_HourByHour ||
                             widget.widgetStyle == WidgetStyle.Widget_4x1_ForecastHours ||
                             widget.widgetStyle == WidgetStyle.Widget_4x2_ClockHours)
@@ -628,7 +627,7 @@ namespace Weather.Data
                         {
                             // Day cards show high and low together, for example "21°/12°"; hourly
                             // cards show a single value.
-                            displaytemp = displaytemp + "\u00B0/" + displaytemp2 + "\u00B0";
+                            displaytemp = displaytemp + "\u00B0/" + displayMinTemp + "\u00B0";
                         }
                     }
                     else
@@ -741,7 +740,7 @@ namespace Weather.Data
                             widgetContainer.SetTextViewTextSize(tempResId, (int)ComplexUnitType.Sp, 14);
                             widgetContainer.SetTextViewTextSize(fieldResId, (int)ComplexUnitType.Sp, 14);
                         }
-                        widgetContainer.SetTextViewText(tempResId, (String)displaytemp);
+                        widgetContainer.SetTextViewText(tempResId, displaytemp);
 
 
                         // The 4x2 clock layouts have no per-card extra field, so it is not set for
@@ -819,15 +818,15 @@ namespace Weather.Data
                 SetCity(widgetContainer, Resource.Id.widget_forecast_city);
                 SetAlarmInfo(widgetContainer, Resource.Id.widget_alarminfo, currentWeather);
 
-                Weather.General.WeatherUtils.TimeUnits unit2 = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
+                Weather.General.WeatherUtils.TimeUnits timeUnit = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
                 string hourMinFormat = "HH:mm";
-                string hourMinSecFormat = "";
+                string amPmFormat = "";
                 widgetContainer.SetViewVisibility(Resource.Id.widget_textclock_ampm, ViewStates.Invisible);
-                if (unit2 == Weather.General.WeatherUtils.TimeUnits.HOUR_12)
+                if (timeUnit == Weather.General.WeatherUtils.TimeUnits.HOUR_12)
                 {
                     hourMinFormat = "hh:mm";
                     widgetContainer.SetViewVisibility(Resource.Id.widget_textclock_ampm, ViewStates.Visible);
-                    hourMinSecFormat = "tt";
+                    amPmFormat = "tt";
                     try
                     {
                         DateTime myDateTime = DateTime.Now;
@@ -836,15 +835,15 @@ namespace Weather.Data
                             TimeZoneInfo timeZone = TimeZoneInfo.FindSystemTimeZoneById(currentWeather.timezone);
                             myDateTime = TimeZoneInfo.ConvertTime(DateTime.Now, timeZone);
                         }
-                        widgetContainer.SetTextViewText(Resource.Id.widget_textclock_ampm, myDateTime.ToString(hourMinSecFormat));
+                        widgetContainer.SetTextViewText(Resource.Id.widget_textclock_ampm, myDateTime.ToString(amPmFormat));
                     }
                     catch (Exception) { }
                 }
-                widgetContainer.SetString(Resource.Id.text_clock, "setTimeZone", (string)(currentWeather.timezone));
+                widgetContainer.SetString(Resource.Id.text_clock, "setTimeZone", currentWeather.timezone);
                 widgetContainer.SetCharSequence(Resource.Id.text_clock, "setFormat24Hour", new Java.Lang.String(hourMinFormat));
                 widgetContainer.SetCharSequence(Resource.Id.text_clock, "setFormat12Hour", new Java.Lang.String(hourMinFormat));
 
-                widgetContainer.SetString(Resource.Id.widget_text24_date, "setTimeZone", (string)(currentWeather.timezone));
+                widgetContainer.SetString(Resource.Id.widget_text24_date, "setTimeZone", currentWeather.timezone);
 
                 string dateFormat = SingletonBase<PreferenceUtils>.Instance.GetDateMonthInTextFormat();
 
@@ -918,9 +917,9 @@ namespace Weather.Data
 
                 SetAlarmInfo(widgetContainer, Resource.Id.widget_alarminfo, currentWeather);
 
-                Weather.General.WeatherUtils.TimeUnits unit2 = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
+                Weather.General.WeatherUtils.TimeUnits timeUnit = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
                 string hourMinFormat = "HH:mm";
-                if (unit2 == Weather.General.WeatherUtils.TimeUnits.HOUR_12)
+                if (timeUnit == Weather.General.WeatherUtils.TimeUnits.HOUR_12)
                 {
                     hourMinFormat = "hh:mm tt";
                 }
@@ -945,18 +944,18 @@ namespace Weather.Data
                     catch { }
 
                     // This formatted string also drives the AM/PM images below through its suffix.
-                    string sHour = timeZoneTime.ToString(hourMinFormat);
+                    string formattedTime = timeZoneTime.ToString(hourMinFormat);
 
                     int hour = timeZoneTime.Hour;
                     int minute = timeZoneTime.Minute;
 
                     // In 12-hour mode Hour still holds the 24-hour value, so the hour is reparsed
                     // from the formatted text. For example, "03:15 PM" gives 3, not 15.
-                    if (unit2 == WeatherUtils.TimeUnits.HOUR_12)
+                    if (timeUnit == WeatherUtils.TimeUnits.HOUR_12)
                     {
                         try
                         {
-                            Int32.TryParse(sHour.Substring(0, 2), out hour);
+                            Int32.TryParse(formattedTime.Substring(0, 2), out hour);
                         }
                         catch
                         {
@@ -977,26 +976,26 @@ namespace Weather.Data
                         if (digitsHour.Count() == 1)
                         {
                             widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, Resource.Drawable.n0);
-                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, FindHourResByDigit(digitsHour.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, FindClockDigitRes(digitsHour.ElementAt(0)));
                         }
                         else
                         {
-                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, FindHourResByDigit(digitsHour.ElementAt(0)));
-                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, FindHourResByDigit(digitsHour.ElementAt(1)));
+                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, FindClockDigitRes(digitsHour.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, FindClockDigitRes(digitsHour.ElementAt(1)));
                         }
                         if (digitsMinute.Count() == 1)
                         {
                             widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, Resource.Drawable.n0);
-                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, FindHourResByDigit(digitsMinute.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, FindClockDigitRes(digitsMinute.ElementAt(0)));
                         }
                         else
                         {
-                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, FindHourResByDigit(digitsMinute.ElementAt(0)));
-                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, FindHourResByDigit(digitsMinute.ElementAt(1)));
+                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, FindClockDigitRes(digitsMinute.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, FindClockDigitRes(digitsMinute.ElementAt(1)));
                         }
                         // The marker is chosen from the suffix of the formatted time. 24-hour text
                         // has no suffix, so the markers are hidden with Gone.
-                        if (sHour.EndsWith("pm") || sHour.EndsWith("PM"))
+                        if (formattedTime.EndsWith("pm") || formattedTime.EndsWith("PM"))
                         {
                             widgetContainer.SetViewVisibility(Resource.Id.textview_widget_ampm1, ViewStates.Visible);
                             widgetContainer.SetViewVisibility(Resource.Id.textview_widget_ampm2, ViewStates.Visible);
@@ -1004,7 +1003,7 @@ namespace Weather.Data
                             widgetContainer.SetImageViewResource(Resource.Id.textview_widget_ampm1, Resource.Drawable.pm2);
                             widgetContainer.SetImageViewResource(Resource.Id.textview_widget_ampm2, Resource.Drawable.pm);
                         }
-                        else if (sHour.EndsWith("AM") || sHour.EndsWith("am"))
+                        else if (formattedTime.EndsWith("AM") || formattedTime.EndsWith("am"))
                         {
                             widgetContainer.SetViewVisibility(Resource.Id.textview_widget_ampm1, ViewStates.Visible);
                             widgetContainer.SetViewVisibility(Resource.Id.textview_widget_ampm2, ViewStates.Visible);
@@ -1023,22 +1022,22 @@ namespace Weather.Data
                         if (digitsHour.Count() == 1)
                         {
                             widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, Resource.Drawable.n0);
-                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, FindHourResByDigit(digitsHour.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, FindClockDigitRes(digitsHour.ElementAt(0)));
                         }
                         else
                         {
-                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, FindHourResByDigit(digitsHour.ElementAt(0)));
-                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, FindHourResByDigit(digitsHour.ElementAt(1)));
+                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min2, FindClockDigitRes(digitsHour.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.image_time_min1, FindClockDigitRes(digitsHour.ElementAt(1)));
                         }
                         if (digitsMinute.Count() == 1)
                         {
                             widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, Resource.Drawable.n0);
-                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, FindHourResByDigit(digitsMinute.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, FindClockDigitRes(digitsMinute.ElementAt(0)));
                         }
                         else
                         {
-                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, FindHourResByDigit(digitsMinute.ElementAt(0)));
-                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, FindHourResByDigit(digitsMinute.ElementAt(1)));
+                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour2, FindClockDigitRes(digitsMinute.ElementAt(0)));
+                            widgetContainer.SetImageViewResource(Resource.Id.imageView_hour1, FindClockDigitRes(digitsMinute.ElementAt(1)));
                         }
                     }
 
@@ -1109,7 +1108,7 @@ namespace Weather.Data
             {
                 GradientDrawable gradientDrawable = new GradientDrawable(
                   GradientDrawable.Orientation.TopBottom,
-                  new int[] { (int)colors.startColor, (int)colors.endColor });
+                  new int[] { colors.startColor, colors.endColor });
                 gradientDrawable.SetGradientType(GradientType.LinearGradient);
                 gradientDrawable.SetShape(ShapeType.Rectangle);
                 // transparency is used as the drawable alpha, so it must lie between 0 (invisible)
@@ -1203,9 +1202,7 @@ namespace Weather.Data
 
         private void SetExtraInfo(RemoteViews view, int resid, WeatherInfo currentWeather, BaseWidget.ExtraWeatherInfo extrainfo)
         {
-            string info = GetExtraInfoString(currentWeather, extrainfo);
-            
-            view.SetTextViewText(resid, info);
+            view.SetTextViewText(resid, GetExtraInfoString(currentWeather, extrainfo));
         }
 
         private void SetCity(RemoteViews view, int resid)
@@ -1231,8 +1228,8 @@ namespace Weather.Data
             if (currentWeather.severeAlerts != null && currentWeather.severeAlerts.Count > 0)
             {
                 widgetContainer.SetViewVisibility(resid, ViewStates.Visible);
-                int res2 = SingletonBase<WeatherUtils>.Instance.AlarmCodeToImage(currentWeather.severeAlerts[0]);
-                view.SetImageViewResource(resid, res2);
+                int alarmIconResId = SingletonBase<WeatherUtils>.Instance.AlarmCodeToImage(currentWeather.severeAlerts[0]);
+                view.SetImageViewResource(resid, alarmIconResId);
             }
             else
             {
@@ -1406,10 +1403,10 @@ namespace Weather.Data
                         widgetContainer.AddView(Resource.Id.gradientLayout, temperatureContainer);
                         widgetContainer.AddView(Resource.Id.gradientLayout, currentConditionContainer);
 
-                        string windunitstr = context.GetString(Resource.String.srfeelslike);
+                        string feelsLikeLabel = context.GetString(Resource.String.srfeelslike);
                         // The feels-like text likewise replaces the city name in the reused
                         // container.
-                        cityContainer.SetTextViewText(Resource.Id.text_currentconditions, windunitstr + " " + SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(currentWeather.feelslike) + "\u00B0");
+                        cityContainer.SetTextViewText(Resource.Id.text_currentconditions, feelsLikeLabel + " " + SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(currentWeather.feelslike) + "\u00B0");
                         widgetContainer.AddView(Resource.Id.gradientLayout, cityContainer);
                         break;
                     }
@@ -1418,8 +1415,8 @@ namespace Weather.Data
                         widgetContainer.AddView(Resource.Id.gradientLayout, temperatureContainer);
 
 
-                        string windunitstr = context.GetString(Resource.String.srfeelslike);
-                        cityContainer.SetTextViewText(Resource.Id.text_currentconditions, windunitstr + " " + SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(currentWeather.feelslike) + "\u00B0");
+                        string feelsLikeLabel = context.GetString(Resource.String.srfeelslike);
+                        cityContainer.SetTextViewText(Resource.Id.text_currentconditions, feelsLikeLabel + " " + SingletonBase<WeatherUtils>.Instance.GetDisplayTemperature(currentWeather.feelslike) + "\u00B0");
                         widgetContainer.AddView(Resource.Id.gradientLayout, cityContainer);
                         widgetContainer.AddView(Resource.Id.gradientLayout, currentConditionContainer);
                         break;
@@ -1687,13 +1684,13 @@ namespace Weather.Data
                 TimeUnits unit = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
 
                 string hourMinFormat = "HH:mm";
-                string hourMinSecFormat = "";
+                string amPmFormat = "";
                 TextView ampmTextview = view.FindViewById<TextView>(Resource.Id.widget_textclock_ampm);
                 if (unit == TimeUnits.HOUR_12)
                 {
                     hourMinFormat = "hh:mm";
                     ampmTextview.Visibility = ViewStates.Visible;
-                    hourMinSecFormat = "tt";
+                    amPmFormat = "tt";
                     try
                     {
                         DateTime myDateTime = DateTime.Now;
@@ -1707,8 +1704,8 @@ namespace Weather.Data
                         }
                         // The preview sets a normal TextClock directly rather than through
                         // reflective RemoteViews calls.
-                        if (hourMinSecFormat.Length > 0)
-                            ampmTextview.Text = myDateTime.ToString(hourMinSecFormat);
+                        if (amPmFormat.Length > 0)
+                            ampmTextview.Text = myDateTime.ToString(amPmFormat);
                     }
                     catch (Exception) { }
                 }
@@ -1731,8 +1728,8 @@ namespace Weather.Data
 
 
 
-                TextView highlowText = view.FindViewById<TextView>(Resource.Id.widget_preview_4x2clock_text_extrainfo);
-                SetExtraInfoPreview(highlowText, currentweather, widget.extraInfo);
+                TextView extraInfoText = view.FindViewById<TextView>(Resource.Id.widget_preview_4x2clock_text_extrainfo);
+                SetExtraInfoPreview(extraInfoText, currentweather, widget.extraInfo);
 
 
 
@@ -1764,11 +1761,11 @@ namespace Weather.Data
 
                 // This one also copies forecastFieldType, so the preview cards show the field the
                 // user picked.
-                WidgetInfo widget2 = new WidgetInfo(-1, GetWidgetStyle());
-                widget2.favorite = new FavoriteInfo();
-                widget2.forecastFieldType = widget.forecastFieldType;
-                widget2.favorite.currentWeather = currentWeather;
-                GenerateForecastLayout(widget2, view);
+                WidgetInfo previewWidget = new WidgetInfo(-1, GetWidgetStyle());
+                previewWidget.favorite = new FavoriteInfo();
+                previewWidget.forecastFieldType = widget.forecastFieldType;
+                previewWidget.favorite.currentWeather = currentWeather;
+                GenerateForecastLayout(previewWidget, view);
 
                 ImageView currentDayImage = view.FindViewById<ImageView>(Resource.Id.widget_forecast_weathericon);
                 string ResId = SingletonBase<WeatherUtils>.Instance.WeatherCodeToImageResourceId(currentWeather.weathercode, currentWeather.partofday == "d");
@@ -1827,7 +1824,7 @@ namespace Weather.Data
                 TextView extrainfoTextView = view.FindViewById<TextView>(Resource.Id.widget_text_currextra);
                 TextView dateTextView = view.FindViewById<TextView>(Resource.Id.widget_text_date);
                 TextView dayMinmaxText = view.FindViewById<TextView>(Resource.Id.widget_text_highlow);
-                TextView dayAndextraTxt = view.FindViewById<TextView>(Resource.Id.widget_text_city);
+                TextView cityTextView = view.FindViewById<TextView>(Resource.Id.widget_text_city);
                 SetExtraInfoPreview(extrainfoTextView, currentWeather, widget.extraInfo);
                 // The date line is left empty in this preview.
                 dateTextView.Text = "";
@@ -1847,7 +1844,7 @@ namespace Weather.Data
                 {
                     cityStr = widget.favorite.city.name;
                 }
-                dayAndextraTxt.Text = cityStr;
+                cityTextView.Text = cityStr;
 
 
                 if (widget.favorite.city.tracklocation)
@@ -1901,8 +1898,8 @@ namespace Weather.Data
 
                 // This string is not used; the extra info comes from SetExtraInfoPreview.
                 String infostr = context.GetString(Resource.String.srfeelslike);
-                TextView lowhigText = currentConditionContainer.FindViewById<TextView>(Resource.Id.widget_currextra);
-                SetExtraInfoPreview(lowhigText, currentWeather, widget.extraInfo);
+                TextView extraInfoText = currentConditionContainer.FindViewById<TextView>(Resource.Id.widget_currextra);
+                SetExtraInfoPreview(extraInfoText, currentWeather, widget.extraInfo);
 
 
 
@@ -1910,13 +1907,13 @@ namespace Weather.Data
                 TimeUnits unit = SingletonBase<PreferenceUtils>.Instance.CurrentTimeUnit("");
 
                 string hourMinFormat = "HH:mm";
-                string hourMinSecFormat = "";
+                string amPmFormat = "";
                 TextView ampmTextview = currentConditionContainer.FindViewById<TextView>(Resource.Id.widget_textclock_ampm);
                 if (unit == TimeUnits.HOUR_12)
                 {
                     hourMinFormat = "hh:mm";
                     ampmTextview.Visibility = ViewStates.Visible;
-                    hourMinSecFormat = "tt";
+                    amPmFormat = "tt";
                     try
                     {
                         DateTime myDateTime = DateTime.Now;
@@ -1928,8 +1925,8 @@ namespace Weather.Data
                             TimeZoneInfo timeZone = TimeZoneInfo.FindSystemTimeZoneById(currentWeather.timezone);
                             myDateTime = TimeZoneInfo.ConvertTime(DateTime.Now, timeZone);
                         }
-                        if (hourMinSecFormat.Length > 0)
-                            ampmTextview.Text = myDateTime.ToString(hourMinSecFormat);
+                        if (amPmFormat.Length > 0)
+                            ampmTextview.Text = myDateTime.ToString(amPmFormat);
                     }
                     catch (Exception) { }
                 }
@@ -2027,9 +2024,7 @@ namespace Weather.Data
         }
         private void SetExtraInfoPreview(TextView extrainfotext, WeatherInfo currentWeather, BaseWidget.ExtraWeatherInfo extrainfo)
         {
-            String value = "";
-            value = GetExtraInfoString(currentWeather, extrainfo);
-            extrainfotext.Text = value;
+            extrainfotext.Text = GetExtraInfoString(currentWeather, extrainfo);
         }
 
         /// <summary>
@@ -2048,8 +2043,7 @@ namespace Weather.Data
                     }
                 case BaseWidget.ExtraWeatherInfo.EXTRA_INFO_HUMIDITY:
                     {
-                        string humidity = SingletonBase<WeatherUtils>.Instance.GetDisplayHumidity(currentWeather.humidity) + " " + context.GetString(Resource.String.units_percent);
-                        return humidity;
+                        return SingletonBase<WeatherUtils>.Instance.GetDisplayHumidity(currentWeather.humidity) + " " + context.GetString(Resource.String.units_percent);
                     }
                 case BaseWidget.ExtraWeatherInfo.EXTRA_INFO_WIND:
                     {
@@ -2240,9 +2234,9 @@ namespace Weather.Data
 
             // The image gets weight 1 with match-parent size, so it fills whatever space the text
             // views leave.
-            LinearLayout.LayoutParams textParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent, 1);
+            LinearLayout.LayoutParams layoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent, 1);
             currentConditionsImage.SetAdjustViewBounds(true);
-            currentConditionsImage.LayoutParameters = textParams;
+            currentConditionsImage.LayoutParameters = layoutParams;
             currentConditionsImage.SetScaleType(ImageView.ScaleType.FitCenter);
 
 
@@ -2254,8 +2248,8 @@ namespace Weather.Data
             uvText.SetTextSize(ComplexUnitType.Sp, 12);
             uvText.Background = context.GetDrawable(Resource.Drawable.circle_bg);
             var arcShapeDrawable = uvText.Background;
-            textParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-            uvText.LayoutParameters = textParams;
+            layoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+            uvText.LayoutParameters = layoutParams;
             WeatherPortableLibrary.General.SingletonBase<Weather.General.WeatherUtils>.Instance.SetUVColor(context, arcShapeDrawable, uv);
 
             switch (GetWidgetStyle())
@@ -2319,21 +2313,21 @@ namespace Weather.Data
                     }
                 case WidgetStyle.Widget_1x1_TempFeelsImage:
                     {
-                        string windunitstr = context.GetString(Resource.String.srfeelslike);
+                        string feelsLikeLabel = context.GetString(Resource.String.srfeelslike);
                         linearContainer.AddView(currentConditionsText);
                         // Here feels-like is concatenated raw, without passing through
                         // GetDisplayTemperature as the widget path does.
-                        cityText.Text = windunitstr + " " + currentWeather.feelslike + "\u00B0";
+                        cityText.Text = feelsLikeLabel + " " + currentWeather.feelslike + "\u00B0";
                         linearContainer.AddView(cityText);
                         linearContainer.AddView(currentConditionsImage);
                         break;
                     }
                 case WidgetStyle.Widget_1x1_TempImageFeels:
                     {
-                        string windunitstr = context.GetString(Resource.String.srfeelslike);
+                        string feelsLikeLabel = context.GetString(Resource.String.srfeelslike);
                         linearContainer.AddView(currentConditionsText);
                         linearContainer.AddView(currentConditionsImage);
-                        cityText.Text = windunitstr + " " + currentWeather.feelslike + "\u00B0";
+                        cityText.Text = feelsLikeLabel + " " + currentWeather.feelslike + "\u00B0";
                         linearContainer.AddView(cityText);
                         break;
                     }
