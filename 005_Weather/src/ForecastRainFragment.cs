@@ -94,11 +94,11 @@ namespace Weather
             // Both labels start as the metric strings. In inches, snowfall and rain share one unit
             // label.
             String rainUnitStr = GetString(Resource.String.rain_custom_inmm);
-            String rainUnitWeekStr = GetString(Resource.String.no_week);
+            String snowUnitStr = GetString(Resource.String.no_week);
             if (rainUnits == WeatherUtils.RainUnits.RAIN_IN)
             {
                 rainUnitStr = GetString(Resource.String.no_in);
-                rainUnitWeekStr = rainUnitStr;
+                snowUnitStr = rainUnitStr;
             }
 
             if (chartView != null)
@@ -201,11 +201,11 @@ namespace Weather
                 // back to precipitation.
                 if (hasRain && hasSnow)
                 {
-                    title.Text = GetString(Resource.String.precipitations) + " ( " + rainUnitStr + " ) " + GetString(Resource.String.snowfalls) + " ( " + rainUnitWeekStr + " ) ";
+                    title.Text = GetString(Resource.String.precipitations) + " ( " + rainUnitStr + " ) " + GetString(Resource.String.snowfalls) + " ( " + snowUnitStr + " ) ";
                 }
                 else if (hasSnow)
                 {
-                    title.Text = GetString(Resource.String.snowfalls) + " ( " + rainUnitWeekStr + " ) ";
+                    title.Text = GetString(Resource.String.snowfalls) + " ( " + snowUnitStr + " ) ";
                 }
                 else
                 {
@@ -237,8 +237,7 @@ namespace Weather
                     chartView.AxisLeft.AxisMaximum = highestValue + 0.3f;
                 }
 
-                var barData = new BarData(barDataset);
-                chartView.Data = barData;
+                chartView.Data = new BarData(barDataset);
                 chartView.Invalidate();
             }
         }

@@ -109,10 +109,10 @@ namespace Weather
 
                 // The current temperature seeds min and max, so the axis range always includes it
                 // even though it is not plotted. A failed parse seeds 0 instead.
-                float.TryParse(WeatherUtils.Instance.GetDisplayTemperature(currWeather.temperature), NumberStyles.Float, nfi, out float dayTginCDay);
-                dayTginCDay = (float)System.Math.Round(dayTginCDay);
+                float.TryParse(WeatherUtils.Instance.GetDisplayTemperature(currWeather.temperature), NumberStyles.Float, nfi, out float temperature);
+                temperature = (float)System.Math.Round(temperature);
 
-                float maxtemp = dayTginCDay, mintemp = dayTginCDay;
+                float maxtemp = temperature, mintemp = temperature;
                 
                 var xAxisHours = new List<String>();
                 var timeUnits = PreferenceUtils.Instance.CurrentTimeUnit();
@@ -132,21 +132,21 @@ namespace Weather
                         var forecast = currWeather.forecast.ElementAt(i);
                         // Temperatures are rounded to whole degrees before plotting, matching the
                         // integer value labels.
-                        float.TryParse(WeatherUtils.Instance.GetDisplayTemperature(forecast.temperature), NumberStyles.Float,nfi, out dayTginCDay);
-                        dayTginCDay = (float)System.Math.Round(dayTginCDay);
+                        float.TryParse(WeatherUtils.Instance.GetDisplayTemperature(forecast.temperature), NumberStyles.Float,nfi, out temperature);
+                        temperature = (float)System.Math.Round(temperature);
                         // "d" in partofday selects the daytime icon variant. Any other value gets
                         // the night one.
                         int resId = WeatherUtils.Instance.WeatherCodeToSmallImageResourceId(forecast.weathercode, forecast.partofday.Equals("d"));
-                        var entry = new Entry(i, dayTginCDay, ContextCompat.GetDrawable(Context, resId));
+                        var entry = new Entry(i, temperature, ContextCompat.GetDrawable(Context, resId));
                         
-                        if (maxtemp < dayTginCDay)
+                        if (maxtemp < temperature)
                         {
-                            maxtemp = dayTginCDay;
+                            maxtemp = temperature;
                         }
 
-                        if (mintemp > dayTginCDay)
+                        if (mintemp > temperature)
                         {
-                            mintemp = dayTginCDay;
+                            mintemp = temperature;
                         }
 
 
@@ -186,9 +186,7 @@ namespace Weather
 
                 lineDataSet.SetDrawFilled(true);
 
-                var data = new LineData(lineDataSet);
-                
-                chartView.Data = data;
+                chartView.Data = new LineData(lineDataSet);
                 // This has no visible effect because the description is disabled above.
                 chartView.Description.SetPosition(chartView.Width / 2, 30f);
                 chartView.Invalidate();

@@ -171,8 +171,8 @@ namespace Weather
                         theAdapter.Updata(new List<Forecast>());
                 }
 
-                DateTime timer = Preferences.Get("FORECAST_16DAYSTIME", DateTime.Now);
-                TimeSpan ts = DateTime.Now - timer;
+                DateTime lastDownload = Preferences.Get("FORECAST_16DAYSTIME", DateTime.Now);
+                TimeSpan ts = DateTime.Now - lastDownload;
                 // The cache holds for 60 minutes: with the timestamp at 10:00, a read at 10:59
                 // uses the stored JSON and at 11:01 downloads again.
                 if (shouldGetWeb || ts.TotalMinutes > 60)
@@ -222,32 +222,32 @@ namespace Weather
                 {
                     List<Forecast> forecast = new List<Forecast>();
                     string day = "";
-                    Forecast current3hoursforecast = new Forecast();               
+                    Forecast currentDayForecast = new Forecast();               
                     for (int i = 0; i < forecast3hours.Count; i++)
                     {
-                        Forecast a = forecast3hours.ElementAt(i);
-                        string d = a.localtime.ToString("MM/dd/yyyy");
-                        if (d.Equals(day))
+                        Forecast slot = forecast3hours.ElementAt(i);
+                        string slotDate = slot.localtime.ToString("MM/dd/yyyy");
+                        if (slotDate.Equals(day))
                         {
-                            current3hoursforecast.childs.Add(a);
+                            currentDayForecast.childs.Add(slot);
                         }
                         else
                         {
                             for (int j = 0; j < forecastdays.Count; j++)
                             {
-                                Forecast b = forecastdays.ElementAt(j);
-                                day = b.localtime.ToString("MM/dd/yyyy");
+                                Forecast dayForecast = forecastdays.ElementAt(j);
+                                day = dayForecast.localtime.ToString("MM/dd/yyyy");
                                 // A slot whose date has no day entry starts no group and is
                                 // dropped; day then holds the last daily date tried, so later
                                 // slots of that date are searched again.
-                                if (day.Equals(d))
+                                if (day.Equals(slotDate))
                                 {
-                                    current3hoursforecast = b;
+                                    currentDayForecast = dayForecast;
                                     // The day entry itself becomes the group header, so its child
                                     // list grows each time update runs on the same objects.
-                                    b.partofday = "d";
-                                    current3hoursforecast.childs.Add(a);
-                                    forecast.Add(current3hoursforecast);
+                                    dayForecast.partofday = "d";
+                                    currentDayForecast.childs.Add(slot);
+                                    forecast.Add(currentDayForecast);
                                     break;
                                 }
                             }

@@ -289,8 +289,8 @@ namespace Weather
                 if (info != null && info.Count > 0)
                 {
                     alertImage.Visibility = ViewStates.Visible;
-                    int code = WeatherUtils.Instance.AlarmCodeToImage(info.ElementAt(0));
-                    Glide.With(Activity.ApplicationContext).Load(code).Into(alertImage);
+                    int iconId = WeatherUtils.Instance.AlarmCodeToImage(info.ElementAt(0));
+                    Glide.With(Activity.ApplicationContext).Load(iconId).Into(alertImage);
                 }
             }
             catch (Exception)
@@ -360,8 +360,7 @@ namespace Weather
                     nv.Tag = "sneaker";
                     RelativeLayout holder = nv.FindViewById<RelativeLayout>(Resource.Id.sneaker);
                     // BackColor is read as a packed ARGB integer.
-                    Android.Graphics.Color c = new Android.Graphics.Color(inMessage.BackColor);
-                    nv.SetBackgroundColor(c);
+                    nv.SetBackgroundColor(new Android.Graphics.Color(inMessage.BackColor));
 
                     TextView title = nv.FindViewById<TextView>(Resource.Id.message_title);
                     title.Text = inMessage.Title;
@@ -511,12 +510,12 @@ namespace Weather
 
                     if (inWeather.timezone != null)
                     {
-                        var cetZone = TimeZoneInfo.FindSystemTimeZoneById(inWeather.timezone);
+                        var weatherZone = TimeZoneInfo.FindSystemTimeZoneById(inWeather.timezone);
 
                         // The update stamp uses device time, written only when a timezone is
                         // known.
-                        DateTime timeInCet = DateTime.Now;
-                        lastupdateText.Text = GetString(Resource.String.updated_at) + " " + timeInCet.ToString(timeformat);
+                        DateTime now = DateTime.Now;
+                        lastupdateText.Text = GetString(Resource.String.updated_at) + " " + now.ToString(timeformat);
                     }
 
                     UpdateSevereAlert(inWeather.severeAlerts);

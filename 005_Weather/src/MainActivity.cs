@@ -106,7 +106,7 @@ namespace Weather
         {
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             if (requestCode == 124 && grantResults.Length > 0 && grantResults[0] == Permission.Granted)
-                NotificationUtils.Instance.SendNotifcationUpdateEvent(this, 1, true);
+                NotificationUtils.Instance.SendNotifcationUpdateEvent(this, (int)Alarm.AlarmType.DEFAULT_WEATHERALARM, true);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Weather
             Preferences.Set("WEATHER_FORECAST", "");
             // The server sends this city's alerts to this phone from now on.
             Utils.Instance.RegisterFirebaseID(PreferenceUtils.Instance.GetFirebaseId(), city);
-            NotificationUtils.Instance.SendNotifcationUpdateEvent(this, 1, true);
+            NotificationUtils.Instance.SendNotifcationUpdateEvent(this, (int)Alarm.AlarmType.DEFAULT_WEATHERALARM, true);
             if (first)
                 NotificationUtils.Instance.checkNotifictionPermissions(this);
             if (load)

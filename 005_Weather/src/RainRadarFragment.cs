@@ -70,7 +70,7 @@ namespace Weather
 
                 // Map style 2 selects the satellite background, as in RainCard's share.
                 string style = "";
-                if (Preferences.Get("mapstyle_key", 1) == (int)PreferenceUtils.MapGIFBackgroundStyle.SATTELITE)
+                if (Preferences.Get("mapstyle_key", (int)PreferenceUtils.MapGIFBackgroundStyle.DEFAULT) == (int)PreferenceUtils.MapGIFBackgroundStyle.SATTELITE)
                 {
                     style = "satellite";
                 }

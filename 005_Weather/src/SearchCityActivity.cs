@@ -52,7 +52,7 @@ namespace Weather
         private SearchFragment searchfragment;
         private AndroidX.Fragment.App.Fragment active;
         private SearchLocationMapFragment search_mapfragment;
-        private EditText sv;
+        private EditText searchInput;
         private ImageView gpsImage;
         private TabLayout tabLayout;
         private CustomViewPager viewPager;
@@ -84,8 +84,8 @@ namespace Weather
 
             search_mapfragment = new SearchLocationMapFragment(this);
             searchfragment = new SearchFragment(needcity,this);
-            sv = FindViewById<EditText>(Resource.Id.searchView);
-            sv.TextChanged += Sv_TextChanged;
+            searchInput = FindViewById<EditText>(Resource.Id.searchView);
+            searchInput.TextChanged += SearchInput_TextChanged;
 
             viewPager = FindViewById<CustomViewPager>(Resource.Id.viewpager);
             // Swiping is disabled because the map needs drag gestures, so pages change only
@@ -164,7 +164,7 @@ namespace Weather
                 {
                     Spotlight.Utils.SpotlightSequence sequence = Spotlight.Utils.SpotlightSequence
                     .getInstance(this, config)
-                    .AddSpotlight(sv, GetString(Resource.String.search_city), GetString(Resource.String.search_city_help), "Search")
+                    .AddSpotlight(searchInput, GetString(Resource.String.search_city), GetString(Resource.String.search_city_help), "Search")
                     .AddSpotlight(gpsImage, GetString(Resource.String.current_location), GetString(Resource.String.current_location_help), "searchGPS");
 
                     sequence.StartSequence();
@@ -189,13 +189,13 @@ namespace Weather
             });
         }
 
-        private async void Sv_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
+        private async void SearchInput_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
         {
             // Queries shorter than three characters never trigger a search, and the current
             // results stay on screen.
-            if (sv.Text.Length >= 3)
+            if (searchInput.Text.Length >= 3)
             {
-                await DelayedQueryForKeyboardTypingSearches(sv.Text);
+                await DelayedQueryForKeyboardTypingSearches(searchInput.Text);
             }
         }
         public async Task DelayedQueryForKeyboardTypingSearches(string query)
@@ -254,18 +254,18 @@ namespace Weather
         private void SearchImage_Click(object sender, EventArgs e)
         {
             // show edit text
-            sv.Visibility = ViewStates.Visible;
+            searchInput.Visibility = ViewStates.Visible;
             gpsImage.Visibility = ViewStates.Visible;
             if (active != searchfragment)
             {
                 SupportFragmentManager.BeginTransaction().Hide(active).Show(searchfragment).Commit();
                 active = searchfragment;
             }
-            sv.RequestFocus();
+            searchInput.RequestFocus();
             try
             {
                 InputMethodManager imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
-                imm.ShowSoftInputFromInputMethod(sv.WindowToken, 0);
+                imm.ShowSoftInputFromInputMethod(searchInput.WindowToken, 0);
             }
             catch
             {
@@ -278,7 +278,7 @@ namespace Weather
         protected override void OnResume()
         {
             base.OnResume();
-            sv.ClearFocus();
+            searchInput.ClearFocus();
 
         }
 
@@ -310,8 +310,8 @@ namespace Weather
             {
                 // A grant result of 0 is Permission.Granted. Either fine or coarse location being
                 // granted is enough to continue.
-                if ((int)grantResults[0] == 0 ||
-                    (int)grantResults[1] == 0)
+                if (grantResults[0] == Permission.Granted ||
+                    grantResults[1] == Permission.Granted)
                 {
 
                     if (requestCode == 123)
@@ -467,7 +467,7 @@ namespace Weather
         }
 
 
-        private async void Sv_QueryTextChange(object sender, Android.Widget.SearchView.QueryTextChangeEventArgs e)
+        private async void SearchInput_QueryTextChange(object sender, Android.Widget.SearchView.QueryTextChangeEventArgs e)
         {
             if (e.NewText.Length >= 3)
             {
@@ -667,18 +667,18 @@ namespace Weather
                 defaultcities = new List<City>();
             }
 
-            var cityList = PreferenceUtils.Instance.GetLastUsedCities();
-            for (int i = 0; i < cityList.Count; i++)
+            var lastUsedCities = PreferenceUtils.Instance.GetLastUsedCities();
+            for (int i = 0; i < lastUsedCities.Count; i++)
             {
                 // Drop bundled cities whose Id already appears among the last used ones, so a city
                 // is not listed twice. The comparison is by Id only.
-                defaultcities.RemoveAll(obj => obj.Id == cityList.ElementAt(i).Id);
+                defaultcities.RemoveAll(obj => obj.Id == lastUsedCities.ElementAt(i).Id);
             }
 
             // When the user has cleared their history, FireAction stores false here. The bundled
             // list is then emptied as well, so GetDefaultCity cannot pick from it.
             var usedefaultcities = Preferences.Get("usedefaultcities", true);
-            result = new List<City>(cityList);
+            result = new List<City>(lastUsedCities);
             if (usedefaultcities)
             {            
                 result.AddRange(defaultcities);
@@ -711,14 +711,14 @@ namespace Weather
             defaultcities = new List<City>();
             root = theView.FindViewById<LinearLayout>(Resource.Id.root_layout);
             RecyclerView recyclerView = theView.FindViewById<RecyclerView>(Resource.Id.cityview);
-            layoutManager = new LinearLayoutManager(Activity, 1, false);
+            layoutManager = new LinearLayoutManager(Activity, LinearLayoutManager.Vertical, false);
 
             recyclerView.SetLayoutManager(layoutManager);
 
-            FrameLayout theadlayout = theView.FindViewById<FrameLayout>(Resource.Id.adlayout);
+            FrameLayout adLayout = theView.FindViewById<FrameLayout>(Resource.Id.adlayout);
             adview = new Android.Gms.Ads.AdView(Activity);
             adview.AdUnitId = ApiUtils.Instance.GetSearchAdId();
-            theadlayout.AddView(adview);
+            adLayout.AddView(adview);
             
             adapter = new CityAdapter(Glide.With(this.Activity.ApplicationContext),cityList);
             adapter.ItemClick += Adapter_ItemClick;
@@ -748,7 +748,7 @@ namespace Weather
 
                 // A check result of 0 means granted. With location allowed, the list is not filled
                 // from defaults here, because the GPS search fills it when it completes.
-                if (fineLocationAvailable == 0 || coarseLocationAvailable == 0)
+                if (fineLocationAvailable == Permission.Granted || coarseLocationAvailable == Permission.Granted)
                 {
                     SetDefaultCities(false);
                     callback.OnSearchByGPS(false);
@@ -838,8 +838,7 @@ namespace Weather
             }
             // This is the last resort when neither the list nor the bundled file supplies a city,
             // so callers always get a non-null result.
-            City result = new City { Id = "2643743", name = "London", latitude = 51.50853, longitude = -0.12574, flagUrl = "https://flagcdn.com/w320/gb.png" };
-            return result;
+            return new City { Id = "2643743", name = "London", latitude = 51.50853, longitude = -0.12574, flagUrl = "https://flagcdn.com/w320/gb.png" };
         }
 
     }

@@ -118,12 +118,12 @@ namespace Weather
         public void OnMapReady(MapboxMap p0)
         {
             mapboxMap = p0;
-            var i = BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.marker);
+            var clickMarkerIcon = BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.marker);
 
             // The click marker's image, source and layer are built with the style. OnStyleLoaded
             // adds the city layers on top afterwards.
             mapboxMap.SetStyle(new Style.Builder().FromUri(Style.MapboxStreets)
-                .WithImage(MAP_CLICK_MARKER_ICON_ID, i)
+                .WithImage(MAP_CLICK_MARKER_ICON_ID, clickMarkerIcon)
               .WithSource(new GeoJsonSource(MAP_CLICK_SOURCE_ID))
 
               .WithLayer(new SymbolLayer(MAP_CLICK_MARKER_LAYER_ID, MAP_CLICK_SOURCE_ID)
@@ -140,9 +140,9 @@ namespace Weather
             // that don't exist yet.
             mapboxMap.MapLongClick += mapboxMap_MapLongClick;
             mapboxMap.MapClick += MapboxMap_MapClick;
-            var j = BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.map_marker_s);
+            var cityMarkerIcon = BitmapFactory.DecodeResource(this.Resources, Resource.Drawable.map_marker_s);
 
-            p0.AddImage(MAP_CITY_MARKER_ICON_ID, j);
+            p0.AddImage(MAP_CITY_MARKER_ICON_ID, cityMarkerIcon);
             p0.AddSource(new GeoJsonSource(MAP_CITY_SOURCE_ID));
             var symbolLayer = new SymbolLayer(MAP_CITY_MARKER_LAYER_ID, MAP_CITY_SOURCE_ID);
             symbolLayer.WithProperties(
@@ -245,14 +245,12 @@ namespace Weather
         {
             if (points == 0) { points = 64; }
 
-            int radiusKm = radiusInKm;
-
             IList<IList<Point>> coordinates = new List<IList<Point>>();
             IList<Point> positions = new List<Point>();
 
             // convert radius from kilometers to degrees
-            double radiusLat = radiusKm / (111.32 * Math.Cos(center.Latitude * Math.PI / 180));
-            double radiusLon = radiusKm / 110.574;
+            double radiusLat = radiusInKm / (111.32 * Math.Cos(center.Latitude * Math.PI / 180));
+            double radiusLon = radiusInKm / 110.574;
 
             double theta, x, y;
             for (int i = 0; i < points; i++)
@@ -278,14 +276,14 @@ namespace Weather
                 var pointf = mapboxMap.Projection.ToScreenLocation(e.P0);
                 // City markers take priority. The pressed-point marker is queried only when no
                 // city marker lies under the tap.
-                var features1 = mapboxMap.QueryRenderedFeatures(pointf, MAP_CITY_MARKER_LAYER_ID);
-                if (features1.Count == 0)
+                var tappedFeatures = mapboxMap.QueryRenderedFeatures(pointf, MAP_CITY_MARKER_LAYER_ID);
+                if (tappedFeatures.Count == 0)
                 {
-                    features1 = mapboxMap.QueryRenderedFeatures(pointf, MAP_CLICK_MARKER_LAYER_ID);
+                    tappedFeatures = mapboxMap.QueryRenderedFeatures(pointf, MAP_CLICK_MARKER_LAYER_ID);
                 }
-                if (features1.Count() > 0)
+                if (tappedFeatures.Count() > 0)
                 {
-                    var cityid = features1[0].GetStringProperty("id");
+                    var cityid = tappedFeatures[0].GetStringProperty("id");
 
                     if (cityid == "-1")
                     {

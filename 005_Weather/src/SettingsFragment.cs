@@ -98,7 +98,7 @@ namespace Weather
 
                 // Background location exists as a separate permission only from Android Q on, so
                 // older versions check fine location alone.
-                if ((int)Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.Q)
+                if (Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Q)
                 {
 
                     permissionneeded = ContextCompat.CheckSelfPermission(Activity, Manifest.Permission.AccessBackgroundLocation) == Permission.Denied;
@@ -115,7 +115,7 @@ namespace Weather
                     var permission = new string[]  { Manifest.Permission.AccessFineLocation, Manifest.Permission.AccessCoarseLocation, Manifest.Permission.AccessBackgroundLocation };
                     // From Android 11 on, a request for foreground and background location together
                     // is ignored: background location is asked on its own, once foreground is granted.
-                    if ((int)Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.R)
+                    if (Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.R)
                     {
                         permission = ContextCompat.CheckSelfPermission(Activity, Manifest.Permission.AccessFineLocation) == Permission.Denied
                             ? new string[] { Manifest.Permission.AccessFineLocation, Manifest.Permission.AccessCoarseLocation }

@@ -65,9 +65,9 @@ namespace Weather.Firebase
 
             try
             {
-                var notification = message.Data;
+                var data = message.Data;
                 string alarmType;
-                if (notification.TryGetValue("alarmtype", out alarmType))
+                if (data.TryGetValue("alarmtype", out alarmType))
                 {
                     int id;
                     // A value that does not parse leaves id at 0, which no case matches, so
@@ -83,9 +83,9 @@ namespace Weather.Firebase
                                 string val = "";
                                 string icon = "";
                                 string time = "";
-                                notification.TryGetValue("value", out val);
-                                notification.TryGetValue("icon", out icon);
-                                notification.TryGetValue("timestamp", out time);
+                                data.TryGetValue("value", out val);
+                                data.TryGetValue("icon", out icon);
+                                data.TryGetValue("timestamp", out time);
 
                                 //
                                 // Only show notification if unique

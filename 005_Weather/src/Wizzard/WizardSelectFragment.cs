@@ -130,19 +130,19 @@ namespace Weather.Wizzard
                 switch (e)
                 {
                     case 0:
-                        Preferences.Set("iconstyle_key", 1);
+                        Preferences.Set("iconstyle_key", (int)PreferenceUtils.IconStyle.DEFAULT);
                         break;
                     case 1:
-                        Preferences.Set("iconstyle_key", 2);
+                        Preferences.Set("iconstyle_key", (int)PreferenceUtils.IconStyle.FLATICON);
                         break;
                     case 2:
-                        Preferences.Set("iconstyle_key", 3);
+                        Preferences.Set("iconstyle_key", (int)PreferenceUtils.IconStyle.ICON3D);
                         break;
                     case 3:
-                        Preferences.Set("iconstyle_key", 4);
+                        Preferences.Set("iconstyle_key", (int)PreferenceUtils.IconStyle.ICONSTYLE4);
                         break;
                     case 4:
-                        Preferences.Set("iconstyle_key", 5);
+                        Preferences.Set("iconstyle_key", (int)PreferenceUtils.IconStyle.ICONANIMATED5);
                         break;
                 }
             }
