@@ -163,13 +163,16 @@ namespace Weather
 
             bool first = currentCity == null;
             currentCity = city;
-            // A place that follows the phone is stored once located (LoadWeather), unless it is the first.
+            // A place that follows the phone is stored and registered once located (LoadWeather),
+            // unless it is the first.
             if (first || !city.tracklocation)
+            {
                 Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(city));
+                // The server sends this city's alerts to this phone from now on.
+                Utils.Instance.RegisterFirebaseID(PreferenceUtils.Instance.GetFirebaseId(), city);
+            }
             // The daily forecasts kept are of the city before.
             Preferences.Set("WEATHER_FORECAST", "");
-            // The server sends this city's alerts to this phone from now on.
-            Utils.Instance.RegisterFirebaseID(PreferenceUtils.Instance.GetFirebaseId(), city);
             NotificationUtils.Instance.SendNotifcationUpdateEvent(this, (int)Alarm.AlarmType.DEFAULT_WEATHERALARM, true);
             if (first)
                 NotificationUtils.Instance.checkNotifictionPermissions(this);
@@ -269,8 +272,9 @@ namespace Weather
                             Utils.Instance.ShowGPSDisabledWarning(this, 10);
                         return;
                     }
-                    // The tabs read the located place.
+                    // The tabs, the notifications and the server's alerts follow the located place.
                     Preferences.Set("CURRENT_CITY", JsonConvert.SerializeObject(currentCity));
+                    Utils.Instance.RegisterFirebaseID(PreferenceUtils.Instance.GetFirebaseId(), currentCity);
                 }
 
                 string place = string.Format(CultureInfo.InvariantCulture, "{0}/{1}?id={2}", currentCity.latitude, currentCity.longitude, currentCity.Id);

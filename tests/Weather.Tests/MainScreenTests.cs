@@ -65,6 +65,9 @@ namespace Weather.Tests
 			app.Phone.Tap ("main_search");
 			app.Phone.Tap ("My location");
 			Assert.Equal ("New York", ((TextView) app.Phone.Find ("main_city")).Text);
+			// The notifications and the server's alerts follow it too.
+			Assert.Equal ("New York", Weather.General.NotificationUtils.Instance.GetCurrentNotificationInfo ().city.name);
+			Assert.Contains ("\"latitude\":\"40.75\"", app.Server.Registrations [Weather.General.PreferenceUtils.Instance.GetFirebaseId ()]);
 			app.Phone.Tap ("navigation_webcam");
 			Assert.Contains ("text_webcam_name \"New York\"", app.Phone.Screen ());
 		}

@@ -94,6 +94,9 @@ namespace Weather.Tests
 			app.Phone.Tap ("Rotterdam");
 			Assert.Equal (Result.Ok, ResultCaller.Code);
 			Assert.Equal ("Rotterdam", ResultCaller.City.name);
+			// The settings row names the style as the wizard did.
+			app.Phone.StartActivity ("SettingsActivity");
+			Assert.Contains ("\"Style 3\"", app.Phone.Screen ());
 		}
 
 		[Fact]

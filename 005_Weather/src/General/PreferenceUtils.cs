@@ -271,15 +271,15 @@ namespace Weather.General
             switch (GetIconStyle())
             {
                 case IconStyle.FLATICON:
-                    return "Flat";
+                    return "Style 1";
                 case IconStyle.ICON3D:
-                    return "3D";
+                    return "Style 2";
                 case IconStyle.ICONSTYLE4:
-                    return "Style 4";
+                    return "Style 3";
                 case IconStyle.ICONANIMATED5:
-                    return "Animated";
+                    return "Style 4";
                 default:
-                    return "Default";
+                    return "Default icons";
             }
         }
 
